@@ -3,16 +3,12 @@ namespace form
     using data;
     using game;
     using java.util;
-    using kairo.common;
     using kairo.common.cfg;
-    using kairo.common.task;
-    using kairo.media;
     using kairo.unity.form;
     using kairo.unity.ui;
     using kairo.unity.util;
     using main;
     using System;
-    using System.Runtime.Remoting.Contexts;
     using UnityEngine;
 
     public partial class GameForm : MyFormBase
@@ -329,19 +325,19 @@ namespace form
         /// </summary>
         public void CheckAddNewConcour()
         {
-            if ((((((this.availConcours_[2] >= 3) && (this.availConcours_[3] >= 3)) && (this.availConcours_[4] >= 3)) && (this.availConcours_[8] >= 3)) && (this.availConcours_[9] >= 3)) && (this.availConcours_[12] == 0))
+            if ((((((availConcours_[2] >= 3) && (availConcours_[3] >= 3)) && (availConcours_[4] >= 3)) && (availConcours_[8] >= 3)) && (availConcours_[9] >= 3)) && (availConcours_[12] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！私たちの功績が、認められ・・・"));
                 base.Push(SubForm.MakeTalkForm("日本随一のｺﾝｸｰﾙから招待状が届きました！"));
                 this.AddAvailConcour(12);
             }
-            if ((((((this.availConcours_[5] >= 3) && (this.availConcours_[6] >= 3)) && (this.availConcours_[7] >= 3)) && (this.availConcours_[10] >= 3)) && (this.availConcours_[11] >= 3)) && (this.availConcours_[13] == 0))
+            if ((((((availConcours_[5] >= 3) && (availConcours_[6] >= 3)) && (availConcours_[7] >= 3)) && (availConcours_[10] >= 3)) && (availConcours_[11] >= 3)) && (availConcours_[13] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！私たちの功績が、認められ・・・"));
                 base.Push(SubForm.MakeTalkForm("ついにお菓子の本場ﾌﾗﾝｽからｺﾝｸｰﾙの招待状が届きました!!"));
                 this.AddAvailConcour(13);
             }
-            if (((this.availConcours_[12] >= 3) && (this.availConcours_[13] >= 3)) && (this.availConcours_[14] == 0))
+            if (((availConcours_[12] >= 3) && (availConcours_[13] >= 3)) && (availConcours_[14] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！"));
                 base.Push(SubForm.MakeTalkForm("うちのお菓子の評判を聞きつけた石油王からｺﾝｸｰﾙの招待状が送られてきました!!"));
@@ -352,33 +348,33 @@ namespace form
             bool flag = true;
             for (int i = 0; i < 15; i++)
             {
-                if (this.availConcours_[i] <= 3)
+                if (availConcours_[i] <= 3)
                 {
                     flag = false;
                 }
             }
-            if (flag && (this.availConcours_[15] == 0))
+            if (flag && (availConcours_[15] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！ｶｲﾛ島の住民からｺﾝｸｰﾙの招待状が届きました。"));
                 base.Push(SubForm.MakeTalkForm("ただ食べたいだけじゃないかというウワサもありますよ。"));
                 this.AddAvailConcour(15);
             }
             // Entries 16, 17 and 18 open in a chain. Each needs the one before it at 4 or more.
-            if ((this.availConcours_[15] >= 4) && (this.availConcours_[0x10] == 0))
+            if ((availConcours_[15] >= 4) && (availConcours_[0x10] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！なんと動物園からｺﾝｸｰﾙの招待状が届きました!!"));
                 base.Push(SubForm.MakeTalkForm("なかなかのグルメ揃いらしいので、気を引き締めていきましょう!!"));
                 this.AddAvailConcour(0x10);
             }
-            if ((this.availConcours_[0x10] >= 4) && (this.availConcours_[0x11] == 0))
+            if ((availConcours_[0x10] >= 4) && (availConcours_[0x11] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！なんと天国から招待状が届きました!?"));
                 base.Push(SubForm.MakeTalkForm("いったい誰が審査をするのでしょうか…"));
                 this.AddAvailConcour(0x11);
             }
-            if (this.availConcours_[0x11] >= 4)
+            if (availConcours_[0x11] >= 4)
             {
-                if (this.availConcours_[0x12] == 0)
+                if (availConcours_[0x12] == 0)
                 {
                     base.Push(SubForm.MakeTalkForm("店長！全コンクールを制覇して喜んでる所ですみませんが、見るからに怪しげな手紙が届きました!!"));
                     base.Push(SubForm.MakeTalkForm("なんと他の惑星の住民を対象とした裏コンクールが開催されるようです!!満足させられるでしょうか…"));
@@ -386,7 +382,7 @@ namespace form
                 }
                 // Entry 19 has its own zero test and no message, so it is still added if entry 18
                 // was already present.
-                if (this.availConcours_[0x13] == 0)
+                if (availConcours_[0x13] == 0)
                 {
                     this.AddAvailConcour(0x13);
                 }
@@ -395,20 +391,20 @@ namespace form
             flag = true;
             for (int j = 0; j < 20; j++)
             {
-                if (this.availConcours_[j] <= 3)
+                if (availConcours_[j] <= 3)
                 {
                     flag = false;
                 }
             }
             if (flag)
             {
-                if (this.availConcours_[20] == 0)
+                if (availConcours_[20] == 0)
                 {
                     base.Push(SubForm.MakeTalkForm("店長！"));
                     base.Push(SubForm.MakeTalkForm("他の惑星から新たな刺客が送り込まれてきたようです。コンクールを開催して満足させてやりましょう！"));
                     this.AddAvailConcour(20);
                 }
-                if (this.availConcours_[0x15] == 0)
+                if (availConcours_[0x15] == 0)
                 {
                     this.AddAvailConcour(0x15);
                 }
@@ -417,12 +413,12 @@ namespace form
             flag = true;
             for (int k = 0; k < 0x16; k++)
             {
-                if (this.availConcours_[k] <= 3)
+                if (availConcours_[k] <= 3)
                 {
                     flag = false;
                 }
             }
-            if (flag && (this.availConcours_[0x16] == 0))
+            if (flag && (availConcours_[0x16] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！"));
                 base.Push(SubForm.MakeTalkForm("全宇宙を統率するモチポン博士がついにコンクールに乗り出しくるそうです!!"));
@@ -440,13 +436,13 @@ namespace form
         /// </summary>
         public void CheckAllShelfAppearance()
         {
-            if (this.investAddFlag_[0x2e] == 0)
+            if (investAddFlag_[0x2e] == 0)
             {
                 for (int i = 0; i < 7; i++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(i)).available_ && (((Shelf) this.shelf_.ElementAt(i)).goods_.finalAppearance_ >= 900))
+                    if (((Shelf) shelf_.ElementAt(i)).available_ && (((Shelf) shelf_.ElementAt(i)).goods_.finalAppearance_ >= 900))
                     {
-                        this.OnNewInvestFlag(0x2e);
+                        OnNewInvestFlag(0x2e);
                     }
                 }
             }
@@ -458,13 +454,13 @@ namespace form
         /// </summary>
         public void CheckAllShelfFlavor()
         {
-            if (this.investAddFlag_[20] == 0)
+            if (investAddFlag_[20] == 0)
             {
                 for (int i = 0; i < 7; i++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(i)).goods_.finalFlavor_ >= 800)
+                    if (((Shelf) shelf_.ElementAt(i)).goods_.finalFlavor_ >= 800)
                     {
-                        this.OnNewInvestFlag(20);
+                        OnNewInvestFlag(20);
                     }
                 }
             }
@@ -476,13 +472,13 @@ namespace form
         /// </summary>
         public void CheckAllShelfPrice()
         {
-            if (this.investAddFlag_[DISCOVER_PROG_WAFFLE] == 0)
+            if (investAddFlag_[DISCOVER_PROG_WAFFLE] == 0)
             {
                 for (int i = 0; i < 7; i++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(i)).goods_.sellPrice_ >= 3000)
+                    if (((Shelf) shelf_.ElementAt(i)).goods_.sellPrice_ >= 3000)
                     {
-                        this.OnNewInvestFlag(DISCOVER_PROG_WAFFLE);
+                        OnNewInvestFlag(DISCOVER_PROG_WAFFLE);
                     }
                 }
             }
@@ -494,16 +490,16 @@ namespace form
         /// </summary>
         public void CheckAllShelfSweetSum()
         {
-            if (this.investAddFlag_[12] == 0)
+            if (investAddFlag_[12] == 0)
             {
                 int num = 0;
                 for (int i = 0; i < 7; i++)
                 {
-                    num += ((Shelf) this.shelf_.ElementAt(i)).goods_.sweet_;
+                    num += ((Shelf) shelf_.ElementAt(i)).goods_.sweet_;
                 }
                 if (num >= 0x23)
                 {
-                    this.OnNewInvestFlag(12);
+                    OnNewInvestFlag(12);
                 }
             }
         }
@@ -514,13 +510,13 @@ namespace form
         /// </summary>
         public void CheckAllShelfTaste()
         {
-            if (this.investAddFlag_[13] == 0)
+            if (investAddFlag_[13] == 0)
             {
                 for (int i = 0; i < 7; i++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(i)).goods_.finalTaste_ >= 400)
+                    if (((Shelf) shelf_.ElementAt(i)).goods_.finalTaste_ >= 400)
                     {
-                        this.OnNewInvestFlag(13);
+                        OnNewInvestFlag(13);
                     }
                 }
             }
@@ -532,19 +528,19 @@ namespace form
         /// </summary>
         public void CheckAllShelfTrend()
         {
-            if (this.investAddFlag_[9] == 0)
+            if (investAddFlag_[9] == 0)
             {
                 int num = 0;
                 for (int i = 0; i < 7; i++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(i)).available_ && (((Shelf) this.shelf_.ElementAt(i)).trendBoost_ >= 4))
+                    if (((Shelf) shelf_.ElementAt(i)).available_ && (((Shelf) shelf_.ElementAt(i)).trendBoost_ >= 4))
                     {
                         num++;
                     }
                 }
                 if (num >= 3)
                 {
-                    this.OnNewInvestFlag(9);
+                    OnNewInvestFlag(9);
                 }
             }
         }
@@ -555,22 +551,22 @@ namespace form
         /// </summary>
         public void CheckAvailMaterialAmount()
         {
-            if (this.investAddFlag_[0x13] == 0)
+            if (investAddFlag_[0x13] == 0)
             {
                 if (this.GetAvailableMaterialAmount() >= FLAG_CONCOUR_WIN_51)
                 {
-                    this.OnNewInvestFlag(0x13);
+                    OnNewInvestFlag(0x13);
                 }
             }
         }
 
         public void CheckAvailMaterialAmount2()
         {
-            if (this.investAddFlag_[DISCOVER_PROG_BABAROA] == 0)
+            if (investAddFlag_[DISCOVER_PROG_BABAROA] == 0)
             {
                 if (this.GetAvailableMaterialAmount() >= 30)
                 {
-                    this.OnNewInvestFlag(DISCOVER_PROG_BABAROA);
+                    OnNewInvestFlag(DISCOVER_PROG_BABAROA);
                 }
             }
         }
@@ -580,11 +576,11 @@ namespace form
         /// </summary>
         public void CheckAvailProductionAmount()
         {
-            if (this.investAddFlag_[0x12] == 0)
+            if (investAddFlag_[0x12] == 0)
             {
                 if (this.GetAvailProductionAmount() >= 7)
                 {
-                    this.OnNewInvestFlag(0x12);
+                    OnNewInvestFlag(0x12);
                 }
             }
         }
@@ -598,11 +594,11 @@ namespace form
         /// </summary>
         public void CheckHaveMaterial()
         {
-            if (this.investAddFlag_[DISCOVER_PROG_J_PAFE] == 0)
+            if (investAddFlag_[DISCOVER_PROG_J_PAFE] == 0)
             {
-                if (this.availList_[DISCOVER_PROG_WAFFLE] || this.availList_[DISCOVER_PROG_TIRAMISU] || this.availList_[0x2e] || this.availList_[FLAG_FIRST_EVOLVED] || this.availList_[0x30] || this.availList_[CONCOUR_REGIST])
+                if (availList_[DISCOVER_PROG_WAFFLE] || availList_[DISCOVER_PROG_TIRAMISU] || availList_[0x2e] || availList_[FLAG_FIRST_EVOLVED] || availList_[0x30] || availList_[CONCOUR_REGIST])
                 {
-                    this.OnNewInvestFlag(DISCOVER_PROG_J_PAFE);
+                    OnNewInvestFlag(DISCOVER_PROG_J_PAFE);
                 }
             }
         }
@@ -612,11 +608,11 @@ namespace form
         /// </summary>
         public void CheckMoney()
         {
-            if (this.investAddFlag_[0x26] == 0)
+            if (investAddFlag_[0x26] == 0)
             {
                 if (apdat_.GetNowMoney() >= 120000L)
                 {
-                    this.OnNewInvestFlag(0x26);
+                    OnNewInvestFlag(0x26);
                 }
             }
         }
@@ -627,12 +623,12 @@ namespace form
         /// </summary>
         public void CheckMoneyAddClerk()
         {
-            if (!this.flag_list[FLAG_ADD_CLERK_16])
+            if (!flag_list[FLAG_ADD_CLERK_16])
             {
                 if (apdat_.GetNowMoney() >= 0x989680L)
                 {
                     SetClerkAvailable(15);
-                    this.flag_list[FLAG_ADD_CLERK_16] = true;
+                    flag_list[FLAG_ADD_CLERK_16] = true;
                 }
             }
         }
@@ -675,11 +671,11 @@ namespace form
         /// </summary>
         public void CheckVisitorAll()
         {
-            if (this.investAddFlag_[DISCOVER_PROG_KAIRO] == 0)
+            if (investAddFlag_[DISCOVER_PROG_KAIRO] == 0)
             {
                 if (apdat_.save_.ints[12] >= 0x1f4)
                 {
-                    this.OnNewInvestFlag(DISCOVER_PROG_KAIRO);
+                    OnNewInvestFlag(DISCOVER_PROG_KAIRO);
                 }
             }
         }
@@ -797,9 +793,9 @@ namespace form
         public int GetAvailableMaterialAmount()
         {
             int num = 0;
-            for (int i = 0; i < this.availList_.Length; i++)
+            for (int i = 0; i < availList_.Length; i++)
             {
-                if (this.availList_[i])
+                if (availList_[i])
                 {
                     num++;
                 }
@@ -833,9 +829,9 @@ namespace form
         public int GetAvailProductionAmount()
         {
             int num = 0;
-            for (int i = 0; i < this.prouctionAvailable_.Length; i++)
+            for (int i = 0; i < prouctionAvailable_.Length; i++)
             {
-                if (this.prouctionAvailable_[i])
+                if (prouctionAvailable_[i])
                 {
                     num++;
                 }
@@ -914,7 +910,7 @@ namespace form
             {
                 if (id == 3)
                 {
-                    int num = this.GetHaveRecipeAmount();
+                    int num = GetHaveRecipeAmount();
                     int index = main.AppData.Random(num);
                     Sweets vecParam = new Sweets();
                     ((Sweets) allRecipe_.ElementAt(index)).CopySweets(vecParam);
@@ -981,7 +977,7 @@ namespace form
                     int num3 = 0;
                     for (int i = 0; i < 7; i++)
                     {
-                        if (((Shelf) this.shelf_.ElementAt(i)).available_)
+                        if (((Shelf) shelf_.ElementAt(i)).available_)
                         {
                             num3++;
                         }
@@ -1037,7 +1033,7 @@ namespace form
                     int num4 = 0;
                     for (int j = 0; j < 7; j++)
                     {
-                        if (((Shelf) this.shelf_.ElementAt(j)).available_ && (((Shelf) this.shelf_.ElementAt(j)).jumpTime_ > 0))
+                        if (((Shelf) shelf_.ElementAt(j)).available_ && (((Shelf) shelf_.ElementAt(j)).jumpTime_ > 0))
                         {
                             num4++;
                         }
@@ -1054,7 +1050,7 @@ namespace form
                 bool flag = false;
                 for (int k = 0; k < 7; k++)
                 {
-                    if (((Shelf) this.shelf_.ElementAt(k)).available_ && (((Shelf) this.shelf_.ElementAt(k)).amountsOfGoods_ < ((Shelf) this.shelf_.ElementAt(k)).maxAmountsOfGoods_))
+                    if (((Shelf) shelf_.ElementAt(k)).available_ && (((Shelf) shelf_.ElementAt(k)).amountsOfGoods_ < ((Shelf) shelf_.ElementAt(k)).maxAmountsOfGoods_))
                     {
                         flag = true;
                     }
@@ -1086,7 +1082,7 @@ namespace form
                 switch (type)
                 {
                     case 0:
-                        this.DoCommandAddRareMochi();
+                        DoCommandAddRareMochi();
                         this.pushCommand_Mochi = 0;
                         this.pushCommand_Customer = 0;
                         this.pushCommand_Coffee = 0;
@@ -1119,11 +1115,11 @@ namespace form
                         this.pushCommand_Coffee = 0;
                         this.pushCommand_Charge = 0;
                         this.pushCommand_Coffee = 20;
-                        this.makeCoffeeEffect = 10;
+                        makeCoffeeEffect = 10;
                         break;
                 }
                 main.AppData.GetInstance().PlaySe(0x15);
-                this.showCommandEffect_ = true;
+                showCommandEffect_ = true;
             }
         }
 
@@ -1132,20 +1128,20 @@ namespace form
             if (sale_concour_ > 0)
             {
                 sale_concour_--;
-                this.paperSnowOn_ = 2;
+                paperSnowOn_ = 2;
             }
             if (sale_halfPrice_ > 0)
             {
                 sale_halfPrice_--;
-                this.paperSnowOn_ = 2;
+                paperSnowOn_ = 2;
             }
             // paperSnowOn_ is set to 2 by any running sale and then lowered to 1 in the same tick.
             // It therefore stays positive while either sale runs and reaches 0 one tick after both
             // end. Example: with sale_concour_ at 1, this tick leaves the sale at 0 and snow at 1,
             // and the next tick leaves snow at 0.
-            if (this.paperSnowOn_ > 0)
+            if (paperSnowOn_ > 0)
             {
-                this.paperSnowOn_--;
+                paperSnowOn_--;
             }
             if (coffeeTime_ > 0)
             {

@@ -1,16 +1,13 @@
 using System;
 using java.util;
-using ui;
 using game;
 using data;
-using agent;
 using main;
-using bririlin.unity.form;
-using bririlin.unity.ui;
+using kairo.unity.form;
+using kairo.unity.ui;
 using form;
-using bririlin.unity.util;
-using bririlin.unity;
-using bririlin.unity.util.json;
+using kairo.unity.util;
+using kairo.unity;
 
 namespace form
 {

@@ -2,15 +2,11 @@ namespace form
 {
 	using data;
 	using game;
-	using items;
-	using java;
 	using java.lang;
 	using kairo.unity.form;
 	using kairo.unity.ui;
 	using kairo.unity.util;
 	using main;
-	using management;
-	using sound;
 	using System;
 	using UnityEngine;
 
@@ -22,7 +18,7 @@ namespace form
 			{
 				base.Push(SubForm.MakeTalkForm("なかなか順調にお客さんが来てくれますね。しかし、まだお客さんを増やしていきたいところです…\tそういえば、ワイドショーで最近はゼリー系のお菓子がブームになっているようですよ!!\tさっそく業者と話をつけてきましたので、新しい商品メニューの開発をしてみるといいんじゃないでしょうか!!"));
 				base.Push(SubForm.MakeGetNewMaterialForm((Material)materialAll_.ElementAt(2)));
-				this.AddAvailMaterial(2);
+				AddAvailMaterial(2);
 			}
 			// Save slot 0x4d keeps this greeting to a single showing even if the same hour is
 			// checked again.
@@ -92,22 +88,22 @@ namespace form
 			}
 			// Each threshold has its own flag, so every contest is added once. A level that jumps
 			// straight to 9 adds contests 8 through 11 in the same call.
-			if (!flag_list[0x7d] && ((hour == 10) && (this.GetMoveSaleLv() >= 6)))
+			if (!flag_list[0x7d] && ((hour == 10) && (GetMoveSaleLv() >= 6)))
 			{
 				this.AddAvailConcour(8);
 				flag_list[0x7d] = true;
 			}
-			if (!flag_list[0x7e] && ((hour == 10) && (this.GetMoveSaleLv() >= 7)))
+			if (!flag_list[0x7e] && ((hour == 10) && (GetMoveSaleLv() >= 7)))
 			{
 				this.AddAvailConcour(9);
 				flag_list[0x7e] = true;
 			}
-			if (!flag_list[0x7f] && ((hour == 10) && (this.GetMoveSaleLv() >= 8)))
+			if (!flag_list[0x7f] && ((hour == 10) && (GetMoveSaleLv() >= 8)))
 			{
 				this.AddAvailConcour(10);
 				flag_list[0x7f] = true;
 			}
-			if (!flag_list[0x80] && ((hour == 10) && (this.GetMoveSaleLv() >= 9)))
+			if (!flag_list[0x80] && ((hour == 10) && (GetMoveSaleLv() >= 9)))
 			{
 				this.AddAvailConcour(11);
 				flag_list[0x80] = true;
@@ -143,19 +139,19 @@ namespace form
 			if (((year == 3) && (month == 4)) && (hour == 12))
 			{
 				base.Push(SubForm.MakeTalkForm(0x47, "こんにちは。<br>この度有名なコンサルタント会社を通じて｢<co=0066cc>営業コマンド</co>｣を入荷しました。\tこちらは経営の幅がぐんと広がるのでおススメですよ。売り切れる前にぜひｼｮｯﾌﾟにお立ちより下さい。では失礼。"));
-				this.AddItemStock(0x26, 1);
+				AddItemStock(0x26, 1);
 			}
 			if (((year == 2) && (month == 1)) && (hour == 12))
 			{
 				base.Push(SubForm.MakeTalkForm("店長!!なんと私の知り合いからお菓子の行商トラックを譲り受けました!!\tこれを利用すればお店にきたお客さん以外にもお菓子の販売が可能になります。\tしかし私は原付免許しかなく、<br>店内のスタッフも忙しくて行商に出かけられませんね…"));
 				base.Push(SubForm.MakeTalkForm(0x7e, "こんにちは!!<br>こちらのお店の大ファンの行商郁夫と申します。ﾄﾗｯｸの運転と販売なら任せてください。\tあ、お駄賃は結構です。余りもののお菓子をこっそり頂きますので。\t下の「<co=0066cc>行商</co>」ボタンをタッチしてご用命ください。"));
-				this.AddHaveItem(0x43);
+				AddHaveItem(0x43);
 			}
 			// Skipped when item 40 is already held.
-			if (((year == 5) && (month == 4)) && ((hour == 11) && !this.CheckHaveItem(40)))
+			if (((year == 5) && (month == 4)) && ((hour == 11) && !CheckHaveItem(40)))
 			{
 				base.Push(SubForm.MakeTalkForm(0x47, "こんにちは。<br>この度有名なコンサルタント会社を通じて｢<co=0000ff>店頭看板</co>｣を入荷しました。\tこちらを店頭に置くと、全国のパティシエ仲間にお店を宣伝できるようになります。\tぜひパンプキン商会でご購入頂けると幸いです。<br>ではアディオス。"));
-				this.AddItemStock(40, 1);
+				AddItemStock(40, 1);
 			}
 			if (((year == 2) && (month == 8)) && (hour == 0x11))
 			{
@@ -376,7 +372,7 @@ namespace form
 					// times. A negated entry of -4 does not count toward num9.
 					if (num9 == 0)
 					{
-						this.SetClerkAvailable(3);
+						SetClerkAvailable(3);
 					}
 				}
 			}
@@ -745,7 +741,7 @@ namespace form
 			{
 				return;
 			}
-			if (this.GetShopPopSum() < 500)
+			if (GetShopPopSum() < 500)
 			{
 				return;
 			}
@@ -879,7 +875,7 @@ namespace form
 			{
 				return;
 			}
-			if (this.GetShopPopSum() < 500)
+			if (GetShopPopSum() < 500)
 			{
 				return;
 			}

@@ -1,23 +1,13 @@
 using System;
-using bririlin.util;
-using bririlin.unity.ui;
-using bririlin.unity.graph;
-using java;
+using kairo.unity.ui;
+using kairo.unity.graph;
 using java.util;
 using java.lang;
 using data;
 using main;
 using form;
-using bririlin.native.res;
-using bririlin.unity;
+using kairo.unity;
 using System.Linq;
-using main.old;
-using data.letter;
-using bririlin.unity.ui.utage;
-using bririlin.unity.res;
-using data.key;
-using bririlin;
-using bririlin.Tapjoy;
 namespace form
 {
 	public partial class GameForm : MyFormBase

@@ -1,3 +1,4 @@
+using java.util;
 using UnityEngine;
 using kairo;
 using kairo.unity.form;

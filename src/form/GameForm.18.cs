@@ -1,12 +1,8 @@
 namespace form {
-using kairo.unity.collection;
 using kairo.unity.ui;
 using kairo.unity.util;
-using kairo.unity.app;
-using kairo.unity.sound;
 
 using java.lang;
-using LangEx = kairo.unity.lang;
 using java.util;
 
 using main;

@@ -1,8 +1,6 @@
 #if NOT_UNITY
 using SystemNotification;
 #else
-using UnityEngine.Purchasing;
-using UnityStandardAssets.CrossPlatformInput;
 #endif
 
 using Tapjoy;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using bririlin.unity.form;
-using bririlin.unity.util;
+using kairo.unity.form;
+using kairo.unity.util;
 using main;
 using data;
 
@@ -17,9 +17,9 @@ namespace form
 		private bool UpdateDialog()
 		{
 
-			if (gotoWairoShop)
+			if (SubForm.gotoWairoShop)
 			{
-				gotoWairoShop = false;
+				SubForm.gotoWairoShop = false;
 				return Push(SubForm.MakeTestWairoShopForm());
 			}
 			else if (reservDialogHealMakePoint_)
@@ -103,7 +103,7 @@ namespace form
 								// the shop form.
 								reservDialogHealMakePoint_ = true;
 								Push(SubForm.MakeTalkForm("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません…"));
-								gotoWairoShop = true;
+								SubForm.gotoWairoShop = true;
 
 							}
 							else

@@ -1,18 +1,12 @@
 using kairo.unity.ui;
 using kairo.unity.form;
 using kairo.unity.surface;
-using kairo.unity.math;
-using kairo.unity.surface.sprite;
 using java.util;
 using java.lang;
 using game;
 using main;
-using order;
 using kairo.unity.util;
-using kairo.unity.effect;
-using notification;
 using data;
-using surface.tool;
 namespace form
 {
 	public partial class GameForm:MyFormBase

@@ -1,11 +1,8 @@
 using main;
-using left;
 using surface;
 using kairo.unity.util;
-using kairo.unity.socket;
 using kairo.unity.surface;
 using kairo.unity.ui;
-using kairo.core;
 
 namespace form
 {

@@ -2,7 +2,6 @@ using System;
 using kairo.unity.ui;
 using kairo.unity.util;
 using kairo.unity.surface;
-using kairo.lib.gfx;
 
 namespace form
 {
@@ -84,41 +83,41 @@ namespace form
 		public bool CheckDrawNewIcon(string checkStr)
 		{
 			if(checkStr == GameForm.MAIN_MENU_INVEST){
-				if(this.CheckNewInvestExist() == true){
+				if(CheckNewInvestExist() == true){
 					return true;
 				}
 						
 			}
 			else if(checkStr == GameForm.MAIN_MENU_SHOP_PUMPKIN){
-				if(this.CheckNewShopExist() == true){	
+				if(CheckNewShopExist() == true){	
 					return true;
 				}			
-				if(this.CheckNewInteriorExist() == true){	
+				if(CheckNewInteriorExist() == true){	
 					return true;
 				}		
 			}		
 			else if(checkStr == GameForm.MAIN_MENU_CONCOUR){
-				if(this.CheckNewConcourExist() == true){	
+				if(CheckNewConcourExist() == true){	
 					return true;
 				}
 			}		
 			else if(checkStr == GameForm.MAIN_MENU_MATERIAL_INFO){
-				if(this.CheckNewMaterialExist() == true){	
+				if(CheckNewMaterialExist() == true){	
 					return true;
 				}
 			}		
 			else if(checkStr == GameForm.MAIN_MENU_PRODUCTION){
-				if(this.CheckNewProductionExist() == true){	
+				if(CheckNewProductionExist() == true){	
 					return true;
 				}
 			}
 			else if(checkStr == GameForm.MAIN_MENU_SHOP_GATYA){
-				if(this.CheckNewGatyaExist() == true){	
+				if(CheckNewGatyaExist() == true){	
 					return true;
 				}
 			}
 			else if(checkStr == GameForm.MAIN_MENU_CLERK_DATA){
-				if(this.CheckNewClerkExist() == true){	
+				if(CheckNewClerkExist() == true){	
 					return true;
 				}
 			}
@@ -135,7 +134,7 @@ namespace form
 			nowMenu1_List[1] = true;
 			nowMenu1_List[2] = flag_list[17];
 			nowMenu1_List[3] = flag_list[FLAG_DENDOU_APPEAR];
-			nowMenu1_List[4] = this.CheckHaveItem(40);
+			nowMenu1_List[4] = CheckHaveItem(40);
 			
 			return nowMenu1_List;
 		}
@@ -198,8 +197,8 @@ namespace form
 		public bool[] GetNowMenuList_3()
 		{
 			// Entries 0 and 1 are mutually exclusive, so exactly one of them always shows.
-			nowMenu3_List[0] = this.CheckMoveSaleAvail();
-			nowMenu3_List[1] = !this.CheckMoveSaleAvail();
+			nowMenu3_List[0] = CheckMoveSaleAvail();
+			nowMenu3_List[1] = !CheckMoveSaleAvail();
 			nowMenu3_List[2] = true;
 			
 			return nowMenu3_List;
@@ -335,7 +334,7 @@ namespace form
 
 						if(apdat_.CheckMakingAvail() == true){
 							//創作数規制
-							if(this.GetHaveRecipeAmount() >= this.GetNowStockRecipeLimit()){
+							if(GetHaveRecipeAmount() >= GetNowStockRecipeLimit()){
 								base.Push(SubForm.MakeTalkForm("ﾚｼﾋﾟBOXがいっぱいです。<br><co=0000ff>BOXを拡張</co>するか、<co=0000ff>売却</co>して<br>SP(ｼｭｶﾞｰﾎﾟｲﾝﾄ)を手に入れちゃいましょう!!"));
 								base.Push(SubForm.MakeRecipeForm());
 							}
@@ -355,7 +354,7 @@ namespace form
 						}
 						else{
 							//創作数規制
-							if(this.GetHaveRecipeAmount() >= this.GetNowStockRecipeLimit()){
+							if(GetHaveRecipeAmount() >= GetNowStockRecipeLimit()){
 								base.Push(SubForm.MakeTalkForm("ﾚｼﾋﾟBOXがいっぱいです。<br><co=0000ff>BOXを拡張</co>するか、<co=0000ff>売却</co>して<br>SP(ｼｭｶﾞｰﾎﾟｲﾝﾄ)を手に入れちゃいましょう!!"));
 								base.Push(SubForm.MakeRecipeForm());
 							}
@@ -399,7 +398,7 @@ namespace form
 						
 							if(apdat_.GetReserveProduction() !=  -1) {
 								string mess = "現在" + "<co=0066cc>" + "<0>" + "</co>" + "からお取り寄せの準備中です。来月までお待ちください。";
-								string name = this.GetProductionName(main.AppData.GetInstance().GetReserveProduction());
+								string name = GetProductionName(main.AppData.GetInstance().GetReserveProduction());
 								// The template is translated before the replacement, so the "<0>"
 								// marker must survive translation.
 								mess = kairo.unity.util.StringUtil.Replace(LT(mess), "<0>", LT(name));
@@ -453,7 +452,7 @@ namespace form
 					
 					#region ショップ
 					if(selString == GameForm.MAIN_MENU_SHOP_PUMPKIN){
-						if (this.CheckSellKind() == 0) {
+						if (CheckSellKind() == 0) {
 								base.Push(SubForm.MakeTalkForm(FLAG_MAKE_C, "おっと、只今品切れ状態です。次回の入荷をお待ち下さい…"));
 						}
 						else {
@@ -488,11 +487,11 @@ namespace form
 						else{
 							// Fewer than 3 recipes blocks leaving; if a sale is already running,
 							// nothing is pushed.
-							if(this.GetHaveRecipeAmount() < 3){//３個以上必要
+							if(GetHaveRecipeAmount() < 3){//３個以上必要
 								base.Push(SubForm.MakeTalkForm("行商にはお菓子のレシピが３つ以上必要です。"));
 							}
 							else{
-								if(this.CheckMoveSaleAvail() == true){	//行商中で無いと突入
+								if(CheckMoveSaleAvail() == true){	//行商中で無いと突入
 									base.Push(SubForm.MakeMailOrderSelectForm());
 								}
 							}
@@ -622,7 +621,7 @@ namespace form
 			
 			int tableDx = -5;
 			int tableDy = -16;
-			if(this.GetHaveTableAmount() >= 3){//テーブル
+			if(GetHaveTableAmount() >= 3){//テーブル
 				// Offsets reduce to x 35 and y 182; the four tops sit at 35, 77, 151 and 193. The
 				// inner two are always drawn, the outer ones only at 3 and 4 tables.
 				main.AppData.resFurniture_.DrawSeb(g, 30 + tableDx - 2 + 12 + 2 - 2, 198+tableDy, 1, tableTemp);
@@ -630,7 +629,7 @@ namespace form
 			main.AppData.resFurniture_.DrawSeb(g, 74 + tableDx - 2 + 10 + 2 - 2, 198+tableDy, 1, tableTemp);
 			g.SetFlipMode(1);
 			main.AppData.resFurniture_.DrawSeb(g, 166 + tableDx + 2 - 10 - 4 +2, 198+tableDy, 1, tableTemp);
-			if(this.GetHaveTableAmount() >= 4){//テーブル
+			if(GetHaveTableAmount() >= 4){//テーブル
 				main.AppData.resFurniture_.DrawSeb(g, 210 +tableDx + 2 -12 - 4 + 2, 198+tableDy, 1, tableTemp);
 			}
 			// Flip must be reset before the legs so the left ones are not mirrored.
@@ -638,7 +637,7 @@ namespace form
 
 			tableDx = -12;
 			tableDy = -7;
-			if(this.GetHaveTableAmount() >= 3){//テーブルの足
+			if(GetHaveTableAmount() >= 3){//テーブルの足
 				// Legs sit at x 16, 60, 156 and 200, y 191; the part-6 marker rectangles below use
 				// the same positions.
 				main.AppData.resFurniture_.DrawSeb(g, 30 + tableDx - 2, 198 + tableDy, 11, tableTemp);
@@ -646,7 +645,7 @@ namespace form
 			main.AppData.resFurniture_.DrawSeb(g, 74 + tableDx - 2, 198+ tableDy, 11, tableTemp);
 			g.SetFlipMode(1);
 			main.AppData.resFurniture_.DrawSeb(g,166  + tableDx + 2, 198 + tableDy, 11, tableTemp);
-			if(this.GetHaveTableAmount() >= 4){//テーブルの足
+			if(GetHaveTableAmount() >= 4){//テーブルの足
 				main.AppData.resFurniture_.DrawSeb(g, 210 + tableDx + 2, 198 + tableDy, 11, tableTemp);
 			}
 			g.SetFlipMode(0);
@@ -680,12 +679,12 @@ namespace form
 				if(main.AppData.reformSelect_ == 6){
 					tableDx = -12;
 					tableDy = -7;
-					if(this.GetHaveTableAmount() >= 3){//テーブルの足
+					if(GetHaveTableAmount() >= 3){//テーブルの足
 						g.DrawRect(30 + tableDx - 2, 198 + tableDy, 26, 20);
 					}
 					g.DrawRect(74 + tableDx - 2, 198+ tableDy, 26, 20);
 					g.DrawRect(166  + tableDx + 2, 198 + tableDy, 26, 20);
-					if(this.GetHaveTableAmount() >= 4){//テーブルの足
+					if(GetHaveTableAmount() >= 4){//テーブルの足
 						g.DrawRect(210 + tableDx + 2, 198 + tableDy, 26, 20);
 					}
 				}
@@ -743,12 +742,12 @@ namespace form
 				if(main.AppData.reformSelect_ == 6){
 					tableDx = -12;
 					tableDy = -7;
-					if(this.GetHaveTableAmount() >= 3){//テーブルの足
+					if(GetHaveTableAmount() >= 3){//テーブルの足
 						g.FillRect(30 + tableDx - 2, 198 + tableDy, 26, 20);
 					}
 					g.FillRect(74 + tableDx - 2, 198+ tableDy, 26, 20);
 					g.FillRect(166 + tableDx + 2, 198 + tableDy, 26, 20);
-					if(this.GetHaveTableAmount() >= 4){//テーブルの足
+					if(GetHaveTableAmount() >= 4){//テーブルの足
 						g.FillRect(210 + tableDx + 2, 198 + tableDy, 26, 20);
 					}
 				}

@@ -1,17 +1,12 @@
 using java.lang;
 using main;
-using bririlin.unity.math;
-using bririlin.unity.surface;
-using bririlin.unity.ui;
+using kairo.unity.surface;
+using kairo.unity.ui;
 using surface;
 using game;
-using sheet;
-using sound;
-using enums;
 using java.util;
-using bririlin.common.audio;
-using bririlin.common.cfg;
-using bririlin.unity.util;
+using kairo.common.cfg;
+using kairo.unity.util;
 
 namespace form
 {
@@ -584,7 +579,7 @@ namespace form
 		{
 			// Centres the 240-pixel-high background vertically, then applies the two fixed
 			// offsets. For example, a height of 400 gives (400 - 240) / 2 = 80 before the offsets.
-			int dy = (view_.GetGameHeight() - 240) / 2 - DISCOVER_PROG_BRIRILIN + ANDROID_Y_ADJUST;
+			int dy = (view_.GetGameHeight() - 240) / 2 - DISCOVER_PROG_KAIRO + ANDROID_Y_ADJUST;
 			main.AppData.resBack_.DrawSeb(g, 0, dy, 5);
 			g.DrawImage(AppData.resBack_.img[1], 18, 46 + dy);
 		}

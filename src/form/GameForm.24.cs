@@ -2,8 +2,6 @@ using System;
 using java.util;
 using kairo.unity.form;
 using kairo.unity.ui;
-using kairo.unity.widget;
-using kairo.unity.def;
 using kairo.unity.graph;
 
 namespace form

@@ -136,7 +136,7 @@ namespace form
             // The entry is added when the make-point limit covers its discoverPoint. It is also
             // added when no current entry is out of reach by needMakeP_, so at most one
             // unreachable entry is added at a time. Otherwise the roll is dropped.
-            if ((this.GetMakePointLimit() >= discoverPoint) || (this.CountCantSelectDendou() < 1))
+            if ((GetMakePointLimit() >= discoverPoint) || (this.CountCantSelectDendou() < 1))
             {
                 availDendouAll_.AddElement(new Dendou(vender, limit, kind, needMakeP, discoverPoint));
             }
@@ -187,7 +187,7 @@ namespace form
         public bool CantUseCommandYobikomi()
         {
             bool ans = false;
-            int amount = this.GetAvailableCustomerAmount();
+            int amount = GetAvailableCustomerAmount();
             // The command is blocked once the customers present reach the available capacity.
             if (this.GetExistCustomer() >= amount)
             {
@@ -215,19 +215,19 @@ namespace form
             // from 30 it is 9, from 40 it is 10, and from 50 it is 12. At most one regular entry
             // is added per call.
             int maxAmount = 0;
-            if (this.GetMakePointLimit() >= 50)
+            if (GetMakePointLimit() >= 50)
             {
                 maxAmount = 12;
             }
-            else if (this.GetMakePointLimit() >= 40)
+            else if (GetMakePointLimit() >= 40)
             {
                 maxAmount = 10;
             }
-            else if (this.GetMakePointLimit() >= 30)
+            else if (GetMakePointLimit() >= 30)
             {
                 maxAmount = 9;
             }
-            else if (this.GetMakePointLimit() >= 20)
+            else if (GetMakePointLimit() >= 20)
             {
                 maxAmount = 8;
             }
@@ -331,7 +331,7 @@ namespace form
             {
                 // An entry counts as unselectable when its needMakeP_ exceeds the current
                 // make-point limit.
-                if (((Dendou) availDendouAll_.ElementAt(i)).needMakeP_ > this.GetMakePointLimit())
+                if (((Dendou) availDendouAll_.ElementAt(i)).needMakeP_ > GetMakePointLimit())
                 {
                     count++;
                 }
@@ -428,37 +428,37 @@ namespace form
                     case 4:
                         sugorokuMapRandomStopColor_[mapMasu] = 1;
                         sugorokuMapRandomStopKind_[mapMasu] = 4;
-                        tiyokoHavePoint_ += this.GetSugorokuPlusAmount1();
+                        tiyokoHavePoint_ += GetSugorokuPlusAmount1();
                         break;
 
                     case 5:
                         sugorokuMapRandomStopColor_[mapMasu] = 1;
                         sugorokuMapRandomStopKind_[mapMasu] = 5;
-                        tiyokoHavePoint_ += this.GetSugorokuPlusAmount2();
+                        tiyokoHavePoint_ += GetSugorokuPlusAmount2();
                         break;
 
                     case 6:
                         sugorokuMapRandomStopColor_[mapMasu] = 1;
                         sugorokuMapRandomStopKind_[mapMasu] = 6;
-                        tiyokoHavePoint_ += this.GetSugorokuPlusAmount3();
+                        tiyokoHavePoint_ += GetSugorokuPlusAmount3();
                         break;
 
                     case 7:
                         sugorokuMapRandomStopColor_[mapMasu] = 2;
                         sugorokuMapRandomStopKind_[mapMasu] = 7;
-                        tiyokoHavePoint_ -= this.GetSugorokuMinusAmount1();
+                        tiyokoHavePoint_ -= GetSugorokuMinusAmount1();
                         break;
 
                     case 8:
                         sugorokuMapRandomStopColor_[mapMasu] = 2;
                         sugorokuMapRandomStopKind_[mapMasu] = 8;
-                        tiyokoHavePoint_ -= this.GetSugorokuMinusAmount2();
+                        tiyokoHavePoint_ -= GetSugorokuMinusAmount2();
                         break;
 
                     case 9:
                         sugorokuMapRandomStopColor_[mapMasu] = 2;
                         sugorokuMapRandomStopKind_[mapMasu] = 9;
-                        tiyokoHavePoint_ -= this.GetSugorokuMinusAmount3();
+                        tiyokoHavePoint_ -= GetSugorokuMinusAmount3();
                         break;
 
                     case 10:
@@ -515,17 +515,17 @@ namespace form
                         // to the resolved square so the board shows what was actually applied.
                         if (((sugorokuFrame_ / 12) % 3) == 0)
                         {
-                            tiyokoHavePoint_ += this.GetSugorokuPlusAmount1();
+                            tiyokoHavePoint_ += GetSugorokuPlusAmount1();
                             sugorokuMapRandomStopKind_[mapMasu] = 4;
                         }
                         else if (((sugorokuFrame_ / 12) % 3) == 1)
                         {
-                            tiyokoHavePoint_ += this.GetSugorokuPlusAmount2();
+                            tiyokoHavePoint_ += GetSugorokuPlusAmount2();
                             sugorokuMapRandomStopKind_[mapMasu] = 5;
                         }
                         else
                         {
-                            tiyokoHavePoint_ += this.GetSugorokuPlusAmount3();
+                            tiyokoHavePoint_ += GetSugorokuPlusAmount3();
                             sugorokuMapRandomStopKind_[mapMasu] = 6;
                         }
                         sugorokuMapRandomStopColor_[mapMasu] = 1;
@@ -534,17 +534,17 @@ namespace form
                     case 0x11:
                         if (((sugorokuFrame_ / 12) % 3) == 0)
                         {
-                            tiyokoHavePoint_ -= this.GetSugorokuMinusAmount1();
+                            tiyokoHavePoint_ -= GetSugorokuMinusAmount1();
                             sugorokuMapRandomStopKind_[mapMasu] = 7;
                         }
                         else if (((sugorokuFrame_ / 12) % 3) == 1)
                         {
-                            tiyokoHavePoint_ -= this.GetSugorokuMinusAmount2();
+                            tiyokoHavePoint_ -= GetSugorokuMinusAmount2();
                             sugorokuMapRandomStopKind_[mapMasu] = 8;
                         }
                         else
                         {
-                            tiyokoHavePoint_ -= this.GetSugorokuMinusAmount3();
+                            tiyokoHavePoint_ -= GetSugorokuMinusAmount3();
                             sugorokuMapRandomStopKind_[mapMasu] = 9;
                         }
                         sugorokuMapRandomStopColor_[mapMasu] = 2;
@@ -568,13 +568,13 @@ namespace form
                     case 0x13:
                         if (((sugorokuFrame_ / 12) % 2) == 0)
                         {
-                            tiyokoHavePoint_ += this.GetSugorokuPlusAmount2();
+                            tiyokoHavePoint_ += GetSugorokuPlusAmount2();
                             sugorokuMapRandomStopColor_[mapMasu] = 1;
                             sugorokuMapRandomStopKind_[mapMasu] = 5;
                         }
                         else
                         {
-                            tiyokoHavePoint_ -= this.GetSugorokuPlusAmount2();
+                            tiyokoHavePoint_ -= GetSugorokuPlusAmount2();
                             sugorokuMapRandomStopColor_[mapMasu] = 2;
                             sugorokuMapRandomStopKind_[mapMasu] = 8;
                         }
@@ -583,13 +583,13 @@ namespace form
                     case 20:
                         if (((sugorokuFrame_ / 12) % 2) == 0)
                         {
-                            tiyokoHavePoint_ += this.GetSugorokuPlusAmount3();
+                            tiyokoHavePoint_ += GetSugorokuPlusAmount3();
                             sugorokuMapRandomStopColor_[mapMasu] = 1;
                             sugorokuMapRandomStopKind_[mapMasu] = 6;
                         }
                         else
                         {
-                            tiyokoHavePoint_ -= this.GetSugorokuPlusAmount3();
+                            tiyokoHavePoint_ -= GetSugorokuPlusAmount3();
                             sugorokuMapRandomStopColor_[mapMasu] = 2;
                             sugorokuMapRandomStopKind_[mapMasu] = 9;
                         }
@@ -941,7 +941,7 @@ namespace form
                     base.Push(SubForm.MakeTalkForm(0x47, "おはようございます。<br>ここだけの話ですが、すごい新商品を仕入れました。\t商品レシピのボリューム・おいしさ・香りのパラメータの限界を増やす商品です。\tぜひパンプキン商会へお越しください。"));
                     flag_list[0x52] = true;
                 }
-                this.AddItemStock(itemNo, 1);
+                AddItemStock(itemNo, 1);
             }
             else if (apdat_.save_.ints[40] == 1)
             {
@@ -954,7 +954,7 @@ namespace form
                     base.Push(SubForm.MakeTalkForm(0x47, "おはようございます。<br>ここだけの話ですが、すごい新商品を仕入れました。\t商品レシピのボリューム・おいしさ・香りのパラメータの限界を増やす商品です。\tぜひパンプキン商会へお越しください。"));
                     flag_list[0x51] = true;
                 }
-                this.AddItemStock(itemNo, 1);
+                AddItemStock(itemNo, 1);
             }
         }
 

@@ -1,23 +1,14 @@
 using System;
 using System.Linq;
-using System.Text.RegularExpressions;
 using kairo;
 using kairo.unity;
-using kairo.util;
-using kairo.unity.system;
-using kairo.unity.anime;
-using kairo.unity.pat;
-using kairo.unity.light;
 using kairo.unity.ui;
 using kairo.unity.util;
 using kairo.unity.form;
 using game;
 using data;
-using kairo.unity.sound;
 using form;
 using main;
-using kairo.unity.trade;
-using system.notification;
 
 namespace form {
 	public partial class GameForm : MyFormBase {

@@ -1,10 +1,8 @@
 using System;
 using java.util;
-using bririlin.unity.driver;
-using bririlin.unity.form;
-using bririlin.common.misc;
-using bririlin.common.cfg;
-using bririlin.unity.util;
+using kairo.unity.form;
+using kairo.common.cfg;
+using kairo.unity.util;
 using game;
 using data;
 using main;
@@ -869,7 +867,7 @@ namespace form
 		Push(SubForm.MakeNewsForm(w,"偉業達成"));
 			flag_list[FLAG_CONCOUR_WIN_51] = true;
 		}
-		if(delay_time_list[9] == 1 && !flag_list[FLAG_MAKE_BRIRILIN]) {
+		if(delay_time_list[9] == 1 && !flag_list[FLAG_MAKE_KAIRO]) {
 			string w = "　不動の人気を誇る<0>ですが、久しぶりに和菓子のレシピが仲間入りするとウワサを聞きつけました。" +
 			"<br>" + 
 						"　最近芋ようかんを作って欲しいという投書があった後、近所の農家の方から大量にさつま芋をいただいて開発に結び付いたとのことでした。" +
@@ -881,7 +879,7 @@ namespace form
 						"　";
 				w = StringUtil.Replace(LT(w),"<0>",apdat_.GetShopName());
 			Push(SubForm.MakeNewsForm(w,"すてきな和菓子"));
-			flag_list[FLAG_MAKE_BRIRILIN] = true;
+			flag_list[FLAG_MAKE_KAIRO] = true;
 		}
 		if(delay_time_list[10] == 1 && ! flag_list[62]) {
 			string w = "　レシピの宝庫と称賛されている<0>ですが、この度ちょっと風変わりなレシピを作り出すことに成功したようです。" +

@@ -1,7 +1,6 @@
 using data;
 using kairo.unity.ui;
 using main;
-using menu;
 
 namespace form
 {
@@ -318,10 +317,10 @@ namespace form
 		{
 			// The total is computed before drawing. Each part is fetched again for its own line,
 			// so each call must return the same value within one frame.
-			int a = this.CulcAllShelfUpkeepCost() + this.GetAllFoodCost() + (int)GameForm.apdat_.GetRunningCostHuman();
+			int a = CulcAllShelfUpkeepCost() + this.GetAllFoodCost() + (int)GameForm.apdat_.GetRunningCostHuman();
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			g.DrawString("維持費", 10f, 195f);
-			g.DrawString(AppData.CommaSeparate(this.CulcAllShelfUpkeepCost()) + GameForm.apdat_.GetCurrncy(), 80f, 195f);
+			g.DrawString(AppData.CommaSeparate(CulcAllShelfUpkeepCost()) + GameForm.apdat_.GetCurrncy(), 80f, 195f);
 			g.DrawString("食材費", 10f, 211f);
 			g.DrawString(AppData.CommaSeparate(this.GetAllFoodCost()) + GameForm.apdat_.GetCurrncy(), 80f, 211f);
 			g.DrawString("人件費", 10f, 227f);

@@ -1,19 +1,12 @@
 using UnityEngine;
 using System;
 using java.lang;
-using java.awt;
 using java.util;
 using game;
 using data;
-using snd;
 using main;
-using bririlin.unity.audio;
-using bririlin.unity.form;
-using bririlin.unity.input;
-using bririlin.unity.net;
-using bririlin.unity.serialization;
-using bririlin.unity.util;
-using bririlin.unity.vector;
+using kairo.unity.form;
+using kairo.unity.util;
 
 namespace form {
 	public partial class GameForm: MyFormBase{

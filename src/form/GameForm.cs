@@ -1,6 +1,3 @@
-using MyLibrary;
-using kairo.mini.graphics;
-using kairo.mini;
 
 namespace form
 {

@@ -1,10 +1,8 @@
 using System;
 using kairo.unity.io;
 using kairo.unity.ui;
-using kairo.unity.ui.form;
 using kairo.unity.util;
 using main;
-using appdat;
 using data;
 
 namespace form

@@ -1,21 +1,12 @@
 using game;
 using System;
 using data;
-using KairoLibrary;
 using System.Linq;
-using calc;
-using businesslogic;
-using resource; // to avoid conflict between resource.R and form.R, I reference namespace resource explicitly
 using kairo.unity.ui;
 using kairo.unity.form;
 using kairo.unity.util;
-using Kairo;
-using kairo.unity.i10n;
-using kairo.unity.net;
 
-using logicpackage;
 
-using UtageExtensions;
 
 namespace form
 {

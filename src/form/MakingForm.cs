@@ -1,9 +1,6 @@
 namespace form {
     using kairo.unity.ui;
-    using kairo.unity.key;
     using kairo.unity.graphics;
-    using jp.ne.donuts.kairosdk;
-    using jp.ne.donuts.kairosdk.unity;
     using UnityEngine;
     
     public partial class MakingForm : MyFormBase {

@@ -2,22 +2,9 @@ using kairo.unity.ui;
 using kairo.unity.surface;
 using kairo.unity;
 using data;
-using util;
-using item;
-using item.composition;
-using item.equip;
-using form.message;
-using kairo.unity.rhythm;
-using item.donburi;
-using ranking;
 using main;
-using resource;
 using kairo.unity.util;
-using comu;
 using kairo;
-using production;
-using product;
-using gametoolkit.draw;
 #pragma warning disable 108, 114
 
 namespace form {

@@ -3,8 +3,6 @@ using java.util;
 using java.io;
 
 using kairo;
-using kairo.io;
-using kairo.html;
 
 using kairo.unity.ui;
 

@@ -4,7 +4,6 @@ namespace form
     using data;
     using game;
     using java.util;
-    using java;
 
 
     public partial class SubForm : MyFormBase, java.lang.JRunnable

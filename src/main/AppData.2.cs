@@ -1,8 +1,5 @@
-using kairo.framework;
 using kairo.unity;
 using kairo.unity.io;
-using kairo.unity.ad;
-using kairo.unity.animation;
 using kairo.unity.util;
 using java.io;
 using java.lang;
@@ -10,11 +7,7 @@ using java.util;
 using Calendar = java.util.Calendar;
 using StringTokenizer = java.lang.StringTokenizer;
 using kairo.common.cfg;
-using kairo.common.storage;
 using system;
-using launcher;
-using kairo.common;
-using com.solbetec.sugalu_sour.v2;
 
 namespace main
 {
@@ -1013,74 +1006,74 @@ namespace main
                 byteArrayOutputStream = new ByteArrayOutputStream();
                 // The interior unlock arrays go to bins 62 to 65 and 68 to 71, one count-prefixed
                 // boolean array each.
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailYane_.Length);
-                for (int i = 0; i < this.interiorAvailYane_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailYane_.Length);
+                for (int i = 0; i < interiorAvailYane_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailYane_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailYane_[i]);
                 }
                 this.save_.bins[62] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailHisashi_.Length);
-                for (int i = 0; i < this.interiorAvailHisashi_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailHisashi_.Length);
+                for (int i = 0; i < interiorAvailHisashi_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailHisashi_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailHisashi_[i]);
                 }
                 this.save_.bins[63] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailHashira_.Length);
-                for (int i = 0; i < this.interiorAvailHashira_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailHashira_.Length);
+                for (int i = 0; i < interiorAvailHashira_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailHashira_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailHashira_[i]);
                 }
 
                 this.save_.bins[64] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailGenkan_.Length);
-                for (int i = 0; i < this.interiorAvailGenkan_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailGenkan_.Length);
+                for (int i = 0; i < interiorAvailGenkan_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailGenkan_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailGenkan_[i]);
                 }
                 this.save_.bins[65] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailKadan_.Length);
-                for (int i = 0; i < this.interiorAvailKadan_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailKadan_.Length);
+                for (int i = 0; i < interiorAvailKadan_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailKadan_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailKadan_[i]);
                 }
                 this.save_.bins[68] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailShutter_.Length);
-                for (int i = 0; i < this.interiorAvailShutter_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailShutter_.Length);
+                for (int i = 0; i < interiorAvailShutter_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailShutter_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailShutter_[i]);
                 }
                 this.save_.bins[69] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailTable_.Length);
-                for (int i = 0; i < this.interiorAvailTable_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailTable_.Length);
+                for (int i = 0; i < interiorAvailTable_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailTable_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailTable_[i]);
                 }
                 this.save_.bins[70] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();
 
                 byteArrayOutputStream = new ByteArrayOutputStream();
-                StreamUtil.WriteInt(byteArrayOutputStream, this.interiorAvailInnerShop_.Length);
-                for (int i = 0; i < this.interiorAvailInnerShop_.Length; ++i)
+                StreamUtil.WriteInt(byteArrayOutputStream, interiorAvailInnerShop_.Length);
+                for (int i = 0; i < interiorAvailInnerShop_.Length; ++i)
                 {
-                    StreamUtil.WriteBoolean(byteArrayOutputStream, this.interiorAvailInnerShop_[i]);
+                    StreamUtil.WriteBoolean(byteArrayOutputStream, interiorAvailInnerShop_[i]);
                 }
                 this.save_.bins[71] = byteArrayOutputStream.ToByteArray();
                 byteArrayOutputStream.Close();

@@ -1,12 +1,11 @@
 using System;
-using bririlin.common.cfg;
-using bririlin.unity.ui;
-using bririlin.unity.util;
-using main.cfg;
-using main.data;
-using main.form;
-using main.game;
-using main.system.billing;
+using kairo.common.cfg;
+using kairo.unity.ui;
+using kairo.unity.util;
+using cfg;
+using data;
+using form;
+using game;
 
 namespace main
 {
@@ -61,7 +60,7 @@ namespace main
 			{
 				g.SetColor(0, 0, 0);
 			}
-			string str = this.CommaSeparate(this.secureMoney_.Get());
+			string str = CommaSeparate(this.secureMoney_.Get());
 			g.DrawString(str + this.GetCurrncy(), 234f, 7f, 4);
 		}
 		public void DrawSeason(Graphics g)
@@ -109,7 +108,7 @@ namespace main
 				num2 = 3;
 				break;
 			}
-			this.resCom_.DrawSeb(g, 3f, 3f, 38, num2);
+			resCom_.DrawSeb(g, 3f, 3f, 38, num2);
 		}
 		public void DebugDraw(Graphics g)
 		{
@@ -381,71 +380,71 @@ namespace main
 					g.SetColor(AppData.COLOR_TEXT_BLACK);
 					if (popup.type_ == 6)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						g.DrawString("臨時収入", (float)(x + 6), (float)num3, 1);
 						g.DrawString2(popup.text_, (float)(x + 207), (float)num3, 4);
 					}
 					else if (popup.type_ == 7)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						g.DrawString("満足ﾒﾀﾞﾙ", (float)(x + 26), (float)num3, 1);
 						g.DrawString2(popup.text_, (float)(x + 88), (float)num3, 1);
 					}
 					else if (popup.type_ == 4)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						g.DrawString2(popup.text_, (float)(num2 + 33), (float)(num3 + 12), 1);
 					}
 					else if (popup.type_ == 9)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						// Genres 1, 2 and 4 use fixed box icons. Other genres use drawIconId_,
 						// which was worked out when the popup was added.
 						if (popup.material_.genre_ == 1)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
 						}
 						else if (popup.material_.genre_ == 2)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
 						}
 						else if (popup.material_.genre_ == 4)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
 						}
 						else
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, popup.drawIconId_);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, popup.drawIconId_);
 						}
 						g.DrawString2(popup.text_, (float)(num2 + 16), (float)num3, 1);
 					}
 					else if (popup.type_ == 10)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						if (popup.material_.genre_ == 1)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
 						}
 						else if (popup.material_.genre_ == 2)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
 						}
 						else if (popup.material_.genre_ == 4)
 						{
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
 						}
 						else
 						{
 							// Type 10 picks the icon from okashiKind_ rather than from a stored
 							// draw ID.
 							int num4 = popup.material_.okashiKind_;
-							this.resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, num4);
+							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, num4);
 						}
 						g.DrawString2(popup.text_, (float)(num2 + 16), (float)num3, 1);
 					}
 					else if (popup.type_ == 11)
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 0);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 0);
 						int num5 = surface.GameView.GetInstance().GetGameHeight() - 53;
 						int num6 = 0;
 						int num7 = 22;
@@ -465,12 +464,12 @@ namespace main
 						g.ClipRect(0f, (float)(num5 - num6 - num7), (float)GameForm.VIEW_W, (float)num7, true);
 						g.SetColor(AppData.COLOR_TEXT_BLACK);
 						g.DrawString2(popup.charaName_, (float)(num2 + 37), (float)num3, 2);
-						g.DrawString2("<co=0000FF>" + system.BririlinText.LT("所持金") + "</co>" + this.CommaSeparate(popup.lvupMoney_) + this.GetCurrncy(), (float)(num2 + RESCOM_SEB_PLAN_SELECT_WINDOW - 1), (float)num3, 4);
-						this.resCom_.DrawSeb(g, (float)(num2 + 60 + 13), (float)num3, 59);
+						g.DrawString2("<co=0000FF>" + system.BririlinText.LT("所持金") + "</co>" + CommaSeparate(popup.lvupMoney_) + this.GetCurrncy(), (float)(num2 + RESCOM_SEB_PLAN_SELECT_WINDOW - 1), (float)num3, 4);
+						resCom_.DrawSeb(g, (float)(num2 + 60 + 13), (float)num3, 59);
 					}
 					else
 					{
-						this.resCom_.DrawSeb(g, (float)x, (float)y, 60, 2);
+						resCom_.DrawSeb(g, (float)x, (float)y, 60, 2);
 						if (Language.Japanese())
 						{
 							g.DrawString2(popup.text_, (float)num2, (float)num3, 1);
@@ -548,7 +547,7 @@ namespace main
 		public void DrawHasen(Graphics g, int x, int y, int width, int height)
 		{
 			g.SetClip((float)x, (float)y, (float)width, (float)height);
-			this.resCom_.DrawSeb(g, (float)x, (float)y, 77);
+			resCom_.DrawSeb(g, (float)x, (float)y, 77);
 			g.ClearClip();
 		}
 		public void DrawMiddleDot(Graphics g, int x, int y)
@@ -558,7 +557,7 @@ namespace main
 		}
 		public void DrawExplode(Graphics g, int x, int y, int frame)
 		{
-			this.resEffect_.DrawSeb(g, (float)(x - 8 + 1), (float)(y - 15 - 4), 2, frame);
+			resEffect_.DrawSeb(g, (float)(x - 8 + 1), (float)(y - 15 - 4), 2, frame);
 		}
 		/// <summary>
 		/// Counts from ints[1] + 1 but lags by one while ints[2] is below 3. With ints[1] 4,
@@ -622,7 +621,7 @@ namespace main
 				return;
 			}
 			int num = RESCOM_SEB_MENU_SELECT2;
-			this.resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num - 4), (float)y, 156, 0);
+			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num - 4), (float)y, 156, 0);
 			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), x + 47 - 4 - this.medal_frame_off_x + num, y + 4, 4);
 		}
 		public void SetMedalFrame(int time)
@@ -656,7 +655,7 @@ namespace main
 		{
 			int num2 = RESCOM_SEB_COM_TREND_GAUGE_MINI;
 			int num3 = 26;
-			this.resCom_.DrawSeb(g, (float)num2, (float)num3, 156, 0);
+			resCom_.DrawSeb(g, (float)num2, (float)num3, 156, 0);
 			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), num2 + 43 + 4, num3 + 4, 4);
 		}
 		public void AddPlatinumMedal(int add)
@@ -666,9 +665,9 @@ namespace main
 			this.secureTicket_ = new SecureInt(this.secureTicket_.Get() + add);
 			// Capped at TicketRate(99999999). Both add and subtract request an autosave so the new
 			// balance is saved.
-			if (this.secureTicket_.Get() > this.TicketRate(99999999))
+			if (this.secureTicket_.Get() > TicketRate(99999999))
 			{
-				this.secureTicket_ = new SecureInt(this.TicketRate(99999999));
+				this.secureTicket_ = new SecureInt(TicketRate(99999999));
 			}
 		}
 		public void InitPlatinumMedal()
@@ -710,7 +709,7 @@ namespace main
 				return;
 			}
 			int num3 = RESCOM_SEB_MENU_SELECT2;
-			this.resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num3 - 4), (float)y, 156, 1);
+			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num3 - 4), (float)y, 156, 1);
 			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), x + 47 - 4 - this.medal_frame_off_x + num3, y + 4, 4);
 			if (Config.DEBUG && !FormManager.GetInstance().IsCapturing())
 			{
@@ -726,7 +725,7 @@ namespace main
 		{
 			int num4 = 132;
 			int num5 = 26;
-			this.resCom_.DrawSeb(g, (float)num4, (float)num5, 156, 1);
+			resCom_.DrawSeb(g, (float)num4, (float)num5, 156, 1);
 			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), num4 + 43 + 4, num5 + 4, 4);
 			if (Config.DEBUG && !FormManager.GetInstance().IsCapturing())
 			{
@@ -791,7 +790,7 @@ namespace main
 		{
 			// Starts at EVENT_CHARGE_DEFAULT plus a random offset from
 			// Random(EVENT_CHARGE_RANDOM_ZURE).
-			this.save_.ints[52] = EVENT_CHARGE_DEFAULT + this.Random(EVENT_CHARGE_RANDOM_ZURE);
+			this.save_.ints[52] = EVENT_CHARGE_DEFAULT + Random(EVENT_CHARGE_RANDOM_ZURE);
 		}
 		public void SubThisMonthSellAmount(int sub)
 		{
@@ -806,7 +805,7 @@ namespace main
 		}
 		public void DrawTorofi(Graphics g, int x, int y, int kind)
 		{
-			this.resCom_.DrawSeb(g, (float)x, (float)y, 154, kind);
+			resCom_.DrawSeb(g, (float)x, (float)y, 154, kind);
 		}
 		public int GetAllCookAmount()
 		{

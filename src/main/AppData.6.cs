@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using java.lang;
 using java.util;
-using bririlin.common.cfg;
-using bririlin.unity.form;
-using bririlin.unity.ui;
-using bririlin.unity.util;
-using main.cfg;
+using kairo.common.cfg;
+using kairo.unity.form;
+using kairo.unity.ui;
+using kairo.unity.util;
+using cfg;
 using form;
 
 namespace main

@@ -1,6 +1,4 @@
 using kairo.common.cfg;
-using kairo.common.d;
-using kairo.common.media;
 using kairo.unity.util;
 using kairo.unity.ui;
 using game;

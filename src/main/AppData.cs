@@ -1,23 +1,7 @@
 //		メインデータ
 
-using system.manual.data;
 using game;
-using game.effect;
-using game.market;
-using install;
-using install.data;
-using system.debug;
-using form.game;
-using form.game.ui;
-using form.making;
-using form.sub;
-using form.boot;
-using form.title;
-using form.rank;
 using form;
-using form.ui;
-using game.item;
-using system.friend;
 using system.friend.ui;
 using Tapjoy;
 
@@ -34,29 +18,14 @@ namespace main
 	using ResourceManager = kairo.unity.ui.ResourceManager;
 	using Texture2D = UnityEngine.Texture2D;
 	using TextureFormat = UnityEngine.TextureFormat;
-    using kairo.unity.system.request;
     using kairo.unity.util;
-    using util;
     using kairo.unity.ui;
     using kairo.unity.ui.input;
-    using kairo.unity.ui.input.touch;
-    using kairo.unity.network;
-    using kairo.unity.decoration;
     using MarketInfo = main.AppData.MarketInfo;
-    using kairo.unity.local_notification;
-    using kairo.unity.sound;
-    using system.list;
-    using kairo.unity.aws.gamelift;
-    using kairo.unity.aws;
 
-    using system.auto_save;
-    using Stores;
-    using kairo.unity.scene;
     using data;
-    using kairo.unity.paint;
 
     using Color = kairo.unity.ui.Color;
-    using kairo.unity.specification;
 
     public partial class AppData {
     
