@@ -20,8 +20,8 @@ namespace form
 				if (form.GameForm.suzume_ [i] > 0) {
 					form.GameForm.suzume_ [i]++;
 					if (form.GameForm.suzumeAct_ [i] == 0) {
-						int x = bririlin.unity.graph.Graph.Easing (form.GameForm.suzumeBirthX_ [i], form.GameForm.suzumeEndX_ [i], 50, form.GameForm.suzume_ [i], 80);
-						int y = bririlin.unity.graph.Graph.Easing (form.GameForm.suzumeBirthY_ [i], form.GameForm.suzumeEndY_ [i], 50, form.GameForm.suzume_ [i], 80);
+						int x = kairo.unity.graph.Graph.Easing (form.GameForm.suzumeBirthX_ [i], form.GameForm.suzumeEndX_ [i], 50, form.GameForm.suzume_ [i], 80);
+						int y = kairo.unity.graph.Graph.Easing (form.GameForm.suzumeBirthY_ [i], form.GameForm.suzumeEndY_ [i], 50, form.GameForm.suzume_ [i], 80);
 						form.GameForm.suzumeX_ [i] = x;
 						form.GameForm.suzumeY_ [i] = y;
 						// The approach ends on the Y coordinate alone. X is taken from the easing
@@ -53,8 +53,8 @@ namespace form
 							}
 						}
 					} else if (form.GameForm.suzumeAct_ [i] == 12) {
-						int flyX = bririlin.unity.graph.Graph.Easing (form.GameForm.suzumeEndX_ [i], form.GameForm.suzumeFlyAwayX_ [i], 50, form.GameForm.suzume_ [i], DISCOVER_PROG_WAFFLE);
-						int flyY = bririlin.unity.graph.Graph.Easing (form.GameForm.suzumeEndY_ [i], form.GameForm.suzumeFlyAwayY_ [i], 50, form.GameForm.suzume_ [i], DISCOVER_PROG_WAFFLE);
+						int flyX = kairo.unity.graph.Graph.Easing (form.GameForm.suzumeEndX_ [i], form.GameForm.suzumeFlyAwayX_ [i], 50, form.GameForm.suzume_ [i], DISCOVER_PROG_WAFFLE);
+						int flyY = kairo.unity.graph.Graph.Easing (form.GameForm.suzumeEndY_ [i], form.GameForm.suzumeFlyAwayY_ [i], 50, form.GameForm.suzume_ [i], DISCOVER_PROG_WAFFLE);
 						form.GameForm.suzumeX_ [i] = flyX;
 						form.GameForm.suzumeY_ [i] = flyY;
 						if (form.GameForm.suzumeFlyAwayX_ [i] > FLAG_FIRST_MOVE_SELL_MENU) {

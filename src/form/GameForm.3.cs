@@ -329,7 +329,7 @@ namespace form
 		UpdateCommandTime();
 		// Debug slow motion lets only every slowStep_-th call through. slowStep_ must not be zero
 		// because it is a modulo divisor.
-		if(canvas_.CheckKeyState(FLAG_ADD_CONCOUR_11) && bririlin.common.cfg.Config.DEBUG) {
+		if(canvas_.CheckKeyState(FLAG_ADD_CONCOUR_11) && kairo.common.cfg.Config.DEBUG) {
 			slowFrame_++;
 			if(slowFrame_ >= 0x7fffffff) {
 				slowFrame_ = 0;

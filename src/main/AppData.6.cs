@@ -260,7 +260,7 @@ namespace main
 		/// </summary>
 		public long GetNowTime()
 		{
-			if (bririlin.common.cfg.Config.DEBUG && form.GameForm.timeChangeEnable_)
+			if (kairo.common.cfg.Config.DEBUG && form.GameForm.timeChangeEnable_)
 			{
 				long time = ClockTime.GetTime();
 				if (time == -1L)
@@ -835,7 +835,7 @@ namespace main
 			{
 				return 0;
 			}
-			return JMath.Abs(AppData.random.NextInt() % range);
+			return JMath.Abs(AppData.random_.NextInt() % range);
 		}
 
 		public static bool CallIntroduction(int mode)
@@ -1265,7 +1265,7 @@ namespace main
 		/// </summary>
 		public static bool WeeklyBonusNow(int bonusKind)
 		{
-			if (form.GameForm.allWeekly_ && bririlin.common.cfg.Config.DEBUG)
+			if (form.GameForm.allWeekly_ && kairo.common.cfg.Config.DEBUG)
 			{
 				return true;
 			}
