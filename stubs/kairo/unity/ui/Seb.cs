@@ -1,0 +1,63 @@
+// Plain stand-in for the framework's sprite (a "seb"): every frame holds one placeholder part of
+// Seb.SIZE x Seb.SIZE px cut from the manager's image of the same index. Drawing it draws that
+// blank part; there are Seb.FRAMES frames, so every frame index the code asks for answers.
+using System.Collections.Generic;
+
+namespace kairo.unity.ui
+{
+    public class Seb
+    {
+        public const int FRAMES = 64;
+        public const int SIZE = 16;
+
+        readonly ResourceManager manager_;
+        readonly int index_;
+
+        public Seb(ResourceManager manager, int index)
+        {
+            manager_ = manager;
+            index_ = index;
+        }
+
+        public ResourceManager GetManager() { return manager_; }
+
+        public int GetMaxFrame() { return FRAMES; }
+
+        /// <summary>
+        /// A part of a frame: { flags, image index, source x, source y, width, height, offset x,
+        /// offset y }. A frame index outside 0..FRAMES-1 gives frame 0's part.
+        /// </summary>
+        public int[] GetSprite(int frame, int part)
+        {
+            return new int[] { 0, index_, 0, 0, SIZE, SIZE, 0, 0 };
+        }
+
+        public List<int[]> GetSprites(int frame)
+        {
+            List<int[]> list = new List<int[]>();
+            list.Add(GetSprite(frame, 0));
+            return list;
+        }
+
+        /// <summary>{ x, y, width, height } of all parts, relative to the drawing point.</summary>
+        public int[] GetBoundingRect()
+        {
+            return new int[] { 0, 0, SIZE, SIZE };
+        }
+
+        /// <summary>Draws the frame (a negative frame draws frame 0).</summary>
+        public void Draw(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame)
+        {
+            DrawFrame(g, x, y, img, frame < 0 ? 0 : frame, -1);
+        }
+
+        /// <summary>Draws one frame; flip -1 keeps the graphics' flip mode.</summary>
+        public void DrawFrame(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame, int flip)
+        {
+            foreach (int[] s in GetSprites(frame))
+            {
+                g.DrawImage(img[s[1]], x + s[6], y + s[7], s[2], s[3], s[4], s[5]);
+            }
+        }
+    }
+}
