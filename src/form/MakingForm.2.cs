@@ -104,6 +104,14 @@ namespace form
 
 		static void CopyTurnLists()
 		{
+			// A loaded game may not have made the *Turn_ lists yet.
+			if (GameForm.availDishTurn_ == null)
+			{
+				GameForm.availDishTurn_ = new java.util.Vector();
+				GameForm.availMainTurn_ = new java.util.Vector();
+				GameForm.availSauceTurn_ = new java.util.Vector();
+				GameForm.availDecoTurn_ = new java.util.Vector();
+			}
 			CopyList(GameForm.availDish_, GameForm.availDishTurn_);
 			CopyList(GameForm.availMain_, GameForm.availMainTurn_);
 			CopyList(GameForm.availSauce_, GameForm.availSauceTurn_);
