@@ -1,6 +1,6 @@
 // Plain stand-in for the framework's save table: five typed slot arrays, filled from default
 // tables, turned into bytes for a record store and read back from them.
-// Bytes: for each group in order (flags, ints, lngs, strs, bins) the slot count, then the slots,
+// Bytes: for each group in order (P, ints, lngs, strs, bins) the slot count, then the slots,
 // in StreamUtil's format; a bin is its length (-1 for null) followed by its bytes.
 using System;
 using java.io;
@@ -11,7 +11,7 @@ namespace kairo.unity.util
     public class Property
     {
         // The "P" group: kept and stored with the rest, read by nothing in this game.
-        private bool[] flgs;
+        private int[] prms;
         public int[] ints;
         public long[] lngs;
         public string[] strs;
@@ -19,11 +19,11 @@ namespace kairo.unity.util
 
         /// <summary>
         /// Starts from copies of the default tables (a null table gives no slots), so play never
-        /// changes the defaults. The flag group ("P") has no slot in this game's tables.
+        /// changes the defaults. The "P" group (ints) has no slot in this game's tables.
         /// </summary>
-        public Property(bool[] defP, int[] defI, long[] defL, string[] defS, sbyte[][] defB)
+        public Property(int[] defP, int[] defI, long[] defL, string[] defS, sbyte[][] defB)
         {
-            flgs = defP != null ? (bool[])defP.Clone() : new bool[0];
+            prms = defP != null ? (int[])defP.Clone() : new int[0];
             ints = defI != null ? (int[])defI.Clone() : new int[0];
             lngs = defL != null ? (long[])defL.Clone() : new long[0];
             strs = defS != null ? (string[])defS.Clone() : new string[0];
@@ -37,10 +37,10 @@ namespace kairo.unity.util
         public byte[] ToByteArray()
         {
             ByteArrayOutputStream os = new ByteArrayOutputStream();
-            StreamUtil.WriteInt(os, flgs.Length);
-            foreach (bool v in flgs)
+            StreamUtil.WriteInt(os, prms.Length);
+            foreach (int v in prms)
             {
-                StreamUtil.WriteBoolean(os, v);
+                StreamUtil.WriteInt(os, v);
             }
             StreamUtil.WriteInt(os, ints.Length);
             foreach (int v in ints)
@@ -93,10 +93,10 @@ namespace kairo.unity.util
             ByteArrayInputStream ins = new ByteArrayInputStream(s);
 
             int n = StreamUtil.ReadInt(ins);
-            flgs = Fit(flgs, n, data.Length);
+            prms = Fit(prms, n, data.Length);
             for (int i = 0; i < n; i++)
             {
-                flgs[i] = StreamUtil.ReadBoolean(ins);
+                prms[i] = StreamUtil.ReadInt(ins);
             }
             n = StreamUtil.ReadInt(ins);
             ints = Fit(ints, n, data.Length);
