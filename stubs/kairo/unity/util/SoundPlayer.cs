@@ -1,11 +1,14 @@
-// Plain stand-in for the sound device: it plays nothing and keeps what it was last asked to play.
+// Plain stand-in for the sound device: nothing is heard. Playing a sound marks it playing (its
+// state 2, which the game reads to stop it later) and keeps it as the last one asked for.
+using kairo.unity.ui;
+
 namespace kairo.unity.util
 {
     public class SoundPlayer
     {
         private static readonly SoundPlayer instance_ = new SoundPlayer();
 
-        private object playing_;
+        private ResourceManager.Sound playing_;
 
         private SoundPlayer()
         {
@@ -16,9 +19,9 @@ namespace kairo.unity.util
             return instance_;
         }
 
-        /// <summary>sound is the resource manager's sound entry; it is remembered, not heard.</summary>
-        public void Play(object sound)
+        public void Play(ResourceManager.Sound sound)
         {
+            sound.Play();
             playing_ = sound;
         }
     }
