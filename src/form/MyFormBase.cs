@@ -1,0 +1,122 @@
+//		The game's own base form: the framework's form plus the helpers every screen and window of
+//		the game uses (text lookup, soft labels, pushing windows).
+
+using kairo.unity.form;
+using kairo.unity.ui;
+
+namespace form
+{
+	public class MyFormBase : Form
+	{
+		//	Slide offset of the command window; counted down to 0 by the shop screen.
+		public static int command_off_y;
+
+		public Canvas canvas_;
+		public FormManager formMan_;
+		public surface.GameView view_;
+		public IApplication app_;
+
+		public MyFormBase() : this(0)
+		{
+		}
+
+		public MyFormBase(int id) : base(id)
+		{
+			canvas_ = Canvas.GetInstance();
+			formMan_ = FormManager.GetInstance();
+			view_ = surface.GameView.GetInstance();
+			app_ = IApplication.GetCurrentApp();
+		}
+
+		/**
+		 * 表示言語が日本語か
+		 */
+		public static bool Jp()
+		{
+			// Japanese is the language the game's text is written in, and the one shown.
+			return true;
+		}
+
+		/**
+		 * 表示言語のテキスト
+		 */
+		public static string LT(string text)
+		{
+			// The shown language is the one the text is written in: it comes back unchanged.
+			return text;
+		}
+
+		/**
+		 * 表示言語のテキスト、<0> を arg に置き換える
+		 */
+		public static string LT(string text, string arg)
+		{
+			return LT(text).Replace("<0>", arg);
+		}
+
+		/**
+		 * 表示言語の書式 ("size,dx,dy")
+		 */
+		public static TextFormat LF(string format)
+		{
+			return TextFormat.Create(format);
+		}
+
+		/**
+		 * 現在のフォームの上にフォームを積む
+		 */
+		public bool Push(FormBase form)
+		{
+			return formMan_.Push(this, form);
+		}
+
+		public void SetSoftLabel(string left, string right, string subLeft, string subRight)
+		{
+			// The code passes null for the second pair; the stand-in screen shows one label a key.
+			SetSoftLabel(left, right);
+		}
+
+		/**
+		 * 画面を黒く塗る
+		 */
+		public void DrawScreenBlack(Graphics g)
+		{
+			int originX = g.GetOriginX();
+			int originY = g.GetOriginY();
+			g.SetOrigin(0f, 0f);
+			g.SetColor(0, 0, 0);
+			g.FillRect(0f, 0f, (float)view_.GetGameWidth(), (float)view_.GetGameHeight());
+			g.SetOrigin((float)originX, (float)originY);
+		}
+
+		/**
+		 * 窓枠を描画し、中の領域を返す
+		 * @return	{窓のx, y, 幅, 高さ, 中の上端, 中の右端, 中の下端, 中の左端}
+		 */
+		internal virtual int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page, int pageMax)
+		{
+			int x = (view_.GetGameWidth() - width) / 2;
+			int y = (view_.GetGameHeight() - height) / 2;
+			g.SetColor(255, 255, 255);
+			g.FillRect((float)x, (float)y, (float)width, (float)height);
+			g.SetColor(30, 30, 30);
+			g.DrawRect((float)x, (float)y, (float)(width - 1), (float)(height - 1));
+			int titleHeight = 0;
+			if (title != null)
+			{
+				titleHeight = 16;
+				g.DrawString(title, (float)(x + width / 2), (float)(y + 2), 2);
+			}
+			if (pageMax > 0)
+			{
+				g.DrawString((page + 1) + "/" + pageMax, (float)(x + width - 4), (float)(y + 2), 4);
+			}
+			return new int[] { x, y, width, height, y + titleHeight + topSpace, x + width - sideSpace, y + height - bottomSpace, x + sideSpace };
+		}
+
+		internal int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page)
+		{
+			return DrawWindow(g, width, height, title, sideSpace, topSpace, bottomSpace, flag, page, 0);
+		}
+	}
+}
