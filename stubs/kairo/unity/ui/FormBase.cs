@@ -37,10 +37,11 @@ namespace kairo.unity.ui
             return true;
         }
 
-        /// <summary>Each form starts drawing from the screen's top left corner.</summary>
+        /// <summary>Each form starts drawing from the screen's top left corner, unclipped.</summary>
         public virtual void Draw(Graphics g)
         {
             g.SetOrigin(0f, 0f);
+            g.ClearClip();
         }
 
         /// <summary>The form comes to the front: its soft labels are shown.</summary>
