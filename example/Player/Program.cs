@@ -1,5 +1,15 @@
-// The engine's part of the game: it starts the program and feeds it input, one command a line.
+// The engine's part of the game: it starts main.Main, then reads one command a line from standard
+// input and runs frames between them:
+//   tap X Y     a tap at screen position (X, Y), then one frame
+//   key NAME    a key press (SELECT, LEFT, UP, RIGHT, DOWN, SOFT1, SOFT2, STAR, POUND, 0-9), then
+//               one frame; the key is released in the next one
+//   wait N      N frames
+//   screen      prints the strings drawn in the last frame, "x,y text" one a line, and the soft
+//               labels
+//   quit        stops
 using System;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
 
 namespace Player
 {
@@ -7,14 +17,85 @@ namespace Player
     {
         public static int Main(string[] args)
         {
+            main.Main game = new main.Main();
+            game.Start();
+            game.Update();
             string line;
             while ((line = Console.In.ReadLine()) != null)
             {
-                string cmd = line.Trim();
-                if (cmd == "quit")
+                string[] words = line.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0)
                 {
-                    break;
+                    continue;
                 }
+                switch (words[0])
+                {
+                    case "quit":
+                        return 0;
+                    case "tap":
+                        if (words.Length < 3 || !int.TryParse(words[1], out int x) || !int.TryParse(words[2], out int y))
+                        {
+                            Console.Error.WriteLine("usage: tap X Y");
+                            break;
+                        }
+                        surface.GameView.Tap(x, y);
+                        game.Update();
+                        break;
+                    case "key":
+                        int mask = words.Length < 2 ? 0 : KeyMask(words[1]);
+                        if (mask == 0)
+                        {
+                            Console.Error.WriteLine("usage: key SELECT|LEFT|UP|RIGHT|DOWN|SOFT1|SOFT2|STAR|POUND|0-9");
+                            break;
+                        }
+                        KeyInput.Press(mask);
+                        game.Update();
+                        KeyInput.Release(mask);
+                        break;
+                    case "wait":
+                        if (words.Length < 2 || !int.TryParse(words[1], out int frames) || frames < 0)
+                        {
+                            Console.Error.WriteLine("usage: wait N");
+                            break;
+                        }
+                        for (int i = 0; i < frames; i++)
+                        {
+                            game.Update();
+                        }
+                        break;
+                    case "screen":
+                        foreach (Graphics.DrawnString drawn in Graphics.Current.Strings)
+                        {
+                            Console.WriteLine(drawn.X + "," + drawn.Y + " " + drawn.Text);
+                        }
+                        Canvas canvas = Canvas.GetInstance();
+                        Console.WriteLine("soft: " + canvas.GetSoftLabelL() + " | " + canvas.GetSoftLabelR());
+                        break;
+                    default:
+                        Console.Error.WriteLine("unknown command: " + words[0]);
+                        break;
+                }
+            }
+            return 0;
+        }
+
+        private static int KeyMask(string name)
+        {
+            switch (name.ToUpperInvariant())
+            {
+                case "SELECT": return Key.SELECT;
+                case "LEFT": return Key.LEFT;
+                case "UP": return Key.UP;
+                case "RIGHT": return Key.RIGHT;
+                case "DOWN": return Key.DOWN;
+                case "SOFT1": return Key.SOFT1;
+                case "SOFT2": return Key.SOFT2;
+                case "STAR": return Key.STAR;
+                case "POUND": return Key.POUND;
+            }
+            if (name.Length == 1 && name[0] >= '0' && name[0] <= '9')
+            {
+                return 1 << (name[0] - '0');
             }
             return 0;
         }

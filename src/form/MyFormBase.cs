@@ -77,6 +77,23 @@ namespace form
 		}
 
 		/**
+		 * お菓子の情報ウィンドウのコンボのページ数を数える
+		 */
+		public static void CheckComboPageAmount(data.Sweets sweets)
+		{
+			// One page a combo the sweets has.
+			int pages = 0;
+			for (int i = 0; i < sweets.haveCombo_.Length; i++)
+			{
+				if (sweets.haveCombo_[i] != 0)
+				{
+					pages++;
+				}
+			}
+			SubForm.comboPageAmount_ = pages;
+		}
+
+		/**
 		 * 画面を黒く塗る
 		 */
 		public void DrawScreenBlack(Graphics g)
