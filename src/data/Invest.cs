@@ -1,0 +1,50 @@
+namespace data
+{
+	/// <summary>
+	/// The business plans (52) the player can invest in. Plans 6 to 48 bring a new customer,
+	/// whose character id is the plan id plus 18; plan 51 brings customer 74.
+	/// </summary>
+	public class Invest
+	{
+		public const int INVEST_MAX = 52;
+
+		private static readonly string[] NAME_ = {
+			"チラシ配り", "ホームページ開設", "新聞広告", "ポイントカード", // 0-3
+			"地域イベント協賛", "テレビCM", "ガタック(号車)招待", "犬納言招待", // 4-7
+			"不倫街道招待", "カッパーヘッド招待", "じょにりー招待", "トルマリン社長招待", // 8-11
+			"丼(どんぶり)招待", "アフロの会社員招待", "誕生日の紳士招待", "魚屋さん招待", // 12-15
+			"カツラの紳士招待", "政治家招待", "生クリームの女の子招待", "歯医者さん招待", // 16-19
+			"おすもうさん招待", "入れ歯のおじいさん招待", "記者招待", "おばあちゃん招待", // 20-23
+			"和菓子好きの奥さん招待", "修行中の侍招待", "通りすがりの子供招待", "通りすがりの大人招待", // 24-27
+			"通りすがりのお年寄り招待", "甘党のOL招待", "運動会のお母さん招待", "待ち合わせの青年招待", // 28-31
+			"ダイエット中の女性招待", "雑誌の編集者招待", "お嬢様招待", "階段の男性招待", // 32-35
+			"食いしん坊の青年招待", "食べかけケーキの子招待", "アイドル招待", "外国人観光客招待", // 36-39
+			"看護師招待", "漫画家招待", "おきさき様招待", "元気なおばあさん招待", // 40-43
+			"俊足のおじいさん招待", "園児招待", "営業マン招待", "花嫁さん招待", // 44-47
+			"虫歯の少年招待", "保冷庫追加", "蒸し器追加", "クッキー・パイ招待", // 48-51
+		};
+
+		public static string GetName(int id)
+		{
+			if (id < 0 || id >= INVEST_MAX)
+			{
+				return string.Empty;
+			}
+			return NAME_[id];
+		}
+
+		/// <summary>The character a plan brings to the shop; 0 for a plan that brings nobody.</summary>
+		public static int GetCharacterId(int id)
+		{
+			if (id >= 6 && id <= 48)
+			{
+				return id + 18;
+			}
+			if (id == 51)
+			{
+				return 74;
+			}
+			return 0;
+		}
+	}
+}
