@@ -141,18 +141,7 @@ namespace form
 		};
 
 		// 乱数 (passers-by)
-		ShopRandom random_ = new ShopRandom();
-
-		// nextInt() over the whole int range, as the Java random source the code reads.
-		internal sealed class ShopRandom
-		{
-			readonly Random random_ = new Random();
-
-			public int NextInt()
-			{
-				return random_.Next(int.MinValue, int.MaxValue);
-			}
-		}
+		java.util.JRandom random_ = new java.util.JRandom();
 
 		// デバッグ
 		int slowFrame_;
