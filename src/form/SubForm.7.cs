@@ -1,0 +1,770 @@
+using kairo.unity.ui;
+using kairo.unity.surface;
+using kairo.unity;
+using data;
+using game;
+using main;
+using kairo.unity.util;
+using kairo;
+#pragma warning disable 108, 114
+
+namespace form {
+    /// <summary>
+    /// The windows _draw2 leaves to _draw3, the bodies of the Draw…Window methods _draw2 calls,
+    /// and their input: a list window shows rows_ (rebuilt from the game data every frame),
+    /// moves its cursor with up and down and acts on SELECT or a tap on a row; a notice shows
+    /// its text and closes on a tap.
+    /// </summary>
+    public partial class SubForm : MyFormBase, java.lang.JRunnable {
+        internal const int TYPE_SELECT_SHELF = 155;
+        internal const int TYPE_LIST_BUY = 156;
+        internal const int TYPE_LIST_CLERK = 157;
+        internal const int TYPE_LIST_EDUCATE = 158;
+        internal const int TYPE_LIST_RECIPE = 159;
+        internal const int TYPE_LIST_DENDOU = 160;
+        internal const int TYPE_LIST_MAIL_ORDER = 161;
+        internal const int TYPE_MAIL_ORDER_RESULT = 162;
+        internal const int TYPE_CONTEST = 163;
+        internal const int TYPE_EXAM = 164;
+        internal const int TYPE_MOVE_SALES_LOG = 165;
+
+        const int ROWS_PER_PAGE = 8;
+        const int ROW_H = 18;
+
+        // The id behind each row of rows_ (a recipe, item, place, design …).
+        internal int[] rowIds_;
+
+        //--------------------------------------------------------------------
+        // Drawing of the types _draw2 does not handle
+
+        void _draw3(Graphics g) {
+            switch (type_) {
+            case 22:
+            case TYPE_NEW_CUSTOMER:
+                DrawTalk(g);
+                break;
+            case TYPE_DIALOG:
+            case TYPE_TICKET_DIALOG:
+                DrawDialog(g);
+                break;
+            case TYPE_EVENT:
+            case TYPE_LABO_EVENT_NG:
+            case TYPE_LABO_EVENT_OK:
+            case TYPE_LABO_EVENT_CHALLENGE:
+            case TYPE_GET_NEW_MATERIAL:
+                DrawNotice(g, null);
+                if (type_ == TYPE_GET_NEW_MATERIAL) {
+                    DrawProductionLvUpSpecialHanabi(g);
+                }
+                break;
+            case 23:
+            case 42:
+            case 70:
+            case 100:
+            case 111:
+            case TYPE_OKASHI_MOVESALE_INFO_SET:
+            case TYPE_OKASHI_OSUSUME_INFO:
+                DrawOkashiInfo(g);
+                break;
+            case 9:
+                DrawNews(g);
+                break;
+            case 49:
+            case TYPE_CLEARPOINT:
+            case TYPE_HIGH_SCORE:
+            case TYPE_CLERK_INFO:
+            case TYPE_MAIL_ORDER_RESULT:
+                DrawInfo(g, title_ != null ? title_ : MENU_STR[29], InfoLines());
+                break;
+            default:
+                DrawList(g);
+                break;
+            }
+        }
+
+        /// <summary>The talk window of types 22 and new customer: text pages and a tap to go on.</summary>
+        void DrawTalk(Graphics g) {
+            apdat_.DrawWindow(g, 204, 132, 0, "会話ウィンドウ");
+            apdat_.DrawBox(g, 26, TYPE_INTERIOR_SELECT_KADAN, 213, 158);
+            textLay_.Draw(g, 36f, 90f);
+            GameView.AddTouch(2);
+        }
+
+        /// <summary>The question and one button a choice, side by side under it.</summary>
+        void DrawDialog(Graphics g) {
+            apdat_.DrawWindow(g, 204, 132, 0, "確認");
+            apdat_.DrawBox(g, 26, TYPE_INTERIOR_SELECT_KADAN, 213, 150);
+            textLay_.Draw(g, 36f, 90f);
+            int n = choices_.Length;
+            int[] area = new int[2];
+            for (int j = 0; j < n; j++) {
+                int[] a = apdat_.GetEvenlyDivisionArea(30, 210, 10, j, n);
+                area[0] = a[0];
+                area[1] = a[1];
+                g.SetColor(AppData.COLOR_TEXT_BLACK);
+                int[] box = apdat_.DrawCommand(g, choices_[j], (area[0] + area[1]) / 2, 160, 2, select_ == j, 8, false, this, loopCounter_);
+                GameView.AddTouch(g, 8, box[0], box[1] - 4, box[2], box[3] + 8, Tv(TOUCH_DECIDE, j));
+            }
+            if (type_ == TYPE_TICKET_DIALOG) {
+                apdat_.DrawPlatinumMedal(g, 150, 36);
+            }
+        }
+
+        /// <summary>A notice: the title and the text, closed by a tap anywhere.</summary>
+        void DrawNotice(Graphics g, string title) {
+            apdat_.DrawWindow(g, 204, 100, 0, title != null ? title : "お知らせ");
+            textLay_.Draw(g, 36f, 92f);
+            GameView.AddTouch(20);
+        }
+
+        /// <summary>The news: one page of the text at a time.</summary>
+        void DrawNews(Graphics g) {
+            int[] r = DrawWindow(g, 200, 170, "ニュース", 10, 4, 8, 1, page_, pagesNum_);
+            g.SetColor(AppData.COLOR_TEXT_BLACK);
+            g.DrawString(tempNewsTopic, (float)(r[7] + 6), (float)(r[4] + 4));
+            g.SetClip(r[7] + 2, r[4] + 22, r[5] - r[7] - 4, 102);
+            textLay_.Draw(g, (float)(r[7] + 6), (float)(r[4] + 22 - page_ * 108));
+            g.ClearClip();
+            GameView.AddTouch(g, 9, 0, r[4] + 22, 120, 102, 16);
+            GameView.AddTouch(g, 9, 120, r[4] + 22, 120, 102, 18);
+            GameView.AddTouch(g, 9, 0, r[6], 240, 40, 20);
+        }
+
+        /// <summary>A sweet: popularity on the left, details on the right, pages for the trends.</summary>
+        void DrawOkashiInfo(Graphics g) {
+            Sweets sweets = recipeNow_ || type_ != 23 || infoTarget_ != null ? infoSweets_ : Sweets.GetInstance();
+            int[] r = DrawWindow(g, 224, 200, sweets.name_, 2, 2, 2, 0, listPage_ & 1, 2);
+            if ((listPage_ & 1) == 0) {
+                DrawOkashiPop(g, sweets, -6);
+                DrawOkashiMoreDetail(g, sweets);
+            } else {
+                DrawAllTrendBoostWindow(g, sweets);
+            }
+            GameView.AddTouch(g, 10, 0, r[3], 240, 40, 20);
+            if (infoTarget_ != null) {
+                SetSoftLabel(AppData.softLabels_[17], AppData.softLabels_[3], null, null);
+            }
+        }
+
+        /// <summary>A window of text lines with no cursor; a tap closes it.</summary>
+        void DrawInfo(Graphics g, string title, string[] lines) {
+            int[] r = DrawWindow(g, 220, 40 + lines.Length * ROW_H, title, 6, 4, 8, 1, 0, 0);
+            g.SetColor(AppData.COLOR_TEXT_BLACK);
+            for (int i = 0; i < lines.Length; i++) {
+                g.DrawString(lines[i], (float)(r[7] + 8), (float)(r[4] + 5 + i * ROW_H));
+            }
+            GameView.AddTouch(20);
+        }
+
+        /// <summary>
+        /// The list window: title_, one page of rows_ with the cursor row highlighted, each row a
+        /// touch area that picks it.
+        /// </summary>
+        void DrawList(Graphics g) {
+            DrawList(g, title_ != null ? title_ : string.Empty, 0);
+        }
+
+        void DrawList(Graphics g, string title, int offY) {
+            BuildRows();
+            int count = rows_.Length;
+            int pages = (count + ROWS_PER_PAGE - 1) / ROWS_PER_PAGE;
+            int page = count == 0 ? 0 : select_ / ROWS_PER_PAGE;
+            int[] r = DrawWindow(g, 220, 40 + ROWS_PER_PAGE * ROW_H, title, 6, 4, 8, 1, page, pages);
+            if (offY != 0) {
+                r[4] += offY;
+            }
+            if (count == 0) {
+                g.SetColor(AppData.COLOR_TEXT_GRAY);
+                g.DrawString("－", 120f, (float)(r[4] + 8), 2);
+            }
+            for (int i = page * ROWS_PER_PAGE; i < count && i < (page + 1) * ROWS_PER_PAGE; i++) {
+                int y = r[4] + 5 + (i - page * ROWS_PER_PAGE) * ROW_H;
+                g.SetColor(AppData.COLOR_TEXT_BLACK);
+                apdat_.DrawCommand(g, rows_[i], r[7] + 10, y, 0, select_ == i, 2, select_ == i, this, loopCounter_);
+                GameView.AddTouch(g, 11, r[7], y - 3, r[5] - r[7], ROW_H, Tv(TOUCH_DECIDE, i));
+            }
+            if (!IsMenu() || type_ == 90 || type_ == TYPE_SYSTEM_MENU) {
+                SetSoftLabel(null, AppData.softLabels_[3], null, null);
+            }
+        }
+
+        //--------------------------------------------------------------------
+        // Input of list windows, notices and info windows
+
+        void UpdateWindow(bool touched) {
+            switch (type_) {
+            case 9:
+            case 41:
+            case 49:
+            case 35:
+            case 31:
+            case TYPE_CLEARPOINT:
+            case TYPE_HIGH_SCORE:
+            case TYPE_CLERK_INFO:
+            case TYPE_MAIL_ORDER_RESULT:
+            case TYPE_SHOP_RANKING:
+            case TYPE_SHOP_RANKING_INVITATION:
+            case TYPE_ITEM_COMPOTISION_INFO:
+            case TYPE_MOVE_SALES_RESULT:
+            case TYPE_MOVE_SALES_TRESURE_RESULT:
+            case TYPE_GET_DENDOU_TRESURE_RESULT:
+            case TYPE_GET_CONCOUR_TRESURE_RESULT:
+                if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
+                    Close(0);
+                }
+                return;
+            case 23:
+            case 42:
+            case 70:
+            case 100:
+            case 111:
+            case TYPE_OKASHI_MOVESALE_INFO_SET:
+            case TYPE_OKASHI_OSUSUME_INFO:
+                UpdateOkashiInfo();
+                return;
+            }
+            BuildRows();
+            int count = rows_.Length;
+            if (listPage_ != 0) {
+                select_ += listPage_ * ROWS_PER_PAGE;
+                listPage_ = 0;
+                select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
+            }
+            if (count > 0) {
+                if (Repeat(KEY_UP)) {
+                    select_ = (select_ + count - 1) % count;
+                } else if (Repeat(KEY_DOWN)) {
+                    select_ = (select_ + 1) % count;
+                } else if (Repeat(KEY_LEFT)) {
+                    select_ = Clamp(select_ - ROWS_PER_PAGE, 0, count - 1);
+                } else if (Repeat(KEY_RIGHT)) {
+                    select_ = Clamp(select_ + ROWS_PER_PAGE, 0, count - 1);
+                }
+            }
+            if ((touched || Pulse(KEY_SELECT)) && count > 0) {
+                Decide(select_, rowIds_[select_]);
+            } else if (BackPushed()) {
+                Close(-1);
+            }
+        }
+
+        /// <summary>Left and right turn the page; SELECT takes the sweet where the window offers it.</summary>
+        void UpdateOkashiInfo() {
+            if (listPage_ != 0 || Repeat(KEY_LEFT | KEY_RIGHT)) {
+                listPage_ = (listPage_ + 1) & 1;
+            }
+            if (infoTarget_ != null && apdat_.IsPushSoftLabel(17)) {
+                infoTarget_.SetName(true);
+            }
+            bool pick = type_ == 42 || type_ == TYPE_OKASHI_MOVESALE_INFO_SET || type_ == TYPE_OKASHI_OSUSUME_INFO || type_ == 111;
+            if (Pulse(KEY_SELECT | KEY_TALK)) {
+                Close(pick ? 0 : -1);
+            } else if (BackPushed()) {
+                Close(-1);
+            }
+        }
+
+        /// <summary>What picking row index (with its id) does in each list.</summary>
+        void Decide(int index, int id) {
+            switch (type_) {
+            case TYPE_SYSTEM_MENU:
+            case 90:
+                DecideSystemMenu(index);
+                return;
+            case TYPE_SELECT_SHELF:
+                selected_ = id;
+                nowSetShelf_ = true;
+                nowSetShelfId_ = GameForm.selectShelf_;
+                GameForm.SetOkashiToShelf();
+                break;
+            case TYPE_LIST_BUY:
+                if (!Buy(id)) {
+                    return;
+                }
+                break;
+            case TYPE_TEST_WAIRO_SHOP:
+                // The billing stand-in never completes a purchase: nothing is added.
+                apdat_.AddPopup(MENU_STR[50] + " ×", 40);
+                return;
+            case 34:
+                if (id != (int)apdat_.save_.ints[38]) {
+                    apdat_.SetReserveProduction(id);
+                }
+                break;
+            case 27:
+            case TYPE_MATERIAL_USE_ITEM_LIST:
+                selected_ = index;
+                Push(MakeMaterialDetailWindow());
+                return;
+            case 75:
+                compInfoItemId_ = id;
+                Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                return;
+            case TYPE_SELECT_PLACE:
+                thisPlaceIdSelect_ = id;
+                thisPlaceId_ = id;
+                SetNowAppearCustomer();
+                break;
+            case TYPE_SELECT_TIME:
+                planSelect_ = id;
+                thisPlanTime_ = planTimeAll[id];
+                break;
+            case TYPE_SELECT_EQUIP:
+                equipItemNow_[equipItemSelect_ % equipItemNow_.Length] = id;
+                break;
+            case TYPE_INTERIOR_SELECT_GENKAN:
+                tempReserveSelectGenkan_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_HASHIRA:
+                tempReserveSelectHashira_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_HISASHI:
+                tempReserveSelectHisashi_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_KADAN:
+                tempReserveSelectKadan_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_SHUTTER:
+                tempReserveSelectShutter_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_TABLE:
+                tempReserveSelectTable_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_YANE:
+                tempReserveSelectYane_ = id;
+                break;
+            case TYPE_INTERIOR_SELECT_INNER_SHOP:
+                tempReserveSelectInnerShop_ = id;
+                break;
+            default:
+                selected_ = id;
+                break;
+            }
+            Close(index);
+        }
+
+        /// <summary>Save, settings, high scores, back to the title.</summary>
+        void DecideSystemMenu(int index) {
+            switch (index) {
+            case 0:
+                apdat_.SaveGame(false);
+                apdat_.AddPopup(MENU_STR[1], 40);
+                Close(0);
+                break;
+            case 1:
+                Close(1);
+                Push(new SubForm(TYPE_CONFIG));
+                break;
+            case 2:
+                Close(2);
+                SubForm score = NewForm(TYPE_HIGH_SCORE);
+                score.title_ = MENU_STR[4];
+                Push(score);
+                break;
+            default:
+                Close(3);
+                AppData.RemoveAllSubForms();
+                formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
+                break;
+            }
+        }
+
+        /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
+        bool Buy(int id) {
+            int price = GameForm.GetPrice(id);
+            if (GameForm.shop_item_stock[id] <= 0) {
+                return false;
+            }
+            if (apdat_.GetNowMoney() < price) {
+                apdat_.AddPopup(LT("お金が足りません"), 40);
+                return false;
+            }
+            apdat_.SubMoney(price);
+            GameForm.shop_item_stock[id]--;
+            GameForm.AddHaveItem(id);
+            apdat_.AddPopup(GameForm.GetName(id), 40);
+            return true;
+        }
+
+        //--------------------------------------------------------------------
+        // Rows of each list
+
+        void SetRows(System.Collections.Generic.List<string> rows, System.Collections.Generic.List<int> ids) {
+            rows_ = rows.ToArray();
+            rowIds_ = ids.ToArray();
+        }
+
+        void BuildRows() {
+            var rows = new System.Collections.Generic.List<string>();
+            var ids = new System.Collections.Generic.List<int>();
+            switch (type_) {
+            case TYPE_SYSTEM_MENU:
+            case 90: {
+                string[] items = SystemMenuRows();
+                for (int i = 0; i < items.Length; i++) {
+                    rows.Add(items[i]);
+                    ids.Add(i);
+                }
+                break;
+            }
+            case TYPE_SELECT_SHELF:
+            case 33:
+            case TYPE_LIST_RECIPE:
+            case TYPE_RECIPE_LABO:
+            case TYPE_KYOUKA_RECIPE:
+            case TYPE_SELECT_OSUSUME_MENU:
+            case TYPE_CONTEST:
+            case TYPE_EXAM:
+            case TYPE_LIST_DENDOU:
+            case TYPE_LIST_MAIL_ORDER:
+                for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
+                    Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
+                    if (!s.recipeAvailable_) {
+                        continue;
+                    }
+                    if (type_ == TYPE_SELECT_SHELF && s.sellingNow_) {
+                        continue;
+                    }
+                    rows.Add(s.name_);
+                    ids.Add(i);
+                }
+                break;
+            case TYPE_LIST_BUY: {
+                int[] list = GameForm.GetAvailShopAmountList();
+                for (int i = 0; i < list.Length && list[i] != -1; i++) {
+                    rows.Add(GameForm.GetName(list[i]) + " " + AppData.CommaSeparate(GameForm.GetPrice(list[i])) + apdat_.GetCurrncy());
+                    ids.Add(list[i]);
+                }
+                break;
+            }
+            case TYPE_TEST_WAIRO_SHOP:
+            case TYPE_TAP_JOY:
+                rows.Add(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ") + " ×1");
+                ids.Add(1);
+                break;
+            case 28:
+            case 29:
+            case TYPE_ITEM_USE_CLERK:
+            case TYPE_CLERK_USE_ITEM_LIST:
+            case 75:
+            case TYPE_GATYA_MENU: {
+                var seen = new System.Collections.Generic.Dictionary<int, int>();
+                for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
+                    int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
+                    if (seen.ContainsKey(id)) {
+                        seen[id]++;
+                    } else {
+                        seen[id] = 1;
+                        ids.Add(id);
+                    }
+                }
+                foreach (int id in ids) {
+                    rows.Add(GameForm.GetName(id) + " ×" + seen[id]);
+                }
+                break;
+            }
+            case TYPE_SELECT_EQUIP:
+                for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {
+                    if (GameForm.haveEquipItemAll_[i] > 0) {
+                        rows.Add(MoveItem.GetName(i) + " ×" + GameForm.haveEquipItemAll_[i]);
+                        ids.Add(i);
+                    }
+                }
+                break;
+            case 27:
+            case TYPE_MATERIAL_USE_ITEM_LIST:
+                for (int i = 0; i < mateList.Size(); i++) {
+                    rows.Add(((Material)mateList.ElementAt(i)).name_);
+                    ids.Add(i);
+                }
+                break;
+            case 32:
+                if (singleHuman_ || nowAvailCustomerList_ == null) {
+                    if (humanId_ >= 0) {
+                        rows.Add(CharaName(humanId_));
+                        ids.Add(humanId_);
+                    }
+                    break;
+                }
+                for (int i = 0; i < nowAvailCustomerList_.Length && nowAvailCustomerList_[i] != -1; i++) {
+                    rows.Add(CharaName(nowAvailCustomerList_[i]));
+                    ids.Add(nowAvailCustomerList_[i]);
+                }
+                break;
+            case TYPE_LIST_CLERK:
+            case TYPE_LIST_EDUCATE:
+            case TYPE_CHARA_MAKE_UPPER:
+                for (int i = 0; i < GameForm.clerk_.Size(); i++) {
+                    Human h = (Human)GameForm.clerk_.ElementAt(i);
+                    rows.Add(CharaName(h.id_));
+                    ids.Add(h.id_);
+                }
+                break;
+            case 34: {
+                int[] list = GameForm.GetAvailProductAmountList();
+                for (int i = 0; i < list.Length && list[i] != -1; i++) {
+                    rows.Add(GameForm.GetProductionName(list[i]));
+                    ids.Add(list[i]);
+                }
+                break;
+            }
+            case 46:
+                for (int i = 0; i < GameForm.nowInvestAmount_; i++) {
+                    rows.Add(Invest.GetName(GameForm.nowInvestIdOrder_[i]));
+                    ids.Add(GameForm.nowInvestIdOrder_[i]);
+                }
+                break;
+            case TYPE_SELECT_PLACE:
+                for (int i = 0; i < 11; i++) {
+                    rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");
+                    ids.Add(i);
+                }
+                break;
+            case TYPE_SELECT_TIME:
+            case TYPE_SELECT_PLAN:
+                for (int i = 0; i < planTimeAll.Length; i++) {
+                    rows.Add(LT("<0>分", "" + planTimeAll[i]));
+                    ids.Add(i);
+                }
+                break;
+            case TYPE_MOVE_SALES_LOG:
+            case TYPE_MOVE_SALES_PAST_LOG:
+                for (int i = 0; i < 11; i++) {
+                    rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");
+                    ids.Add(i);
+                }
+                break;
+            default:
+                if (type_ >= TYPE_INTERIOR_SELECT_YANE && type_ <= TYPE_INTERIOR_SELECT_INNER_SHOP) {
+                    bool[] avail = InteriorAvail(type_);
+                    for (int i = 0; avail != null && i < avail.Length; i++) {
+                        if (avail[i]) {
+                            rows.Add(MENU_STR[36] + " " + (i + 1));
+                            ids.Add(i);
+                        }
+                    }
+                }
+                break;
+            }
+            SetRows(rows, ids);
+        }
+
+        /// <summary>The designs the player owns for the part a renovation window picks.</summary>
+        static bool[] InteriorAvail(int type) {
+            switch (type) {
+            case TYPE_INTERIOR_SELECT_GENKAN: return AppData.interiorAvailGenkan_;
+            case TYPE_INTERIOR_SELECT_HASHIRA: return AppData.interiorAvailHashira_;
+            case TYPE_INTERIOR_SELECT_HISASHI: return AppData.interiorAvailHisashi_;
+            case TYPE_INTERIOR_SELECT_KADAN: return AppData.interiorAvailKadan_;
+            case TYPE_INTERIOR_SELECT_SHUTTER: return AppData.interiorAvailShutter_;
+            case TYPE_INTERIOR_SELECT_TABLE: return AppData.interiorAvailTable_;
+            case TYPE_INTERIOR_SELECT_YANE: return AppData.interiorAvailYane_;
+            case TYPE_INTERIOR_SELECT_INNER_SHOP: return AppData.interiorAvailInnerShop_;
+            }
+            return null;
+        }
+
+        static string CharaName(int id) {
+            if (GameForm.charas_ == null || id < 0 || id >= GameForm.charas_.Size()) {
+                return string.Empty;
+            }
+            return ((Character)GameForm.charas_.ElementAt(id)).name_;
+        }
+
+        /// <summary>The lines of the info windows.</summary>
+        string[] InfoLines() {
+            switch (type_) {
+            case TYPE_HIGH_SCORE:
+                return new string[] {
+                    AppData.CommaSeparate(apdat_.GetHighScore()) + apdat_.GetCurrncy(),
+                    AppData.CommaSeparate(apdat_.GetMoneyHighScore()) + apdat_.GetCurrncy(),
+                };
+            case TYPE_CLERK_INFO:
+                return new string[] { CharaName(humanId_) };
+            default:
+                return new string[] {
+                    MENU_STR[29],
+                    AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
+                    LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
+                    MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
+                };
+            }
+        }
+
+        static int CountIds(int[] list) {
+            int n = 0;
+            for (int i = 0; list != null && i < list.Length && list[i] != -1; i++) {
+                n++;
+            }
+            return n;
+        }
+
+        /// <summary>Fills mateList with the ingredients the player can use.</summary>
+        static void SetMateList() {
+            mateList.RemoveAllElements();
+            for (int i = 0; i < GameForm.materialAll_.Size() && i < GameForm.availList_.Length; i++) {
+                if (GameForm.availList_[i]) {
+                    mateList.AddElement(GameForm.materialAll_.ElementAt(i));
+                }
+            }
+        }
+
+        //--------------------------------------------------------------------
+        // The Draw…Window bodies _draw2 calls
+
+        public void DrawSamplingWindow(Graphics g) {
+            DrawNotice(g, MENU_STR[13]);
+            if (samplingSweets_ != null) {
+                g.SetColor(AppData.COLOR_TEXT_BLACK);
+                g.DrawString(samplingSweets_.name_, 120f, 130f, 2);
+            }
+        }
+
+        public void DrawShopRankingWindow(Graphics g) {
+            DrawInfo(g, MENU_STR[29], new string[] { LT("<0>位", "" + GameForm.rankingNow_) });
+        }
+
+        public void DrawCompositionInfoWindow(Graphics g) {
+            DrawInfo(g, GameForm.GetName(compInfoItemId_), new string[] { GameForm.GetItemExplain(compInfoItemId_) });
+        }
+
+        public void DrawSelectCompositionWindow(Graphics g) {
+            DrawList(g);
+        }
+
+        /// <summary>The order being put together: place and trip length, above the pickers.</summary>
+        public void DrawMoveOrderSelect(Graphics g, bool active) {
+            g.SetColor(AppData.COLOR_TEXT_BLACK);
+            apdat_.DrawBox(g, 10, 2, 230, 22);
+            g.DrawString(MoveSellOccurence.GetPlaceName(thisPlaceIdSelect_), 16f, 6f);
+            g.DrawString(LT("<0>分", "" + thisPlanTime_), 224f, 6f, 4);
+        }
+
+        public void DrawSelectEquipWindow(Graphics g) {
+            DrawList(g, MENU_STR[41], 0);
+        }
+
+        public void DrawProductionGetExpWindow(Graphics g) {
+            DrawInfo(g, GameForm.GetProductionName(nowProExpId_), new string[] { beforeQuality_ + " → " + nowQuality_ });
+            DrawProductionLvUpSpecialHanabi(g);
+            if (productionLvUpSpecialHanabi_ > 0) {
+                productionLvUpSpecialHanabi_--;
+            }
+        }
+
+        /// <summary>The small notice of the special windows: header_ over text_.</summary>
+        public void DrawMiniWindow(Graphics g) {
+            apdat_.DrawWindow(g, 200, 90, 0, header_ != null ? header_ : string.Empty);
+            string text = text_ != null ? text_ : string.Empty;
+            TextLayout.Draw(g, text, 34f, 100f, 172f, 60f, Graphics.GetColorOfRGB(7, 7, 7), 4, 0);
+        }
+
+        public void DrawSelectPlaceWindow(Graphics g) {
+            DrawList(g, MENU_STR[41], 0);
+        }
+
+        /// <summary>What the trip took in; the treasure bubble shows while its frames run.</summary>
+        public void DrawMoveSalesResult(Graphics g) {
+            DrawInfo(g, MENU_STR[41], new string[] {
+                MoveSellOccurence.GetPlaceName(thisPlaceId_),
+                AppData.CommaSeparate(GameForm.GetMoveSalesUriageSum()) + apdat_.GetCurrncy(),
+            });
+            if (tresureFukidashiFrame_ > 0) {
+                tresureFukidashiFrame_--;
+                AppData.resCom_.DrawSeb(g, 200f, 60f, 5, tresureFukidashi_ & 3);
+            }
+        }
+
+        /// <summary>Medals and tickets held, at the top of the view.</summary>
+        public void DrawMedalInfo(Graphics g, int x, int y) {
+            apdat_.DrawMedal(g, x + 4, y + 2);
+            apdat_.DrawPlatinumMedal(g, x + 120, y + 2);
+        }
+
+        public void DrawMoveSalesTresureResult(Graphics g) {
+            DrawInfo(g, MENU_STR[41], new string[] { GameForm.tresureItemBuf });
+        }
+
+        public void DrawGetDendouTresureResult(Graphics g) {
+            DrawNotice(g, MENU_STR[43]);
+        }
+
+        public void DrawGetConcourTresureResult(Graphics g) {
+            DrawNotice(g, MENU_STR[13]);
+        }
+
+        public void DrawSelectTimeWindow(Graphics g) {
+            DrawList(g, MENU_STR[41], 0);
+        }
+
+        public void DrawSelectPlanWindow(Graphics g) {
+            DrawList(g, MENU_STR[27], 0);
+        }
+
+        public void DrawShopRankingInvitationWindow(Graphics g) {
+            DrawNotice(g, MENU_STR[29]);
+        }
+
+        public void DrawMaterialInfo(Graphics g) {
+            DrawList(g, MENU_STR[17], 0);
+        }
+
+        public void DrawMaterialDetail(Graphics g) {
+            int[] r = DrawWindow(g, 224, 200, tempDetailMaterial.name_, 2, 2, 2, 0, 0, 0);
+            DrawMaterialMoreDetail(g, tempDetailMaterial);
+            GameView.AddTouch(20);
+        }
+
+        /// <summary>The shelves in use and what each sells.</summary>
+        public void DrawShelfInfo(Graphics g) {
+            var lines = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < GameForm.shelf_.Size(); i++) {
+                Shelf shelf = (Shelf)GameForm.shelf_.ElementAt(i);
+                if (shelf.available_) {
+                    lines.Add((i + 1) + " " + shelf.goods_.name_);
+                }
+            }
+            if (lines.Count == 0) {
+                NotAvailDraw(g);
+                return;
+            }
+            DrawInfo(g, MENU_STR[22], lines.ToArray());
+        }
+
+        public void DrawCustomerData(Graphics g) {
+            DrawList(g, MENU_STR[28], 0);
+        }
+
+        public void DrawDevelopWindow(Graphics g) {
+            DrawList(g, MENU_STR[24], 0);
+        }
+
+        public void DrawAllOkashiWindow(Graphics g) {
+            DrawList(g, MENU_STR[20], 0);
+        }
+
+        public void DrawHaveItem(Graphics g) {
+            DrawList(g, MENU_STR[18], 0);
+        }
+
+        public void DrawUseItem(Graphics g) {
+            DrawList(g, MENU_STR[18], 0);
+        }
+
+        public void DrawSystemWindow(Graphics g) {
+            DrawList(g, MENU_STR[0], 0);
+        }
+
+        public void DrawTestWairoShop(Graphics g) {
+            DrawList(g, MENU_STR[50], 0);
+        }
+
+        public void DrawUseItemClerk(Graphics g) {
+            DrawList(g, MENU_STR[47], 0);
+        }
+
+        public void DrawSelectInterior(Graphics g, int type) {
+            DrawList(g, MENU_STR[36], 0);
+        }
+    }
+}
