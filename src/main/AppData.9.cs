@@ -100,13 +100,13 @@ namespace main
 		public int[] tmpInt4_ = new int[4];
 
 		//	セーブデータの初期値
-		public bool[] defSaveP_ = new bool[SAVEP_END];
+		public int[] defSaveP_ = new int[SAVEP_END];
 		public int[] defSaveI_ = new int[SAVEI_END];
 		public long[] defSaveL_ = { -1L, 0L };
 		public string[] defSaveS_ = { "" };
 		public sbyte[][] defSaveB_ = new sbyte[SAVEB_END][];
 
-		public bool[] defSysP_ = new bool[SYSSAVEP_END];
+		public int[] defSysP_ = new int[SYSSAVEP_END];
 		public int[] defSysI_ = new int[SYSSAVEI_END];
 		public long[] defSysL_ = new long[SYSSAVEL_END];
 		public string[] defSysS_ = { "", "", "", "", "", "", "", "" };
