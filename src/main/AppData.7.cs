@@ -929,6 +929,18 @@ namespace main{
 
 		public void InitNewGame()
 		{
+			// A new game starts from a fresh save built from the default tables.
+			save_ = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
+			InitializeData();
+			CreateGameObjects();
+			// The first ingredients: plain dough, shortcake, a small white plate and strawberries.
+			form.GameForm.AddAvailMaterial(0);
+			form.GameForm.AddAvailMaterial(2);
+			form.GameForm.AddAvailMaterial(3);
+			form.GameForm.AddAvailMaterial(4);
+			((data.Shelf)form.GameForm.shelf_.ElementAt(0)).available_ = true;
+			DecideYearWeather();
+			SetTodayWeek();
 		}
 
 		/// <summary>

@@ -122,6 +122,12 @@ namespace main
 			{
 				defSysB_[i] = new sbyte[0];
 			}
+			defSaveI_[SAVEI_SAVEDATA_VERSION] = APPLI_VERSION;
+			// The first day opens at 7:00 in April (months count from 0) of year 0.
+			defSaveI_[SAVEI_MONTH] = 3;
+			defSaveI_[SAVEI_TIME] = 7 * 3600;
+			defSaveI_[SAVEI_DARK_RATIO] = 255;
+			defSaveI_[SAVEI_EVE_RATIO] = 255;
 			defSysI_[SYSSAVEI_VER] = APPLI_VERSION;
 			defSysI_[SYSSAVEI_BGM_LEVEL] = 3;
 			defSysI_[SYSSAVEI_SE_LEVEL] = 3;
@@ -184,6 +190,7 @@ namespace main
 			try
 			{
 				InitializeData();
+				CreateGameObjects();
 				_loadGame(RSSYS_SAVE1);
 				return true;
 			}
@@ -191,6 +198,28 @@ namespace main
 			{
 				Log.Info(e);
 				return false;
+			}
+		}
+
+		/**
+		 * 店の棚(7)、素材(162)、レシピ枠(96)と人物を作る。読み込みはこれらを上書きする
+		 */
+		private void CreateGameObjects()
+		{
+			data.Character.InitCharacter();
+			form.GameForm.CreateAllCharaData();
+			form.GameForm.CreateAllClerkData();
+			for (int i = 0; i < 7; i++)
+			{
+				form.GameForm.shelf_.AddElement(new Shelf(i));
+			}
+			for (int i = 0; i < Material.MATERIAL_MAX; i++)
+			{
+				form.GameForm.materialAll_.AddElement(new Material(i));
+			}
+			for (int i = 0; i < 96; i++)
+			{
+				form.GameForm.allRecipe_.AddElement(new Sweets());
 			}
 		}
 
