@@ -932,6 +932,9 @@ namespace main{
 			// A new game starts from a fresh save built from the default tables.
 			save_ = new Property(defSaveP_, defSaveI_, defSaveL_, defSaveS_, defSaveB_);
 			InitializeData();
+			data.Character.InitCharacter();
+			form.GameForm.CreateAllCharaData();
+			form.GameForm.CreateAllClerkData();
 			CreateGameObjects();
 			// The first ingredients: plain dough, shortcake, a small white plate and strawberries.
 			form.GameForm.AddAvailMaterial(0);

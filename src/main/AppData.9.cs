@@ -202,13 +202,10 @@ namespace main
 		}
 
 		/**
-		 * 店の棚(7)、素材(162)、レシピ枠(96)と人物を作る。読み込みはこれらを上書きする
+		 * 店の棚(7)、素材(162)、レシピ枠(96)を作る。読み込みはこれらを上書きする
 		 */
 		private void CreateGameObjects()
 		{
-			data.Character.InitCharacter();
-			form.GameForm.CreateAllCharaData();
-			form.GameForm.CreateAllClerkData();
 			for (int i = 0; i < 7; i++)
 			{
 				form.GameForm.shelf_.AddElement(new Shelf(i));
