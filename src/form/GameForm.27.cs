@@ -8,8 +8,8 @@ namespace form
 		public static int ANDROID_Y_ADJUST = -10;
 		public static int android_zureY = 0;
 		// Current view size; Init and Draw refresh them from the view.
-		int VIEW_W = 240;
-		int VIEW_H = 240;
+		public static int VIEW_W = 240;
+		public static int VIEW_H = 240;
 		// How far past the shutter corner a tap still counts as the shutter, not a person.
 		const int SHUTTER_TOUCH_EXPAND_W = 10;
 		const int SHUTTER_TOUCH_EXPAND_H = 10;
