@@ -34,7 +34,6 @@ namespace form
 		public static bool bottom_command_show = false;
 		public static int bottom_command_frame = 0;
 		public static int command_select = 0;
-		public static int command_off_y = 0;
 		public static int beforeSelectCommand_ = -1;
 		public static bool beforeSelectChelfFlag_ = false;
 		public static int beforeSelectShelf = -1;
