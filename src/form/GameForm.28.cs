@@ -63,6 +63,9 @@ namespace form
 			h.flagClerk_ = true;
 			h.exist_ = false;
 			h.speed_ = 2;
+			// Clerks stand in the shop (x 0..240, or the update drops them), in a row by id.
+			h.x_ = 60 + (id % 6) * 24;
+			h.y_ = 155;
 			return h;
 		}
 
@@ -260,16 +263,13 @@ namespace form
 			{
 				enter = false;
 			}
-			bool fromLeft = AppData.Random(2) == 0;
-			int startX = fromLeft ? LIMIT_LEFT : LIMIT_RIGHT;
-			int endX = fromLeft ? LIMIT_RIGHT : LIMIT_LEFT;
-			// Band members come one after another from the same side.
-			if (band)
-			{
-				startX = LIMIT_LEFT - (bandNumber % 4) * 16;
-				endX = LIMIT_RIGHT;
-			}
-			int laneY = GFA_STREET_Y + AppData.Random(16);
+			// People start just inside the -30..270 margin past which the update takes them off
+			// the screen, and walk to a point beyond it (as leaving customers do: LIMIT_LEFT or 300).
+			bool fromLeft = band || AppData.Random(2) == 0;
+			int startX = fromLeft ? -28 : 268;
+			int endX = fromLeft ? 300 : LIMIT_LEFT;
+			// A band walks in a file, one lane each (bandNumber names the band; one band comes at a time).
+			int laneY = GFA_STREET_Y + (band ? (nowComeCustomerAmount_ % 4) * 4 : AppData.Random(16));
 			h.ClearScript();
 			h.SetFukidashi(-1, -1, -1);
 			h.exist_ = true;
