@@ -291,7 +291,7 @@ namespace form
 					// The dish's size decides which sauces and dishes fit on it.
 					if (makingMode_ == 0)
 					{
-						GameForm.CheckAvailableOkashi_Dish((int)dish.size_);
+						GameForm.CheckAvailableOkashi_Dish(dish.size_);
 					}
 					CopyTurnLists();
 					if (sortId_ >= 0)

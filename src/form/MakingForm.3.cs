@@ -98,7 +98,7 @@ namespace form
 					}
 					else
 					{
-						g.DrawString((int)m.price_ + apdat_.GetCurrncy(), 228f, (float)y, 4);
+						g.DrawString(m.price_ + apdat_.GetCurrncy(), 228f, (float)y, 4);
 					}
 				}
 				if (i == cursor_)

@@ -20,7 +20,6 @@ namespace form
 			int chocolate = 0;
 			int cream = 0;
 			int wayou = 0;
-			// Taste params are the average of the food on the plate (the dish itself has none).
 			int sweet = 0;
 			int tex = 0;
 			int temperature = 0;
@@ -31,45 +30,40 @@ namespace form
 				{
 					continue;
 				}
-				data.Material copy = new data.Material();
-				m.CopyMaterial(copy);
-				if (sweets.haveMaterial_ != null)
-				{
-					sweets.haveMaterial_.AddElement(copy);
-				}
-				calory += (int)m.calory_;
-				price += (int)m.price_;
-				fruit += (int)m.fruit_;
-				chocolate += (int)m.chocolate_;
-				cream += (int)m.cream_;
-				wayou += (int)m.wayou_;
+				// The recipe keeps the ids of its materials (as it saves them).
+				sweets.haveMaterial_.AddElement(m.id_);
+				calory += m.calory_;
+				price += m.price_;
+				fruit += m.fruit_;
+				chocolate += m.chocolate_;
+				cream += m.cream_;
+				wayou += m.wayou_;
+				sweet += m.sweet_;
+				tex += m.tex_;
+				// The dish has no temperature of its own: the food on it sets it.
 				if (m != dish_)
 				{
-					sweet += (int)m.sweet_;
-					tex += (int)m.tex_;
-					temperature += (int)m.temperature_;
+					temperature += m.temperature_;
 					food++;
 				}
 			}
-			if (food > 0)
-			{
-				sweet = (sweet + food / 2) / food;
-				tex = (tex + food / 2) / food;
-				temperature = (temperature + food / 2) / food;
-			}
 
-			sweets.name_ = (deco_ != null ? deco_.name_ : "") + main_.name_;
+			// Named after the main, led by a topping or sauce (Sweets.SetName).
+			sweets.SetName(false);
 			sweets.calory_ = calory;
 			sweets.SetCaloryOverAmount();
-			sweets.sweet_ = sweet;
-			sweets.tex_ = tex;
-			sweets.temperature_ = temperature;
+			// Sweetness adds up over the materials; texture starts from the middle (3) and each
+			// material makes it softer or harder; temperature is the food's average.
+			sweets.sweet_ = System.Math.Max(0, sweet);
+			sweets.tex_ = System.Math.Max(0, 3 + tex);
+			sweets.temperature_ = food > 0 ? (temperature + food / 2) / food : 0;
 			sweets.fruit_ = fruit;
 			sweets.chocolate_ = chocolate;
-			// Japanese-style materials (wayou_ above 0) make a 和菓子 (0), the others a 洋菓子 (1).
-			sweets.okashi_ = wayou > 0 ? 0 : 1;
-			// The kind a customer may like, one of the six kinds, follows the main material.
-			sweets.okashiKind_ = main_.id_ % 6;
+			sweets.wayou_ = wayou;
+			// The kind a customer may like comes with the main; the theme colour with the
+			// decoration when it has one.
+			sweets.okashiKind_ = main_.okashiKind_;
+			sweets.imageColor_ = (deco_ != null && deco_.imageColor_ != 0) ? deco_.imageColor_ : main_.imageColor_;
 
 			// The production area's contract adds to the cost of the materials.
 			int foodCost = (int)(price * (1.0 + GameForm.GetNowProductionAddCost()));
@@ -79,11 +73,11 @@ namespace form
 
 			// Appearance comes from the dish, decoration and sauce; taste from the main and sauce;
 			// flavour from fruit, chocolate and cream. The production area boosts them.
-			int dishPrice = dish_ != null ? (int)dish_.price_ : 0;
-			int saucePrice = sauce_ != null ? (int)sauce_.price_ : 0;
-			int decoPrice = deco_ != null ? (int)deco_.price_ : 0;
+			int dishPrice = dish_ != null ? dish_.price_ : 0;
+			int saucePrice = sauce_ != null ? sauce_.price_ : 0;
+			int decoPrice = deco_ != null ? deco_.price_ : 0;
 			int appearance = 10 + (dishPrice + decoPrice * 2 + saucePrice) / 10;
-			int taste = 10 + ((int)main_.price_ * 2 + saucePrice + decoPrice) / 10;
+			int taste = 10 + (main_.price_ * 2 + saucePrice + decoPrice) / 10;
 			int flavor = 10 + (fruit + chocolate + cream) * 5 + price / 20;
 			sweets.appearance_ = appearance;
 			sweets.taste_ = taste;
