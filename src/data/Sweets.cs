@@ -83,6 +83,8 @@ namespace data
 		public Vector haveMaterial_;
 		/// <summary>Trend boost for each month 1 to 12, fixed by SetTrendBoostYear.</summary>
 		public int[] trendBoostYear_;
+		/// <summary>Whether trendBoostYear_ has been fixed; until then the boosts follow the sweet.</summary>
+		public bool trendYearSet_;
 
 		// Which topping leads the name; moved on by SetName(true).
 		private int nameTopping_;
@@ -167,6 +169,7 @@ namespace data
 			{
 				trendBoostYear_[i] = 0;
 			}
+			trendYearSet_ = false;
 			nameTopping_ = 0;
 		}
 
@@ -220,6 +223,7 @@ namespace data
 			target.friendShopName_ = friendShopName_;
 			target.haveCombo_ = (int[])haveCombo_.Clone();
 			target.trendBoostYear_ = (int[])trendBoostYear_.Clone();
+			target.trendYearSet_ = trendYearSet_;
 			target.haveMaterial_ = new Vector();
 			for (int i = 0; i < haveMaterial_.Size(); i++)
 			{
@@ -479,19 +483,30 @@ namespace data
 			return boost;
 		}
 
-		/// <summary>Fixes the trend boost of every month from the trends of the year.</summary>
-		public void SetTrendBoostYear()
+		// The fit with the trend of a month, 1 to 12.
+		private int CulcMonthTrendBoost(int month)
 		{
 			Sweets trend = new Sweets();
+			form.GameForm.SetTrendOkashi(month, trend);
+			return GetTrendBoost(trend);
+		}
+
+		/// <summary>Fixes the trend boost of every month from the sweet as it is now.</summary>
+		public void SetTrendBoostYear()
+		{
 			for (int month = 1; month <= 12; month++)
 			{
-				form.GameForm.SetTrendOkashi(month, trend);
-				trendBoostYear_[month - 1] = GetTrendBoost(trend);
+				trendBoostYear_[month - 1] = CulcMonthTrendBoost(month);
 			}
+			trendYearSet_ = true;
 		}
 
 		private int GetMonthTrendBoost(int month)
 		{
+			if (!trendYearSet_)
+			{
+				return CulcMonthTrendBoost(month);
+			}
 			return trendBoostYear_[month - 1];
 		}
 
@@ -629,15 +644,13 @@ namespace data
 		}
 
 		/// <summary>
-		/// The left part of the shop's bottom panel: the sweet, small, with its calories.
-		/// Leaves a clip set; the caller clears it.
+		/// The left part of the shop's bottom panel: the sweet on its dish. Leaves a clip set;
+		/// the caller clears it.
 		/// </summary>
 		public void DrawOkashiDetailInfo(Graphics g, int infoY)
 		{
 			g.SetClip(0, infoY, 98, 41);
-			DrawWithoutEffect(g, 46, infoY);
-			g.SetColor(0, 0, 0);
-			g.DrawString(calory_ + "kcal", 4, infoY + 2);
+			DrawWithoutEffect(g, 25, infoY);
 		}
 
 		//--------------------------------------------------------------------------
@@ -724,6 +737,7 @@ namespace data
 			{
 				StreamUtil.WriteInt(os, trendBoostYear_[i]);
 			}
+			StreamUtil.WriteBoolean(os, trendYearSet_);
 			StreamUtil.WriteInt(os, nameTopping_);
 		}
 
@@ -786,6 +800,7 @@ namespace data
 			{
 				trendBoostYear_[i] = StreamUtil.ReadInt(ins);
 			}
+			trendYearSet_ = StreamUtil.ReadBoolean(ins);
 			nameTopping_ = StreamUtil.ReadInt(ins);
 		}
 	}
