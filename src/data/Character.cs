@@ -14,6 +14,10 @@ namespace data
 		/// <summary>Every id a talk window can name (the highest speaker is 130).</summary>
 		public const int CHARACTER_MAX = 131;
 
+		// A plain table made for this build. From the code: 24 to 30 and 74 (the comments of
+		// GameForm.DevelopEndAct), the customers' first-visit words (GameForm.FirstComeComment),
+		// 71 the shop merchant, 67 the builder, 125 and 126 who name themselves in their talk.
+		// The others are invented.
 		private static readonly string[] NAME_ = {
 			"店長", "あかね", "さくら", "ひろし", "みどり", // 0-4
 			"けんた", "ゆうこ", "たくや", "まゆみ", "なつみ", // 5-9

@@ -8,6 +8,8 @@ namespace data
 	{
 		public const int INVEST_MAX = 52;
 
+		// A plain table made for this build: 49 to 51 from the comments of GameForm.DevelopEndAct,
+		// the customer plans after the customer they bring; 0 to 5 are invented.
 		private static readonly string[] NAME_ = {
 			"チラシ配り", "ホームページ開設", "新聞広告", "ポイントカード", // 0-3
 			"地域イベント協賛", "テレビCM", "ガタック(号車)招待", "犬納言招待", // 4-7

@@ -12,6 +12,9 @@ namespace data
 	{
 		public const int ITEM_MAX = 68;
 
+		// A plain table made for this build. From the code: the recipe notes and sets (the two
+		// switches of GameForm.AddNewRecipeItem), and the names the shop's talk gives items 1, 3,
+		// 5, 9, 36 to 40, 66 and 67. The others, and all prices and texts, are invented.
 		private static readonly string[] NAME_ = {
 			"ショートケーキのレシピ", "森野工務店", "お菓子トレイ", "上級教育マニュアル", // 0-3
 			"店員ロッカー", "棚増設キット", "コーヒーメーカー", "呼び込み看板", // 4-7

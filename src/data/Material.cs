@@ -36,6 +36,10 @@ namespace data
 		private const int COL_MAKE_POINT = 14;
 		private const int COL_OKASHI = 15;
 
+		// A plain table made for this build. From the code: the genre-3 ids (the kind-item switch of
+		// GameForm.CheckAvailableOkashi), the dish ids (GameForm.GetHaveMaterialWithoutDishAmount)
+		// and the ranges the hall-of-fame picks test; the main sweets are named after the code's
+		// discovery-flag names (DISCOVER_PROG_*). The rest is invented, plain and consistent.
 		private static readonly string[] NAME_ = {
 			"プレーン生地", "プリン", "ショートケーキ", "白い小皿", "いちご", "ガトーショコラ",
 			"レアチーズケーキ", "バナナ", "さくらんぼ", "キウイ", "みかん", "ブルーベリー",
