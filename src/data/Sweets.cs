@@ -34,6 +34,8 @@ namespace data
 		public bool recipeAvailable_;
 		public bool sellingNow_;
 
+		/// <summary>0 Japanese, 1 Western, 2 cheap sweets.</summary>
+		public int okashi_;
 		public int okashiKind_;
 		public int sweet_;
 		public int tex_;
@@ -107,15 +109,6 @@ namespace data
 			return instance_;
 		}
 
-		/// <summary>
-		/// 0 Japanese, 1 Western, 2 cheap sweets: the category of the main material. A sweet
-		/// without a main counts as Western.
-		/// </summary>
-		public int okashi_
-		{
-			get { return Material.GetOkashi(GetMainMaterialID()); }
-		}
-
 		/// <summary>Puts every field back to the state of a new sweet.</summary>
 		public void ResetSweets()
 		{
@@ -123,6 +116,7 @@ namespace data
 			recipeId_ = NO_RECIPE;
 			recipeAvailable_ = false;
 			sellingNow_ = false;
+			okashi_ = 1;
 			okashiKind_ = 0;
 			sweet_ = 0;
 			tex_ = 0;
@@ -184,6 +178,7 @@ namespace data
 			target.recipeId_ = recipeId_;
 			target.recipeAvailable_ = recipeAvailable_;
 			target.sellingNow_ = sellingNow_;
+			target.okashi_ = okashi_;
 			target.okashiKind_ = okashiKind_;
 			target.sweet_ = sweet_;
 			target.tex_ = tex_;
@@ -686,6 +681,7 @@ namespace data
 			StreamUtil.WriteInt(os, recipeId_);
 			StreamUtil.WriteBoolean(os, recipeAvailable_);
 			StreamUtil.WriteBoolean(os, sellingNow_);
+			StreamUtil.WriteInt(os, okashi_);
 			StreamUtil.WriteInt(os, okashiKind_);
 			StreamUtil.WriteInt(os, sweet_);
 			StreamUtil.WriteInt(os, tex_);
@@ -747,6 +743,7 @@ namespace data
 			recipeId_ = StreamUtil.ReadInt(ins);
 			recipeAvailable_ = StreamUtil.ReadBoolean(ins);
 			sellingNow_ = StreamUtil.ReadBoolean(ins);
+			okashi_ = StreamUtil.ReadInt(ins);
 			okashiKind_ = StreamUtil.ReadInt(ins);
 			sweet_ = StreamUtil.ReadInt(ins);
 			tex_ = StreamUtil.ReadInt(ins);
