@@ -270,17 +270,12 @@ namespace form
 		}
 
 		/// <summary>
-		/// The parameters are not read. One eight-element array is created on first use and
-		/// returned on every call, so all callers share it and its contents carry over between
-		/// calls.
+		/// Draws the window and returns its layout (see LayoutWindow). One eight-element array is
+		/// created on first use and returned on every call, so all callers share it.
 		/// </summary>
 		internal override int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page, int pageMax)
 		{
-			if (this.drawWindow_tmp == null)
-			{
-				this.drawWindow_tmp = new int[8];
-			}
-			return this.drawWindow_tmp;
+			return this.LayoutWindow(g, width, height, title, sideSpace, topSpace, bottomSpace, flag, page, pageMax);
 		}
 
 		/// <summary>
