@@ -1,5 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using game;
@@ -133,14 +134,14 @@ namespace form {
             get { return AppData.GetInstance(); }
         }
 
-        public SubForm() {
+        public SubForm() : base(4) {
         }
 
         /// <summary>
         /// A window of the given type with the plain talk-window text settings. The shop screen
         /// opens its system menu (7), customer (32) and clerk (14) windows this way.
         /// </summary>
-        public SubForm(int type) {
+        public SubForm(int type) : base(4) {
             type_ = type;
             humanCharaIndex_ = -1;
             textLay_ = CreateTextLayout(172, 60, 3000, Graphics.GetColorOfRGB(7, 7, 7), 4, null);
@@ -237,7 +238,7 @@ namespace form {
 
         /// <summary>
         /// Lays out a window centred on the view: frame and title, and, when flag is not 0, the
-        /// inner box. The shared array holds x, y, right, bottom, then the box's top, right,
+        /// inner box. The shared array holds x, y, width, height, then the box's top, right,
         /// bottom and left. A page count is shown when pageMax is above 1.
         /// </summary>
         internal int[] LayoutWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page, int pageMax) {
@@ -247,11 +248,11 @@ namespace form {
             int[] r = drawWindow_tmp;
             r[0] = 120 - width / 2;
             r[1] = 108 - height / 2;
-            r[2] = r[0] + width;
-            r[3] = r[1] + height;
+            r[2] = width;
+            r[3] = height;
             r[4] = r[1] + 18 + topSpace;
-            r[5] = r[2] - sideSpace;
-            r[6] = r[3] - bottomSpace;
+            r[5] = r[0] + width - sideSpace;
+            r[6] = r[1] + height - bottomSpace;
             r[7] = r[0] + sideSpace;
             apdat_.DrawWindow(g, width, height, r[1] - (120 - height / 2), title);
             if (flag != 0) {
@@ -264,23 +265,6 @@ namespace form {
                 GameView.AddTouch(g, 7, r[0] + width / 2, r[1], width / 2, 18, Tv(TOUCH_PAGE, 1));
             }
             return r;
-        }
-
-        /// <summary>The settings window's call: no page count.</summary>
-        internal int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page) {
-            return DrawWindow(g, width, height, title, sideSpace, topSpace, bottomSpace, flag, page, 0);
-        }
-
-        /// <summary>Covers the whole view with the dark back tiles.</summary>
-        public void DrawScreenBlack(Graphics g) {
-            int origX = g.GetOriginX();
-            int origY = g.GetOriginY();
-            g.SetOrigin(0, 0);
-            int tiles = view_.GetGameHeight() / 100 + 1;
-            for (int i = 0; i < tiles; i++) {
-                AppData.resBack_.DrawSeb(g, 0, i * 100, 7);
-            }
-            g.SetOrigin(origX, origY);
         }
 
         //--------------------------------------------------------------------
@@ -373,13 +357,17 @@ namespace form {
         }
 
         /// <summary>
-        /// A tap anywhere or SELECT turns the page; after the last page the window closes.
+        /// A tap anywhere or SELECT turns the page (the layout's, then the next '\\t' part); after
+        /// the last page the window closes.
         /// </summary>
         void UpdateTalk() {
             if (loopCounter_ == 1 && textAry_ != null && textAry_.Length > 1) {
                 textLay_.SetText(textAry_[0]);
             }
             if (!Pulse(KEY_TALK | KEY_SELECT)) {
+                return;
+            }
+            if (textLay_.NextPage()) {
                 return;
             }
             textIdx_++;
@@ -444,6 +432,7 @@ namespace form {
                 nowLookPage_++;
             }
             page_ = nowLookPage_;
+            textLay_.SetPage(page_);
             if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
                 Close(0);
             }

@@ -1,5 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using game;

@@ -1,5 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using game;
@@ -122,9 +123,7 @@ namespace form {
             int[] r = DrawWindow(g, 200, 170, "ニュース", 10, 4, 8, 1, page_, pagesNum_);
             g.SetColor(AppData.COLOR_TEXT_BLACK);
             g.DrawString(tempNewsTopic, (float)(r[7] + 6), (float)(r[4] + 4));
-            g.SetClip(r[7] + 2, r[4] + 22, r[5] - r[7] - 4, 102);
-            textLay_.Draw(g, (float)(r[7] + 6), (float)(r[4] + 22 - page_ * 108));
-            g.ClearClip();
+            textLay_.Draw(g, (float)(r[7] + 6), (float)(r[4] + 22));
             GameView.AddTouch(g, 9, 0, r[4] + 22, 120, 102, 16);
             GameView.AddTouch(g, 9, 120, r[4] + 22, 120, 102, 18);
             GameView.AddTouch(g, 9, 0, r[6], 240, 40, 20);
@@ -140,7 +139,7 @@ namespace form {
             } else {
                 DrawAllTrendBoostWindow(g, sweets);
             }
-            GameView.AddTouch(g, 10, 0, r[3], 240, 40, 20);
+            GameView.AddTouch(g, 10, 0, r[1] + r[3], 240, 40, 20);
             if (infoTarget_ != null) {
                 SetSoftLabel(AppData.softLabels_[17], AppData.softLabels_[3], null, null);
             }
@@ -352,14 +351,15 @@ namespace form {
                 Close(0);
                 break;
             case 1:
+                // Closing pops this window and all above it, so the next window goes on after.
                 Close(1);
-                Push(new SubForm(TYPE_CONFIG));
+                formMan_.Push(new SubForm(TYPE_CONFIG));
                 break;
             case 2:
                 Close(2);
                 SubForm score = NewForm(TYPE_HIGH_SCORE);
                 score.title_ = MENU_STR[4];
-                Push(score);
+                formMan_.Push(score);
                 break;
             default:
                 Close(3);
