@@ -34,6 +34,8 @@ namespace form {
 
         // The id behind each row of rows_ (a recipe, item, place, design …).
         internal int[] rowIds_;
+        // The concours picked in a contest window, -1 before one is picked.
+        internal int contestConcour_ = -1;
 
         //--------------------------------------------------------------------
         // Drawing of the types _draw2 does not handle
@@ -271,11 +273,39 @@ namespace form {
                 DecideSystemMenu(index);
                 return;
             case TYPE_SELECT_SHELF:
+                // The shelf code puts the shared sweet on GameForm.selectShelf_, as it does
+                // with a sweet just made.
                 selected_ = id;
                 nowSetShelf_ = true;
                 nowSetShelfId_ = GameForm.selectShelf_;
+                ((Sweets)GameForm.allRecipe_.ElementAt(id)).CopySweets(Sweets.GetInstance());
                 GameForm.SetOkashiToShelf();
                 break;
+            case TYPE_LIST_RECIPE:
+                selected_ = id;
+                Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
+                return;
+            case TYPE_LIST_CLERK:
+            case 32:
+                if (!singleHuman_) {
+                    humanId_ = id;
+                    SubForm one = new SubForm(type_ == 32 ? 32 : TYPE_CLERK_INFO);
+                    clerkSelectNow_ = GetClerkSelectNowFromHumanId(id);
+                    Push(one);
+                    return;
+                }
+                break;
+            case TYPE_CONTEST:
+            case TYPE_EXAM:
+                if (contestConcour_ < 0) {
+                    // First the concours, then the sweet to enter.
+                    contestConcour_ = id;
+                    select_ = 0;
+                    return;
+                }
+                Close(index);
+                RunContest(contestConcour_, id);
+                return;
             case TYPE_LIST_BUY:
                 if (!Buy(id)) {
                     return;
@@ -407,14 +437,24 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_CONTEST:
+            case TYPE_EXAM:
+                if (contestConcour_ < 0) {
+                    for (int i = 0; i < GameForm.availConcours_.Length; i++) {
+                        if (GameForm.availConcours_[i] > 0) {
+                            rows.Add(Concours.GetName(i) + " Lv" + System.Math.Min(GameForm.availConcours_[i], 3));
+                            ids.Add(i);
+                        }
+                    }
+                    break;
+                }
+                goto case TYPE_LIST_RECIPE;
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
             case TYPE_RECIPE_LABO:
             case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
-            case TYPE_CONTEST:
-            case TYPE_EXAM:
             case TYPE_LIST_DENDOU:
             case TYPE_LIST_MAIL_ORDER:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
@@ -535,11 +575,12 @@ namespace form {
                 }
                 break;
             default:
-                if (type_ >= TYPE_INTERIOR_SELECT_YANE && type_ <= TYPE_INTERIOR_SELECT_INNER_SHOP) {
+                int kind = InteriorKind(type_);
+                if (kind >= 0) {
                     bool[] avail = InteriorAvail(type_);
                     for (int i = 0; avail != null && i < avail.Length; i++) {
                         if (avail[i]) {
-                            rows.Add(MENU_STR[36] + " " + (i + 1));
+                            rows.Add(AppData.GetInteriorName(kind, i) + " " + InteriorCost(kind, i));
                             ids.Add(i);
                         }
                     }
@@ -562,6 +603,63 @@ namespace form {
             case TYPE_INTERIOR_SELECT_INNER_SHOP: return AppData.interiorAvailInnerShop_;
             }
             return null;
+        }
+
+        /// <summary>The part numbers of the renovation (0 roof … 7 shutter), -1 for other windows.</summary>
+        static int InteriorKind(int type) {
+            switch (type) {
+            case TYPE_INTERIOR_SELECT_YANE: return 0;
+            case TYPE_INTERIOR_SELECT_HISASHI: return 1;
+            case TYPE_INTERIOR_SELECT_HASHIRA: return 2;
+            case TYPE_INTERIOR_SELECT_GENKAN: return 3;
+            case TYPE_INTERIOR_SELECT_INNER_SHOP: return 4;
+            case TYPE_INTERIOR_SELECT_KADAN: return 5;
+            case TYPE_INTERIOR_SELECT_TABLE: return 6;
+            case TYPE_INTERIOR_SELECT_SHUTTER: return 7;
+            }
+            return -1;
+        }
+
+        static int InteriorCost(int kind, int id) {
+            switch (kind) {
+            case 0: return AppData.GetInteriorCostYane(id);
+            case 1: return AppData.GetInteriorCostHisashi(id);
+            case 2: return AppData.GetInteriorCostHashira(id);
+            case 3: return AppData.GetInteriorCostGenkan(id);
+            case 4: return AppData.GetInteriorCostInnerShop(id);
+            case 5: return AppData.GetInteriorCostKadan(id);
+            case 6: return AppData.GetInteriorCostTable(id);
+            default: return AppData.GetInteriorCostShutter(id);
+            }
+        }
+
+        /// <summary>
+        /// Judges the sweet (recipe index) against the concours' two rivals at its level: the
+        /// sum of appearance, taste and flavour must beat both. A win raises the concours'
+        /// level (4 when all three are won).
+        /// </summary>
+        void RunContest(int concour, int recipe) {
+            int lv = System.Math.Min(GameForm.availConcours_[concour], 3);
+            GameForm.nowConcourId_ = concour;
+            GameForm.nowConcourLv_ = lv;
+            Sweets mine = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+            long score = mine.finalAppearance_ + mine.finalTaste_ + mine.finalFlavor_;
+            bool win = true;
+            for (int r = 1; r <= 2; r++) {
+                Sweets rival = Concours.GetRivalSweets(concour, lv, r);
+                if (rival.finalAppearance_ + rival.finalTaste_ + rival.finalFlavor_ >= score) {
+                    win = false;
+                }
+            }
+            string name = Concours.GetName(concour);
+            if (win) {
+                if (GameForm.availConcours_[concour] < 4) {
+                    GameForm.availConcours_[concour]++;
+                }
+                formMan_.Push(MakeTalkForm(LT("<0>で優勝しました!!", name)));
+            } else {
+                formMan_.Push(MakeTalkForm(LT("<0>で優勝できませんでした…", name)));
+            }
         }
 
         static string CharaName(int id) {
