@@ -72,7 +72,7 @@ namespace form {
         internal const int TYPE_DIALOG = 150;
         internal const int TYPE_TICKET_DIALOG = 151;
         internal const int TYPE_EVENT = 152;
-        internal const int TYPE_SYSTEM_MENU = 7;
+        internal const int TYPE_SAVE = 7;
         internal const int TYPE_CONFIG = 5;
         internal const int TYPE_HIGH_SCORE = 153;
         internal const int TYPE_CLERK_INFO = 14;
@@ -145,8 +145,11 @@ namespace form {
             type_ = type;
             humanCharaIndex_ = -1;
             textLay_ = CreateTextLayout(172, 60, 3000, Graphics.GetColorOfRGB(7, 7, 7), 4, null);
-            if (type == TYPE_SYSTEM_MENU) {
-                title_ = MENU_STR[0];
+            if (type == TYPE_SAVE) {
+                // The save soft key asks first.
+                title_ = MENU_STR[1];
+                textLay_.SetText(LT("セーブしますか？"));
+                choices_ = new string[] { AppData.softLabels_[4], AppData.softLabels_[5] };
             }
             // A customer window opened by tapping shows that customer (humanId_), not the list.
             singleHuman_ = type == 32;
@@ -205,7 +208,7 @@ namespace form {
         /// </summary>
         public bool IsMenu() {
             switch (type_) {
-            case TYPE_SYSTEM_MENU:
+            case TYPE_SAVE:
             case 90:
             case TYPE_CONFIG:
             case TYPE_HIGH_SCORE:
@@ -328,6 +331,12 @@ namespace form {
             case TYPE_DIALOG:
             case TYPE_TICKET_DIALOG:
                 UpdateDialog(touched);
+                break;
+            case TYPE_SAVE:
+                UpdateDialog(touched);
+                if (closed_ && result_ == 0) {
+                    Save();
+                }
                 break;
             case TYPE_EVENT:
             case TYPE_GET_NEW_MATERIAL:

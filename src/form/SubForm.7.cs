@@ -48,6 +48,7 @@ namespace form {
                 break;
             case TYPE_DIALOG:
             case TYPE_TICKET_DIALOG:
+            case TYPE_SAVE:
                 DrawDialog(g);
                 break;
             case TYPE_EVENT:
@@ -95,7 +96,7 @@ namespace form {
 
         /// <summary>The question and one button a choice, side by side under it.</summary>
         void DrawDialog(Graphics g) {
-            apdat_.DrawWindow(g, 204, 132, 0, "確認");
+            apdat_.DrawWindow(g, 204, 132, 0, title_ != null ? title_ : "確認");
             apdat_.DrawBox(g, 26, TYPE_INTERIOR_SELECT_KADAN, 213, 150);
             textLay_.Draw(g, 36f, 90f);
             int n = choices_.Length;
@@ -162,7 +163,18 @@ namespace form {
         /// touch area that picks it.
         /// </summary>
         void DrawList(Graphics g) {
-            DrawList(g, title_ != null ? title_ : string.Empty, 0);
+            DrawList(g, title_ != null ? title_ : TitleFor(type_), 0);
+        }
+
+        /// <summary>The title of windows whose factory names none.</summary>
+        static string TitleFor(int type) {
+            switch (type) {
+            case 46: return MENU_STR[27];
+            case 33: return MENU_STR[20];
+            case 29: return MENU_STR[18];
+            case TYPE_ITEM_USE_CLERK: return MENU_STR[47];
+            default: return string.Empty;
+            }
         }
 
         void DrawList(Graphics g, string title, int offY) {
@@ -184,9 +196,7 @@ namespace form {
                 apdat_.DrawCommand(g, rows_[i], r[7] + 10, y, 0, select_ == i, 2, select_ == i, this, loopCounter_);
                 GameView.AddTouch(g, 11, r[7], y - 3, r[5] - r[7], ROW_H, Tv(TOUCH_DECIDE, i));
             }
-            if (!IsMenu() || type_ == 90 || type_ == TYPE_SYSTEM_MENU) {
-                SetSoftLabel(null, AppData.softLabels_[3], null, null);
-            }
+            SetSoftLabel(null, AppData.softLabels_[3], null, null);
         }
 
         //--------------------------------------------------------------------
@@ -268,7 +278,6 @@ namespace form {
         /// <summary>What picking row index (with its id) does in each list.</summary>
         void Decide(int index, int id) {
             switch (type_) {
-            case TYPE_SYSTEM_MENU:
             case 90:
                 DecideSystemMenu(index);
                 return;
@@ -376,9 +385,8 @@ namespace form {
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
-                apdat_.SaveGame(false);
-                apdat_.AddPopup(MENU_STR[1], 40);
                 Close(0);
+                Save();
                 break;
             case 1:
                 // Closing pops this window and all above it, so the next window goes on after.
@@ -397,6 +405,12 @@ namespace form {
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
             }
+        }
+
+        /// <summary>Saves the game and says so.</summary>
+        void Save() {
+            apdat_.SaveGame(false);
+            apdat_.AddPopup(LT("セーブしました"), 40);
         }
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
@@ -428,7 +442,6 @@ namespace form {
             var rows = new System.Collections.Generic.List<string>();
             var ids = new System.Collections.Generic.List<int>();
             switch (type_) {
-            case TYPE_SYSTEM_MENU:
             case 90: {
                 string[] items = SystemMenuRows();
                 for (int i = 0; i < items.Length; i++) {
