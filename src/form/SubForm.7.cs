@@ -36,6 +36,8 @@ namespace form {
         internal int[] rowIds_;
         // The concours picked in a contest window, -1 before one is picked.
         internal int contestConcour_ = -1;
+        // The step of the peddling order: three sweets, the place, the trip length.
+        internal int orderStep_;
 
         //--------------------------------------------------------------------
         // Drawing of the types _draw2 does not handle
@@ -163,6 +165,9 @@ namespace form {
         /// touch area that picks it.
         /// </summary>
         void DrawList(Graphics g) {
+            if (type_ == TYPE_LIST_MAIL_ORDER) {
+                DrawMoveOrderSelect(g, true);
+            }
             DrawList(g, title_ != null ? title_ : TitleFor(type_), 0);
         }
 
@@ -304,6 +309,9 @@ namespace form {
                     return;
                 }
                 break;
+            case TYPE_LIST_MAIL_ORDER:
+                DecideOrder(id);
+                return;
             case TYPE_CONTEST:
             case TYPE_EXAM:
                 if (contestConcour_ < 0) {
@@ -407,6 +415,45 @@ namespace form {
             }
         }
 
+        /// <summary>
+        /// One step of the peddling order. After the trip length the sweets are loaded and
+        /// the trip is worked out (GameForm.CulcMoveSaleAll), which sends the truck off.
+        /// </summary>
+        void DecideOrder(int id) {
+            switch (orderStep_) {
+            case 0:
+                nowMoveOkashi_1 = id;
+                break;
+            case 1:
+                nowMoveOkashi_2 = id;
+                break;
+            case 2:
+                nowMoveOkashi_3 = id;
+                break;
+            case 3:
+                thisPlaceIdSelect_ = id;
+                thisPlaceId_ = id;
+                SetNowAppearCustomer();
+                break;
+            default:
+                planSelect_ = id;
+                thisPlanTimeSelectId_ = id;
+                thisPlanTime_ = planTimeAll[id];
+                GameForm.SetMoveSalesOkashi(1, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_1));
+                GameForm.SetMoveSalesOkashi(2, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_2));
+                GameForm.SetMoveSalesOkashi(3, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_3));
+                planNow_[0] = 0;
+                for (int i = 1; i < planNow_.Length; i++) {
+                    planNow_[i] = -1;
+                }
+                Close(0);
+                GameForm.CulcMoveSaleAll();
+                return;
+            }
+            orderStep_++;
+            select_ = 0;
+        }
+
         /// <summary>Saves the game and says so.</summary>
         void Save() {
             apdat_.SaveGame(false);
@@ -462,6 +509,22 @@ namespace form {
                     break;
                 }
                 goto case TYPE_LIST_RECIPE;
+            case TYPE_LIST_MAIL_ORDER:
+                if (orderStep_ == 3) {
+                    goto case TYPE_SELECT_PLACE;
+                }
+                if (orderStep_ == 4) {
+                    goto case TYPE_SELECT_TIME;
+                }
+                for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
+                    Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
+                    bool taken = (orderStep_ > 0 && nowMoveOkashi_1 == i) || (orderStep_ > 1 && nowMoveOkashi_2 == i);
+                    if (s.recipeAvailable_ && !taken) {
+                        rows.Add(s.name_);
+                        ids.Add(i);
+                    }
+                }
+                break;
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
@@ -469,7 +532,6 @@ namespace form {
             case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
             case TYPE_LIST_DENDOU:
-            case TYPE_LIST_MAIL_ORDER:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
                     Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
                     if (!s.recipeAvailable_) {
@@ -581,6 +643,16 @@ namespace form {
                 }
                 break;
             case TYPE_MOVE_SALES_LOG:
+                // What has happened on the trip so far, newest first.
+                for (int i = nowLogVector_.Size() - 1; i >= 0; i--) {
+                    MoveSellOccurence o = (MoveSellOccurence)nowLogVector_.ElementAt(i);
+                    if (!o.acted_) {
+                        continue;
+                    }
+                    rows.Add(o.releaseTimeHour_ + ":" + (o.releaseTimeMinute_ < 10 ? "0" : "") + o.releaseTimeMinute_ + " " + MoveSellOccurence.GetPlaceName((int)o.placeID_));
+                    ids.Add(i);
+                }
+                break;
             case TYPE_MOVE_SALES_PAST_LOG:
                 for (int i = 0; i < 11; i++) {
                     rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");

@@ -86,15 +86,12 @@ namespace form {
             return CountEquipped();
         }
 
-        /// <summary>Minutes of the plan in slot task of the order; 0 for an empty slot.</summary>
+        /// <summary>
+        /// Minutes a task of the trip plan (planNow_) lasts: the trip length picked for it;
+        /// -1 (no task) lasts nothing.
+        /// </summary>
         public static int GetPlanNeedTime(int task) {
-            if (task < 0 || task >= planNow_.Length || planNow_[task] < 0) {
-                return 0;
-            }
-            if (task == 0) {
-                return thisPlanTime_;
-            }
-            return planTimeAll[planNow_[task] % planTimeAll.Length];
+            return task < 0 ? 0 : thisPlanTime_;
         }
 
         /// <summary>Shows treasure bubble kind over the peddling result for frames frames.</summary>
