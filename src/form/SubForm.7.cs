@@ -241,6 +241,8 @@ namespace form {
             }
             BuildRows();
             int count = rows_.Length;
+            // Rows can go (an item sold out), so the cursor is kept on the list.
+            select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
             if (listPage_ != 0) {
                 select_ += listPage_ * ROWS_PER_PAGE;
                 listPage_ = 0;
