@@ -127,7 +127,9 @@ namespace form {
         internal bool closed_;
         internal bool decideTouch_;
         internal data.Sweets infoTarget_;
-        internal int listPage_;
+        // Pages asked for by a tap on the page count, and the page of a sweet's info window.
+        internal int pageMove_;
+        internal int infoPage_;
         internal bool singleHuman_;
 
         static AppData apdat_ {
@@ -435,11 +437,12 @@ namespace form {
 
         /// <summary>The news pages turn with left and right; SELECT or a tap closes.</summary>
         void UpdateNews() {
-            if (Repeat(KEY_LEFT) && nowLookPage_ > 0) {
+            if ((Repeat(KEY_LEFT) || pageMove_ < 0) && nowLookPage_ > 0) {
                 nowLookPage_--;
-            } else if (Repeat(KEY_RIGHT) && nowLookPage_ < pagesNum_ - 1) {
+            } else if ((Repeat(KEY_RIGHT) || pageMove_ > 0) && nowLookPage_ < pagesNum_ - 1) {
                 nowLookPage_++;
             }
+            pageMove_ = 0;
             page_ = nowLookPage_;
             textLay_.SetPage(page_);
             if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
@@ -485,7 +488,7 @@ namespace form {
                 decideTouch_ = true;
                 break;
             case TOUCH_PAGE:
-                listPage_ += value == 0 ? -1 : 1;
+                pageMove_ += value == 0 ? -1 : 1;
                 break;
             default:
                 base.SetTouchValue(type, value);

@@ -136,9 +136,10 @@ namespace form {
 
         /// <summary>A sweet: popularity on the left, details on the right, pages for the trends.</summary>
         void DrawOkashiInfo(Graphics g) {
-            Sweets sweets = recipeNow_ || type_ != 23 || infoTarget_ != null ? infoSweets_ : Sweets.GetInstance();
-            int[] r = DrawWindow(g, 224, 200, sweets.name_, 2, 2, 2, 0, listPage_ & 1, 2);
-            if ((listPage_ & 1) == 0) {
+            // The factories with a sweet copy it to infoSweets_ and set infoNow_.
+            Sweets sweets = Sweets.infoNow_ ? infoSweets_ : Sweets.GetInstance();
+            int[] r = DrawWindow(g, 224, 200, sweets.name_, 2, 2, 2, 0, infoPage_, 2);
+            if (infoPage_ == 0) {
                 DrawOkashiPop(g, sweets, -6);
                 DrawOkashiMoreDetail(g, sweets);
             } else {
@@ -243,9 +244,9 @@ namespace form {
             int count = rows_.Length;
             // Rows can go (an item sold out), so the cursor is kept on the list.
             select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
-            if (listPage_ != 0) {
-                select_ += listPage_ * ROWS_PER_PAGE;
-                listPage_ = 0;
+            if (pageMove_ != 0) {
+                select_ += pageMove_ * ROWS_PER_PAGE;
+                pageMove_ = 0;
                 select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
             }
             if (count > 0) {
@@ -268,8 +269,9 @@ namespace form {
 
         /// <summary>Left and right turn the page; SELECT takes the sweet where the window offers it.</summary>
         void UpdateOkashiInfo() {
-            if (listPage_ != 0 || Repeat(KEY_LEFT | KEY_RIGHT)) {
-                listPage_ = (listPage_ + 1) & 1;
+            if (pageMove_ != 0 || Repeat(KEY_LEFT | KEY_RIGHT)) {
+                infoPage_ ^= 1;
+                pageMove_ = 0;
             }
             if (infoTarget_ != null && apdat_.IsPushSoftLabel(17)) {
                 infoTarget_.SetName(true);
