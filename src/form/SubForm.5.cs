@@ -141,7 +141,7 @@ namespace form {
 
         /// <summary>
         /// A window of the given type with the plain talk-window text settings. The shop screen
-        /// opens its system menu (7), customer (32) and clerk (14) windows this way.
+        /// opens its save question (7), customer (32) and clerk (14) windows this way.
         /// </summary>
         public SubForm(int type) : base(4) {
             type_ = type;

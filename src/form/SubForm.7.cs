@@ -102,11 +102,8 @@ namespace form {
             apdat_.DrawBox(g, 26, TYPE_INTERIOR_SELECT_KADAN, 213, 150);
             textLay_.Draw(g, 36f, 90f);
             int n = choices_.Length;
-            int[] area = new int[2];
             for (int j = 0; j < n; j++) {
-                int[] a = apdat_.GetEvenlyDivisionArea(30, 210, 10, j, n);
-                area[0] = a[0];
-                area[1] = a[1];
+                int[] area = apdat_.GetEvenlyDivisionArea(30, 210, 10, j, n);
                 g.SetColor(AppData.COLOR_TEXT_BLACK);
                 int[] box = apdat_.DrawCommand(g, choices_[j], (area[0] + area[1]) / 2, 160, 2, select_ == j, 8, false, this, loopCounter_);
                 GameView.AddTouch(g, 8, box[0], box[1] - 4, box[2], box[3] + 8, Tv(TOUCH_DECIDE, j));
@@ -169,7 +166,7 @@ namespace form {
             if (type_ == TYPE_LIST_MAIL_ORDER) {
                 DrawMoveOrderSelect(g, true);
             }
-            DrawList(g, title_ != null ? title_ : TitleFor(type_), 0);
+            DrawList(g, title_ != null ? title_ : TitleFor(type_));
         }
 
         /// <summary>The title of windows whose factory names none.</summary>
@@ -183,15 +180,12 @@ namespace form {
             }
         }
 
-        void DrawList(Graphics g, string title, int offY) {
+        void DrawList(Graphics g, string title) {
             BuildRows();
             int count = rows_.Length;
             int pages = (count + ROWS_PER_PAGE - 1) / ROWS_PER_PAGE;
             int page = count == 0 ? 0 : select_ / ROWS_PER_PAGE;
             int[] r = DrawWindow(g, 220, 40 + ROWS_PER_PAGE * ROW_H, title, 6, 4, 8, 1, page, pages);
-            if (offY != 0) {
-                r[4] += offY;
-            }
             if (count == 0) {
                 g.SetColor(AppData.COLOR_TEXT_GRAY);
                 g.DrawString("－", 120f, (float)(r[4] + 8), 2);
@@ -828,7 +822,7 @@ namespace form {
         }
 
         public void DrawSelectEquipWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         public void DrawProductionGetExpWindow(Graphics g) {
@@ -847,7 +841,7 @@ namespace form {
         }
 
         public void DrawSelectPlaceWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         /// <summary>What the trip took in; the treasure bubble shows while its frames run.</summary>
@@ -881,11 +875,11 @@ namespace form {
         }
 
         public void DrawSelectTimeWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         public void DrawSelectPlanWindow(Graphics g) {
-            DrawList(g, MENU_STR[27], 0);
+            DrawList(g, MENU_STR[27]);
         }
 
         public void DrawShopRankingInvitationWindow(Graphics g) {
@@ -893,7 +887,7 @@ namespace form {
         }
 
         public void DrawMaterialInfo(Graphics g) {
-            DrawList(g, MENU_STR[17], 0);
+            DrawList(g, MENU_STR[17]);
         }
 
         public void DrawMaterialDetail(Graphics g) {
@@ -919,39 +913,39 @@ namespace form {
         }
 
         public void DrawCustomerData(Graphics g) {
-            DrawList(g, MENU_STR[28], 0);
+            DrawList(g, MENU_STR[28]);
         }
 
         public void DrawDevelopWindow(Graphics g) {
-            DrawList(g, MENU_STR[24], 0);
+            DrawList(g, MENU_STR[24]);
         }
 
         public void DrawAllOkashiWindow(Graphics g) {
-            DrawList(g, MENU_STR[20], 0);
+            DrawList(g, MENU_STR[20]);
         }
 
         public void DrawHaveItem(Graphics g) {
-            DrawList(g, MENU_STR[18], 0);
+            DrawList(g, MENU_STR[18]);
         }
 
         public void DrawUseItem(Graphics g) {
-            DrawList(g, MENU_STR[18], 0);
+            DrawList(g, MENU_STR[18]);
         }
 
         public void DrawSystemWindow(Graphics g) {
-            DrawList(g, MENU_STR[0], 0);
+            DrawList(g, MENU_STR[0]);
         }
 
         public void DrawTestWairoShop(Graphics g) {
-            DrawList(g, MENU_STR[50], 0);
+            DrawList(g, MENU_STR[50]);
         }
 
         public void DrawUseItemClerk(Graphics g) {
-            DrawList(g, MENU_STR[47], 0);
+            DrawList(g, MENU_STR[47]);
         }
 
         public void DrawSelectInterior(Graphics g, int type) {
-            DrawList(g, MENU_STR[36], 0);
+            DrawList(g, MENU_STR[36]);
         }
     }
 }
