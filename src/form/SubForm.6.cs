@@ -170,7 +170,7 @@ namespace form {
         }
 
         public static SubForm MakeGatyaMenuForm() {
-            return NewList(TYPE_GATYA_MENU, MENU_STR[25]);
+            return NewList(TYPE_GATYA_MENU, GameForm.MAIN_MENU_SHOP_GATYA);
         }
 
         public static SubForm MakeClerkForm() {

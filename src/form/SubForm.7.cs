@@ -336,13 +336,23 @@ namespace form {
                 }
                 break;
             case 27:
-            case TYPE_MATERIAL_USE_ITEM_LIST:
                 selected_ = index;
                 Push(MakeMaterialDetailWindow());
+                return;
+            case TYPE_MATERIAL_USE_ITEM_LIST:
+                // The ingredient first, then the item to use on it.
+                selected_ = index;
+                Push(MakeItemUseForm(string.Empty, index));
+                return;
+            case TYPE_CLERK_USE_ITEM_LIST:
+                Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
             case 75:
                 compInfoItemId_ = id;
                 Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                return;
+            case TYPE_GATYA_MENU:
+                DrawLot();
                 return;
             case TYPE_SELECT_PLACE:
                 thisPlaceIdSelect_ = id;
@@ -452,6 +462,35 @@ namespace form {
             select_ = 0;
         }
 
+        /// <summary>Medals one lot costs; the first lot is free.</summary>
+        const int GATYA_COST = 100;
+
+        /// <summary>
+        /// One lot: a design of the renovation the player does not own yet, picked at random.
+        /// Too few medals, or nothing left to win, and nothing happens.
+        /// </summary>
+        void DrawLot() {
+            var prizes = new System.Collections.Generic.List<int>();
+            for (int kind = 0; kind < 8; kind++) {
+                bool[] avail = InteriorAvail(InteriorType(kind));
+                for (int i = 0; i < avail.Length; i++) {
+                    if (!avail[i] && AppData.GetInteriorName(kind, i).Length > 0) {
+                        prizes.Add(kind * 100 + i);
+                    }
+                }
+            }
+            bool free = !GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE];
+            if (prizes.Count == 0 || (!free && !apdat_.SubMedal(GATYA_COST))) {
+                return;
+            }
+            GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] = true;
+            int prize = prizes[AppData.Random(prizes.Count)];
+            AppData.EnableInterior(prize / 100, prize % 100);
+            thisSlotGetInteriorName_ = AppData.GetInteriorName(prize / 100, prize % 100);
+            formMan_.Push(MakeEventForm(LT("「<0>」を<br>もらいました！", thisSlotGetInteriorName_)));
+            GameForm.SetAutoSave();
+        }
+
         /// <summary>Saves the game and says so.</summary>
         void Save() {
             apdat_.SaveGame(false);
@@ -555,12 +594,14 @@ namespace form {
                 rows.Add(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ") + " ×1");
                 ids.Add(1);
                 break;
+            case TYPE_GATYA_MENU:
+                rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
+                ids.Add(0);
+                break;
             case 28:
             case 29:
             case TYPE_ITEM_USE_CLERK:
-            case TYPE_CLERK_USE_ITEM_LIST:
-            case 75:
-            case TYPE_GATYA_MENU: {
+            case 75: {
                 var seen = new System.Collections.Generic.Dictionary<int, int>();
                 for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
                     int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
@@ -606,6 +647,7 @@ namespace form {
                 break;
             case TYPE_LIST_CLERK:
             case TYPE_LIST_EDUCATE:
+            case TYPE_CLERK_USE_ITEM_LIST:
             case TYPE_CHARA_MAKE_UPPER:
                 for (int i = 0; i < GameForm.clerk_.Size(); i++) {
                     Human h = (Human)GameForm.clerk_.ElementAt(i);
@@ -701,6 +743,14 @@ namespace form {
             case TYPE_INTERIOR_SELECT_SHUTTER: return 7;
             }
             return -1;
+        }
+
+        static int InteriorType(int kind) {
+            int[] types = {
+                TYPE_INTERIOR_SELECT_YANE, TYPE_INTERIOR_SELECT_HISASHI, TYPE_INTERIOR_SELECT_HASHIRA, TYPE_INTERIOR_SELECT_GENKAN,
+                TYPE_INTERIOR_SELECT_INNER_SHOP, TYPE_INTERIOR_SELECT_KADAN, TYPE_INTERIOR_SELECT_TABLE, TYPE_INTERIOR_SELECT_SHUTTER,
+            };
+            return types[kind];
         }
 
         static int InteriorCost(int kind, int id) {
