@@ -354,6 +354,13 @@ namespace form {
             case TYPE_GATYA_MENU:
                 DrawLot();
                 return;
+            case TYPE_SELECT_OSUSUME_MENU: {
+                // The shop's recommended sweet, shown to friends.
+                Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(id);
+                GameForm.SetMyShopOsusumeSweets(s);
+                apdat_.save_.ints[AppData.SAVEI_OSUSUME_RECIPEID] = s.recipeId_;
+                break;
+            }
             case TYPE_SELECT_PLACE:
                 thisPlaceIdSelect_ = id;
                 thisPlaceId_ = id;
