@@ -354,6 +354,9 @@ namespace form {
             case TYPE_GATYA_MENU:
                 DrawLot();
                 return;
+            case TYPE_LIST_DENDOU:
+                nowDendouSelect_ = id;
+                break;
             case TYPE_SELECT_OSUSUME_MENU: {
                 // The shop's recommended sweet, shown to friends.
                 Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(id);
@@ -575,7 +578,6 @@ namespace form {
             case TYPE_RECIPE_LABO:
             case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
-            case TYPE_LIST_DENDOU:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
                     Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
                     if (!s.recipeAvailable_) {
@@ -600,6 +602,14 @@ namespace form {
             case TYPE_TAP_JOY:
                 rows.Add(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ") + " ×1");
                 ids.Add(1);
+                break;
+            case TYPE_LIST_DENDOU:
+                // The open challenges and the creation points each asks.
+                for (int i = 0; i < GameForm.availDendouAll_.Size(); i++) {
+                    Dendou d = (Dendou)GameForm.availDendouAll_.ElementAt(i);
+                    rows.Add(MENU_STR[43] + " " + (i + 1) + "  " + LT("創作ﾎﾟｲﾝﾄ") + d.needMakeP_);
+                    ids.Add(i);
+                }
                 break;
             case TYPE_GATYA_MENU:
                 rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
