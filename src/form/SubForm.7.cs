@@ -78,9 +78,11 @@ namespace form {
             case 49:
             case TYPE_CLEARPOINT:
             case TYPE_HIGH_SCORE:
-            case TYPE_CLERK_INFO:
             case TYPE_MAIL_ORDER_RESULT:
                 DrawInfo(g, title_ != null ? title_ : MENU_STR[29], InfoLines());
+                break;
+            case TYPE_CLERK_INFO:
+                DrawHuman(g, MENU_STR[14]);
                 break;
             default:
                 DrawList(g);
@@ -212,6 +214,7 @@ namespace form {
             case TYPE_CLEARPOINT:
             case TYPE_HIGH_SCORE:
             case TYPE_CLERK_INFO:
+            case 32 when singleHuman_:
             case TYPE_MAIL_ORDER_RESULT:
             case TYPE_SHOP_RANKING:
             case TYPE_SHOP_RANKING_INVITATION:
@@ -812,6 +815,23 @@ namespace form {
             }
         }
 
+        /// <summary>The customer or clerk with that character id, or null.</summary>
+        static Human FindHuman(int id) {
+            for (int i = 0; i < GameForm.humans_.Size(); i++) {
+                Human h = (Human)GameForm.humans_.ElementAt(i);
+                if (h.id_ == id) {
+                    return h;
+                }
+            }
+            for (int i = 0; i < GameForm.clerk_.Size(); i++) {
+                Human h = (Human)GameForm.clerk_.ElementAt(i);
+                if (h.id_ == id) {
+                    return h;
+                }
+            }
+            return null;
+        }
+
         static string CharaName(int id) {
             if (GameForm.charas_ == null || id < 0 || id >= GameForm.charas_.Size()) {
                 return string.Empty;
@@ -828,7 +848,13 @@ namespace form {
                     AppData.CommaSeparate(apdat_.GetMoneyHighScore()) + apdat_.GetCurrncy(),
                 };
             case TYPE_CLERK_INFO:
-                return new string[] { CharaName(humanId_) };
+            case 32: {
+                Human h = FindHuman(humanId_);
+                if (h == null) {
+                    return new string[] { CharaName(humanId_) };
+                }
+                return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ };
+            }
             default:
                 return new string[] {
                     MENU_STR[29],
@@ -979,8 +1005,20 @@ namespace form {
             DrawInfo(g, MENU_STR[22], lines.ToArray());
         }
 
+        /// <summary>The list of customers, or the one tapped with its figure.</summary>
         public void DrawCustomerData(Graphics g) {
-            DrawList(g, MENU_STR[28]);
+            if (!singleHuman_) {
+                DrawList(g, MENU_STR[28]);
+                return;
+            }
+            DrawHuman(g, MENU_STR[28]);
+        }
+
+        void DrawHuman(Graphics g, string title) {
+            DrawInfo(g, title, InfoLines());
+            if (GameForm.charas_ != null && humanId_ >= 0 && humanId_ < GameForm.charas_.Size()) {
+                ((Character)GameForm.charas_.ElementAt(humanId_)).DrawWaitMove(g, 190, 130, loopCounter_ / 12 % 2);
+            }
         }
 
         public void DrawDevelopWindow(Graphics g) {
