@@ -46,7 +46,9 @@ namespace form {
         /// <summary>The character with index chara in GameForm.charas_ speaks; -1 is the assistant.</summary>
         public static SubForm MakeTalkForm(int chara, string text) {
             SubForm subForm = NewForm(24);
-            subForm.humanCharaIndex_ = chara;
+            // A speaker the character list does not hold talks as the assistant.
+            bool known = chara >= 0 && GameForm.charas_ != null && chara < GameForm.charas_.Size();
+            subForm.humanCharaIndex_ = known ? chara : -1;
             subForm.textAry_ = StringUtil.Split(text, "\t");
             subForm.textLay_.SetText(subForm.textAry_[0]);
             return subForm;
