@@ -217,13 +217,16 @@ namespace form {
             case 32 when singleHuman_:
             case TYPE_MAIL_ORDER_RESULT:
             case TYPE_SHOP_RANKING:
-            case TYPE_SHOP_RANKING_INVITATION:
             case TYPE_ITEM_COMPOTISION_INFO:
             case TYPE_MOVE_SALES_RESULT:
             case TYPE_MOVE_SALES_TRESURE_RESULT:
             case TYPE_GET_DENDOU_TRESURE_RESULT:
             case TYPE_GET_CONCOUR_TRESURE_RESULT:
                 if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
+                    if (type_ == TYPE_SHOP_RANKING) {
+                        // The entry made at the invitation has had its result.
+                        apdat_.save_.ints[0x66] = 0;
+                    }
                     Close(0);
                 }
                 return;
@@ -359,6 +362,11 @@ namespace form {
                 return;
             case TYPE_LIST_DENDOU:
                 nowDendouSelect_ = id;
+                break;
+            case TYPE_SHOP_RANKING_INVITATION:
+                // The award entered; its result comes with the ranking window (CheckEntryAward).
+                rankingSelect_ = id;
+                apdat_.save_.ints[0x66] = id + 1;
                 break;
             case TYPE_SELECT_OSUSUME_MENU: {
                 // The shop's recommended sweet, shown to friends.
@@ -605,6 +613,14 @@ namespace form {
             case TYPE_TAP_JOY:
                 rows.Add(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ") + " ×1");
                 ids.Add(1);
+                break;
+            case TYPE_SHOP_RANKING_INVITATION:
+                rows.Add(AWARD_NAME_CLERK_1);
+                rows.Add(AWARD_NAME_SATIS_1);
+                rows.Add(AWARD_NAME_MATERIAL_1);
+                ids.Add(0);
+                ids.Add(1);
+                ids.Add(2);
                 break;
             case TYPE_LIST_DENDOU:
                 // The open challenges and the creation points each asks.
@@ -976,7 +992,7 @@ namespace form {
         }
 
         public void DrawShopRankingInvitationWindow(Graphics g) {
-            DrawNotice(g, MENU_STR[29]);
+            DrawList(g, LT("エントリー"));
         }
 
         public void DrawMaterialInfo(Graphics g) {
