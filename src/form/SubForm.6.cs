@@ -123,9 +123,7 @@ namespace form {
 
         /// <summary>The system window of soft label 36: the same commands as the system menu.</summary>
         public static SubForm MakeSystemMenuWindowForm() {
-            SubForm subForm = NewList(90, MENU_STR[0]);
-            subForm.rows_ = SystemMenuRows();
-            return subForm;
+            return NewList(90, MENU_STR[0]);
         }
 
         static string[] SystemMenuRows() {

@@ -333,7 +333,9 @@ namespace form {
                 }
                 break;
             case TYPE_TEST_WAIRO_SHOP:
-                // The billing stand-in never completes a purchase: nothing is added.
+            case TYPE_TAP_JOY:
+                // The billing and offer-wall stand-ins never complete a purchase or an offer:
+                // nothing is added.
                 apdat_.AddPopup(MENU_STR[50] + " ×", 40);
                 return;
             case 34:
