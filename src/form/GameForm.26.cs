@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using kairo;
 using kairo.unity;
 using kairo.unity.ui;

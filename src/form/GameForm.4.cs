@@ -1,5 +1,5 @@
 using kairo.common.cfg;
-using kairo.unity.surface;
+using surface;
 using kairo.unity.ui;
 using main;
 using cfg;

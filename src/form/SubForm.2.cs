@@ -1,5 +1,5 @@
 using kairo.unity.ui;
-using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using main;
