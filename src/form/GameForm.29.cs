@@ -202,11 +202,11 @@ namespace form
 			}
 		}
 
-		/// <summary>Name and progress of the running plan, over the menu tabs.</summary>
+		/// <summary>Name and progress of the running plan, over the tabs while the plans' tab (1) is open.</summary>
 		public void DrawInvestProgress(Graphics g)
 		{
 			int id = GfaRunningInvest();
-			if (id == -1)
+			if (id == -1 || nowAndroidMenuSelect_ != 1)
 			{
 				return;
 			}
