@@ -318,7 +318,14 @@ namespace form
 					shelf.atract_ = 0;
 					continue;
 				}
+				// A sweet with no popularity of its own per kind of customer draws everyone
+				// alike, by its finished quality.
 				int bonus = s.bonusPop_ / 6;
+				if (s.popChild_man_ == 0 && s.popChild_woman_ == 0 && s.popYoung_man_ == 0
+					&& s.popYoung_woman_ == 0 && s.popElder_man_ == 0 && s.popElder_woman_ == 0)
+				{
+					bonus += (s.finalAppearance_ + s.finalTaste_ + s.finalFlavor_) / 18;
+				}
 				childMan += s.popChild_man_ + bonus;
 				childWoman += s.popChild_woman_ + bonus;
 				youngMan += s.popYoung_man_ + bonus;
