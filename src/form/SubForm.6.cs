@@ -211,7 +211,12 @@ namespace form {
             return NewList(TYPE_RECIPE_LABO, MENU_STR[21]);
         }
 
+        /// <summary>Puts the points the dice board won (sugorokuRewardPoint_) on the recipe.</summary>
         public static SubForm MakeKyoukaRecipeForm(string text) {
+            kyoukaUpVolume = 0;
+            kyoukaUpTaste = 0;
+            kyoukaUpFlavor = 0;
+            nowRestKyoukaPoint_ = GameForm.sugorokuRewardPoint_;
             return NewList(TYPE_KYOUKA_RECIPE, MENU_STR[21]);
         }
 

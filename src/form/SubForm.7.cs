@@ -36,6 +36,8 @@ namespace form {
         internal int[] rowIds_;
         // The concours picked in a contest window, -1 before one is picked.
         internal int contestConcour_ = -1;
+        // The recipe picked in the recipe lab, -1 before one is picked.
+        internal int laboRecipe_ = -1;
         // The step of the peddling order: three sweets, the place, the trip length.
         internal int orderStep_;
 
@@ -316,6 +318,19 @@ namespace form {
             case TYPE_LIST_MAIL_ORDER:
                 DecideOrder(id);
                 return;
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ < 0) {
+                    laboRecipe_ = id;
+                    select_ = 0;
+                    return;
+                }
+                if (!StartLabo(laboRecipe_, id)) {
+                    return;
+                }
+                break;
+            case TYPE_KYOUKA_RECIPE:
+                DecideKyouka(id);
+                return;
             case TYPE_CONTEST:
             case TYPE_EXAM:
                 if (contestConcour_ < 0) {
@@ -514,6 +529,73 @@ namespace form {
             GameForm.SetAutoSave();
         }
 
+        /// <summary>
+        /// The cost row of the lab's tables (11 rows of three courses) for a recipe: the higher
+        /// its figures, the lower the row (row 0 asks the most). Every 200 of appearance, taste
+        /// and flavour together is one row.
+        /// </summary>
+        static int LaboRank(int recipe) {
+            Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+            int total = s.finalAppearance_ + s.finalTaste_ + s.finalFlavor_;
+            return 10 - Clamp(total / 200, 0, 10);
+        }
+
+        /// <summary>
+        /// Starts the dice board of the recipe lab for a recipe and a course: the creation points
+        /// are paid, the rare metal to dig is set, and the board runs (GameForm.UpdateSugoroku).
+        /// Too few creation points and nothing starts.
+        /// </summary>
+        bool StartLabo(int recipe, int course) {
+            int row = LaboRank(recipe) * 3 + course;
+            int need = KYOUKA_NEED_MAKE_POINT[row];
+            if (GameForm.GetMakePointNow() < need) {
+                apdat_.AddPopup(LT("創作ﾎﾟｲﾝﾄが足りません"), 40);
+                return false;
+            }
+            GameForm.SubMakePoint(need);
+            ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(tempKyoukaSweets);
+            kyoukaCourseRank_ = course;
+            GameForm.sugorokuRewardPoint_ = pointReward_[course];
+            GameForm.sugorokuNeedMakePoint_ = need;
+            GameForm.tiyokoPointNorma_ = KYOUKA_NEED_RAREMETAL[row];
+            GameForm.tiyokoHavePoint_ = 0;
+            GameForm.sugorokuNormaClear_ = false;
+            GameForm.sugorokuNow_ = true;
+            GameForm.SetAutoSave();
+            return true;
+        }
+
+        /// <summary>
+        /// The upgrade after the dice board: each point won goes to a figure (a tenth more,
+        /// at least 1); the last row puts the points on the recipe and closes.
+        /// </summary>
+        void DecideKyouka(int row) {
+            if (row < 3) {
+                if (nowRestKyoukaPoint_ <= 0) {
+                    return;
+                }
+                nowRestKyoukaPoint_--;
+                if (row == 0) {
+                    kyoukaUpVolume++;
+                } else if (row == 1) {
+                    kyoukaUpTaste++;
+                } else {
+                    kyoukaUpFlavor++;
+                }
+                return;
+            }
+            int index = tempKyoukaSweets.recipeId_;
+            if (index >= 0 && index < GameForm.allRecipe_.Size()) {
+                Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(index);
+                s.finalAppearance_ += kyoukaUpVolume * System.Math.Max(1, s.finalAppearance_ / 10);
+                s.finalTaste_ += kyoukaUpTaste * System.Math.Max(1, s.finalTaste_ / 10);
+                s.finalFlavor_ += kyoukaUpFlavor * System.Math.Max(1, s.finalFlavor_ / 10);
+            }
+            Close(0);
+            InitKyoukaSweets();
+            GameForm.SetAutoSave();
+        }
+
         /// <summary>Saves the game and says so.</summary>
         void Save() {
             apdat_.SaveGame(false);
@@ -557,6 +639,29 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ >= 0) {
+                    // The three courses: points won, creation points asked.
+                    int rank = LaboRank(laboRecipe_);
+                    for (int c = 0; c < 3; c++) {
+                        rows.Add(pointReward_[c] + "P  " + LT("創作ﾎﾟｲﾝﾄ") + KYOUKA_NEED_MAKE_POINT[rank * 3 + c]);
+                        ids.Add(c);
+                    }
+                    break;
+                }
+                goto case TYPE_LIST_RECIPE;
+            case TYPE_KYOUKA_RECIPE: {
+                // One row a figure of the sweet, with the points put on it so far.
+                string[] names = { LT("ﾎﾞﾘｭｰﾑ"), LT("おいしさ"), LT("香り") };
+                int[] ups = { kyoukaUpVolume, kyoukaUpTaste, kyoukaUpFlavor };
+                for (int i = 0; i < 3; i++) {
+                    rows.Add(names[i] + " +" + ups[i]);
+                    ids.Add(i);
+                }
+                rows.Add(LT("残り") + " " + nowRestKyoukaPoint_ + "P");
+                ids.Add(3);
+                break;
+            }
             case TYPE_CONTEST:
             case TYPE_EXAM:
                 if (contestConcour_ < 0) {
@@ -588,8 +693,6 @@ namespace form {
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
-            case TYPE_RECIPE_LABO:
-            case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
                     Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
