@@ -276,7 +276,12 @@ namespace form {
             return NewList(TYPE_MOVE_SALES_PAST_LOG, MENU_STR[42]);
         }
 
+        /// <summary>
+        /// The end of a trip. The shop pushes it while moveSalesSuccessed_ still tells a success
+        /// from a trip cut short; the takings are paid when the window closes.
+        /// </summary>
         public static SubForm MakeMoveSalesResultForm() {
+            successMoveSale = GameForm.moveSalesSuccessed_;
             return NewForm(TYPE_MOVE_SALES_RESULT);
         }
 

@@ -228,6 +228,9 @@ namespace form {
                     if (type_ == TYPE_SHOP_RANKING) {
                         // The entry made at the invitation has had its result.
                         apdat_.save_.ints[0x66] = 0;
+                    } else if (type_ == TYPE_MOVE_SALES_RESULT) {
+                        // Half the takings when the trip was cut short.
+                        GameForm.GetMoveSalesMoney();
                     }
                     Close(0);
                 }
@@ -1060,9 +1063,13 @@ namespace form {
 
         /// <summary>What the trip took in; the treasure bubble shows while its frames run.</summary>
         public void DrawMoveSalesResult(Graphics g) {
+            int takings = GameForm.GetMoveSalesUriageSum();
+            if (!successMoveSale) {
+                takings = takings / 2 + AppData.RoundNum(takings / 2);
+            }
             DrawInfo(g, MENU_STR[41], new string[] {
                 MoveSellOccurence.GetPlaceName(thisPlaceId_),
-                AppData.CommaSeparate(GameForm.GetMoveSalesUriageSum()) + apdat_.GetCurrncy(),
+                AppData.CommaSeparate(takings) + apdat_.GetCurrncy(),
             });
             if (tresureFukidashiFrame_ > 0) {
                 tresureFukidashiFrame_--;
