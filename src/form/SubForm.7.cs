@@ -229,8 +229,12 @@ namespace form {
                         // The entry made at the invitation has had its result.
                         apdat_.save_.ints[0x66] = 0;
                     } else if (type_ == TYPE_MOVE_SALES_RESULT) {
-                        // Half the takings when the trip was cut short.
+                        // The trip is over: its log goes to the past logs, the takings are paid
+                        // (half when it was cut short) and the log is emptied for the next one.
+                        GameForm.SaveLogToPastLog();
                         GameForm.GetMoveSalesMoney();
+                        GameForm.allMoveSellOccurenece_.RemoveAllElements();
+                        GameForm.SetAutoSave();
                     }
                     Close(0);
                 }
@@ -307,6 +311,25 @@ namespace form {
             case TYPE_LIST_RECIPE:
                 selected_ = id;
                 Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
+                return;
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                Push(MakeMoveSalesLogForm(logs[id]));
+                return;
+            }
+            case TYPE_LIST_CLERK when id < 0:
+                // A candidate: hired into the first free place, if the shop has one.
+                if (!GameForm.CheckAddClerkOK()) {
+                    return;
+                }
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] < 0) {
+                        GameForm.clerkManage_[i] = -id;
+                        break;
+                    }
+                }
+                GameForm.SetAutoSave();
+                apdat_.AddPopup(CharaName(-id), 40);
                 return;
             case TYPE_LIST_CLERK:
             case 32:
@@ -790,6 +813,21 @@ namespace form {
                 }
                 break;
             case TYPE_LIST_CLERK:
+                // The clerks in the shop, then the candidates that can be hired.
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] > 0) {
+                        rows.Add(CharaName(GameForm.clerkManage_[i]));
+                        ids.Add(GameForm.clerkManage_[i]);
+                    }
+                }
+                for (int i = 0; i < GameForm.availableClerkList_.Length; i++) {
+                    int cand = GameForm.availableClerkList_[i];
+                    if (cand > 0 && System.Array.IndexOf(GameForm.clerkManage_, cand) < 0) {
+                        rows.Add(CharaName(cand) + " " + LT("(候補)"));
+                        ids.Add(-cand);
+                    }
+                }
+                break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:
             case TYPE_CHARA_MAKE_UPPER:
@@ -837,12 +875,18 @@ namespace form {
                     ids.Add(i);
                 }
                 break;
-            case TYPE_MOVE_SALES_PAST_LOG:
-                for (int i = 0; i < 11; i++) {
-                    rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");
-                    ids.Add(i);
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                // The last four trips, newest first, by the place they went to.
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                for (int i = 0; i < logs.Length; i++) {
+                    if (logs[i].Size() > 0) {
+                        MoveSellOccurence first = (MoveSellOccurence)logs[i].ElementAt(0);
+                        rows.Add((i + 1) + ". " + MoveSellOccurence.GetPlaceName((int)first.placeID_));
+                        ids.Add(i);
+                    }
                 }
                 break;
+            }
             default:
                 int kind = InteriorKind(type_);
                 if (kind >= 0) {
