@@ -131,6 +131,7 @@ namespace form {
         internal int pageMove_;
         internal int infoPage_;
         internal bool singleHuman_;
+        internal bool pagesSet_;
 
         static AppData apdat_ {
             get { return AppData.GetInstance(); }
@@ -306,6 +307,11 @@ namespace form {
         }
 
         void _draw(Graphics g) {
+            // Some factories lay out the whole text; a talk shows its '\t' parts one by one.
+            if (!pagesSet_ && textAry_ != null && textAry_.Length > 1 && textIdx_ == 0) {
+                textLay_.SetText(textAry_[0]);
+            }
+            pagesSet_ = true;
             if (view_ != null) {
                 VIEW_W = view_.GetGameWidth();
                 VIEW_H = view_.GetGameHeight() - 24;
@@ -372,9 +378,6 @@ namespace form {
         /// the last page the window closes.
         /// </summary>
         void UpdateTalk() {
-            if (loopCounter_ == 1 && textAry_ != null && textAry_.Length > 1) {
-                textLay_.SetText(textAry_[0]);
-            }
             if (!Pulse(KEY_TALK | KEY_SELECT)) {
                 return;
             }
