@@ -211,7 +211,12 @@ namespace form {
             return NewList(TYPE_RECIPE_LABO, MENU_STR[21]);
         }
 
+        /// <summary>Puts the points the dice board won (sugorokuRewardPoint_) on the recipe.</summary>
         public static SubForm MakeKyoukaRecipeForm(string text) {
+            kyoukaUpVolume = 0;
+            kyoukaUpTaste = 0;
+            kyoukaUpFlavor = 0;
+            nowRestKyoukaPoint_ = GameForm.sugorokuRewardPoint_;
             return NewList(TYPE_KYOUKA_RECIPE, MENU_STR[21]);
         }
 
@@ -271,7 +276,12 @@ namespace form {
             return NewList(TYPE_MOVE_SALES_PAST_LOG, MENU_STR[42]);
         }
 
+        /// <summary>
+        /// The end of a trip. The shop pushes it while moveSalesSuccessed_ still tells a success
+        /// from a trip cut short; the takings are paid when the window closes.
+        /// </summary>
         public static SubForm MakeMoveSalesResultForm() {
+            successMoveSale = GameForm.moveSalesSuccessed_;
             return NewForm(TYPE_MOVE_SALES_RESULT);
         }
 

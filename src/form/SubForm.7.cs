@@ -36,6 +36,8 @@ namespace form {
         internal int[] rowIds_;
         // The concours picked in a contest window, -1 before one is picked.
         internal int contestConcour_ = -1;
+        // The recipe picked in the recipe lab, -1 before one is picked.
+        internal int laboRecipe_ = -1;
         // The step of the peddling order: three sweets, the place, the trip length.
         internal int orderStep_;
 
@@ -226,6 +228,13 @@ namespace form {
                     if (type_ == TYPE_SHOP_RANKING) {
                         // The entry made at the invitation has had its result.
                         apdat_.save_.ints[0x66] = 0;
+                    } else if (type_ == TYPE_MOVE_SALES_RESULT) {
+                        // The trip is over: its log goes to the past logs, the takings are paid
+                        // (half when it was cut short) and the log is emptied for the next one.
+                        GameForm.SaveLogToPastLog();
+                        GameForm.GetMoveSalesMoney();
+                        GameForm.allMoveSellOccurenece_.RemoveAllElements();
+                        GameForm.SetAutoSave();
                     }
                     Close(0);
                 }
@@ -303,6 +312,25 @@ namespace form {
                 selected_ = id;
                 Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
                 return;
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                Push(MakeMoveSalesLogForm(logs[id]));
+                return;
+            }
+            case TYPE_LIST_CLERK when id < 0:
+                // A candidate: hired into the first free place, if the shop has one.
+                if (!GameForm.CheckAddClerkOK()) {
+                    return;
+                }
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] < 0) {
+                        GameForm.clerkManage_[i] = -id;
+                        break;
+                    }
+                }
+                GameForm.SetAutoSave();
+                apdat_.AddPopup(CharaName(-id), 40);
+                return;
             case TYPE_LIST_CLERK:
             case 32:
                 if (!singleHuman_) {
@@ -315,6 +343,19 @@ namespace form {
                 break;
             case TYPE_LIST_MAIL_ORDER:
                 DecideOrder(id);
+                return;
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ < 0) {
+                    laboRecipe_ = id;
+                    select_ = 0;
+                    return;
+                }
+                if (!StartLabo(laboRecipe_, id)) {
+                    return;
+                }
+                break;
+            case TYPE_KYOUKA_RECIPE:
+                DecideKyouka(id);
                 return;
             case TYPE_CONTEST:
             case TYPE_EXAM:
@@ -514,6 +555,73 @@ namespace form {
             GameForm.SetAutoSave();
         }
 
+        /// <summary>
+        /// The cost row of the lab's tables (11 rows of three courses) for a recipe: the higher
+        /// its figures, the lower the row (row 0 asks the most). Every 200 of appearance, taste
+        /// and flavour together is one row.
+        /// </summary>
+        static int LaboRank(int recipe) {
+            Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+            int total = s.finalAppearance_ + s.finalTaste_ + s.finalFlavor_;
+            return 10 - Clamp(total / 200, 0, 10);
+        }
+
+        /// <summary>
+        /// Starts the dice board of the recipe lab for a recipe and a course: the creation points
+        /// are paid, the rare metal to dig is set, and the board runs (GameForm.UpdateSugoroku).
+        /// Too few creation points and nothing starts.
+        /// </summary>
+        bool StartLabo(int recipe, int course) {
+            int row = LaboRank(recipe) * 3 + course;
+            int need = KYOUKA_NEED_MAKE_POINT[row];
+            if (GameForm.GetMakePointNow() < need) {
+                apdat_.AddPopup(LT("創作ﾎﾟｲﾝﾄが足りません"), 40);
+                return false;
+            }
+            GameForm.SubMakePoint(need);
+            ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(tempKyoukaSweets);
+            kyoukaCourseRank_ = course;
+            GameForm.sugorokuRewardPoint_ = pointReward_[course];
+            GameForm.sugorokuNeedMakePoint_ = need;
+            GameForm.tiyokoPointNorma_ = KYOUKA_NEED_RAREMETAL[row];
+            GameForm.tiyokoHavePoint_ = 0;
+            GameForm.sugorokuNormaClear_ = false;
+            GameForm.sugorokuNow_ = true;
+            GameForm.SetAutoSave();
+            return true;
+        }
+
+        /// <summary>
+        /// The upgrade after the dice board: each point won goes to a figure (a tenth more,
+        /// at least 1); the last row puts the points on the recipe and closes.
+        /// </summary>
+        void DecideKyouka(int row) {
+            if (row < 3) {
+                if (nowRestKyoukaPoint_ <= 0) {
+                    return;
+                }
+                nowRestKyoukaPoint_--;
+                if (row == 0) {
+                    kyoukaUpVolume++;
+                } else if (row == 1) {
+                    kyoukaUpTaste++;
+                } else {
+                    kyoukaUpFlavor++;
+                }
+                return;
+            }
+            int index = tempKyoukaSweets.recipeId_;
+            if (index >= 0 && index < GameForm.allRecipe_.Size()) {
+                Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(index);
+                s.finalAppearance_ += kyoukaUpVolume * System.Math.Max(1, s.finalAppearance_ / 10);
+                s.finalTaste_ += kyoukaUpTaste * System.Math.Max(1, s.finalTaste_ / 10);
+                s.finalFlavor_ += kyoukaUpFlavor * System.Math.Max(1, s.finalFlavor_ / 10);
+            }
+            Close(0);
+            InitKyoukaSweets();
+            GameForm.SetAutoSave();
+        }
+
         /// <summary>Saves the game and says so.</summary>
         void Save() {
             apdat_.SaveGame(false);
@@ -557,6 +665,29 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ >= 0) {
+                    // The three courses: points won, creation points asked.
+                    int rank = LaboRank(laboRecipe_);
+                    for (int c = 0; c < 3; c++) {
+                        rows.Add(pointReward_[c] + "P  " + LT("創作ﾎﾟｲﾝﾄ") + KYOUKA_NEED_MAKE_POINT[rank * 3 + c]);
+                        ids.Add(c);
+                    }
+                    break;
+                }
+                goto case TYPE_LIST_RECIPE;
+            case TYPE_KYOUKA_RECIPE: {
+                // One row a figure of the sweet, with the points put on it so far.
+                string[] names = { LT("ﾎﾞﾘｭｰﾑ"), LT("おいしさ"), LT("香り") };
+                int[] ups = { kyoukaUpVolume, kyoukaUpTaste, kyoukaUpFlavor };
+                for (int i = 0; i < 3; i++) {
+                    rows.Add(names[i] + " +" + ups[i]);
+                    ids.Add(i);
+                }
+                rows.Add(LT("残り") + " " + nowRestKyoukaPoint_ + "P");
+                ids.Add(3);
+                break;
+            }
             case TYPE_CONTEST:
             case TYPE_EXAM:
                 if (contestConcour_ < 0) {
@@ -588,8 +719,6 @@ namespace form {
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
-            case TYPE_RECIPE_LABO:
-            case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
                     Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
@@ -684,6 +813,21 @@ namespace form {
                 }
                 break;
             case TYPE_LIST_CLERK:
+                // The clerks in the shop, then the candidates that can be hired.
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] > 0) {
+                        rows.Add(CharaName(GameForm.clerkManage_[i]));
+                        ids.Add(GameForm.clerkManage_[i]);
+                    }
+                }
+                for (int i = 0; i < GameForm.availableClerkList_.Length; i++) {
+                    int cand = GameForm.availableClerkList_[i];
+                    if (cand > 0 && System.Array.IndexOf(GameForm.clerkManage_, cand) < 0) {
+                        rows.Add(CharaName(cand) + " " + LT("(候補)"));
+                        ids.Add(-cand);
+                    }
+                }
+                break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:
             case TYPE_CHARA_MAKE_UPPER:
@@ -731,12 +875,18 @@ namespace form {
                     ids.Add(i);
                 }
                 break;
-            case TYPE_MOVE_SALES_PAST_LOG:
-                for (int i = 0; i < 11; i++) {
-                    rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");
-                    ids.Add(i);
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                // The last four trips, newest first, by the place they went to.
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                for (int i = 0; i < logs.Length; i++) {
+                    if (logs[i].Size() > 0) {
+                        MoveSellOccurence first = (MoveSellOccurence)logs[i].ElementAt(0);
+                        rows.Add((i + 1) + ". " + MoveSellOccurence.GetPlaceName((int)first.placeID_));
+                        ids.Add(i);
+                    }
                 }
                 break;
+            }
             default:
                 int kind = InteriorKind(type_);
                 if (kind >= 0) {
@@ -957,9 +1107,13 @@ namespace form {
 
         /// <summary>What the trip took in; the treasure bubble shows while its frames run.</summary>
         public void DrawMoveSalesResult(Graphics g) {
+            int takings = GameForm.GetMoveSalesUriageSum();
+            if (!successMoveSale) {
+                takings = takings / 2 + AppData.RoundNum(takings / 2);
+            }
             DrawInfo(g, MENU_STR[41], new string[] {
                 MoveSellOccurence.GetPlaceName(thisPlaceId_),
-                AppData.CommaSeparate(GameForm.GetMoveSalesUriageSum()) + apdat_.GetCurrncy(),
+                AppData.CommaSeparate(takings) + apdat_.GetCurrncy(),
             });
             if (tresureFukidashiFrame_ > 0) {
                 tresureFukidashiFrame_--;
