@@ -49,9 +49,9 @@ namespace form
 		/**
 		 * 表示言語のテキスト、<0> を arg に置き換える
 		 */
-		public static string LT(string text, string arg)
+		public static string LT(string text, object arg)
 		{
-			return LT(text).Replace("<0>", arg);
+			return LT(text).Replace("<0>", "" + arg);
 		}
 
 		/**
