@@ -140,7 +140,8 @@ namespace main
 			// サーバー時刻(機械の時計)を取得し、アプリ内時刻を合わせる
 			serverUnixTime_ = GetNowTime();
 			appliUnixTime_ = serverUnixTime_;
-			SetTodayWeek();
+			// No install bonus entries are handed out in this build; the save writes an empty list.
+			installList_ = new Install[0];
 		}
 
 		public static AppData GetInstance()
