@@ -249,6 +249,7 @@ namespace form
 				case STEP_MAIN:
 					if (dish_ != null)
 					{
+						GameForm.AddMakePoint(cost_);
 						dish_ = null;
 						cost_ = 0;
 						// The dish filtered the other lists: take the shop's full lists again.
@@ -286,8 +287,11 @@ namespace form
 						message_ = "創作ﾎﾟｲﾝﾄが足りません";
 						return;
 					}
+					// The points go as the making starts (the shop warns that leaving the game
+					// midway loses them); stepping back to the dishes gives them back.
 					dish_ = dish;
 					cost_ = cost;
+					GameForm.SubMakePoint(cost);
 					// The dish's size decides which sauces and dishes fit on it.
 					if (makingMode_ == 0)
 					{

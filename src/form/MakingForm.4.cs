@@ -5,8 +5,8 @@ namespace form
 	public partial class MakingForm : MyFormBase
 	{
 		/// <summary>
-		/// Makes the sweet from the dish, main, sauce and decoration chosen, spends the dish's
-		/// creation points, stores the recipe (GameForm.AddNewRecipe), gives the production area
+		/// Makes the sweet from the dish, main, sauce and decoration chosen (the dish's creation
+		/// points are already spent), stores the recipe (GameForm.AddNewRecipe), gives the production area
 		/// its experience and shows the result.
 		/// </summary>
 		void Make()
@@ -107,13 +107,14 @@ namespace form
 
 			if (GameForm.GetHaveRecipeAmount() >= GameForm.GetNowStockRecipeLimit())
 			{
-				// The shop refuses to start a making with a full box; this only guards the store.
+				// The shop refuses to start a making with a full box; this only guards the store,
+				// and gives the points back as nothing is made.
+				GameForm.AddMakePoint(cost_);
 				message_ = "ﾚｼﾋﾟBOXがいっぱいです";
 				made_ = sweets;
 				SetStep(STEP_RESULT);
 				return;
 			}
-			GameForm.SubMakePoint(cost_);
 			GameForm.AddNewRecipe(sweets, false);
 
 			// The making's experience goes to the production area in use.
