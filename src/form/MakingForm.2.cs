@@ -9,7 +9,8 @@ namespace form
 		//	Update passes a frame (MakingForm.Update runs _update this many times).
 		public static int frameSkipMakingForm_ = 1;
 
-		//	save_.ints slot: 1 while the production area's skill waits to be used on the next making.
+		//	save_.ints slot (the one the SAVEI_ numbering leaves free between 116 and 118): 1 while the
+		//	production area's skill waits to be used on the next making.
 		public const int USE_SKILL_WAIT = 117;
 
 		//	The material the hall-of-fame judges' wishes add next (GameForm.SetAllNeedMaterial copies into it).
