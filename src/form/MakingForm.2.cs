@@ -9,7 +9,8 @@ namespace form
 		//	Update passes a frame (MakingForm.Update runs _update this many times).
 		public static int frameSkipMakingForm_ = 1;
 
-		//	save_.ints slot: 1 while the production area's skill waits to be used on the next making.
+		//	save_.ints slot (the one the SAVEI_ numbering leaves free between 116 and 118): 1 while the
+		//	production area's skill waits to be used on the next making.
 		public const int USE_SKILL_WAIT = 117;
 
 		//	The material the hall-of-fame judges' wishes add next (GameForm.SetAllNeedMaterial copies into it).
@@ -249,6 +250,7 @@ namespace form
 				case STEP_MAIN:
 					if (dish_ != null)
 					{
+						GameForm.AddMakePoint(cost_);
 						dish_ = null;
 						cost_ = 0;
 						// The dish filtered the other lists: take the shop's full lists again.
@@ -286,8 +288,11 @@ namespace form
 						message_ = "創作ﾎﾟｲﾝﾄが足りません";
 						return;
 					}
+					// The points go as the making starts (the shop warns that leaving the game
+					// midway loses them); stepping back to the dishes gives them back.
 					dish_ = dish;
 					cost_ = cost;
+					GameForm.SubMakePoint(cost);
 					// The dish's size decides which sauces and dishes fit on it.
 					if (makingMode_ == 0)
 					{
