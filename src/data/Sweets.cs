@@ -34,6 +34,8 @@ namespace data
 		public bool recipeAvailable_;
 		public bool sellingNow_;
 
+		/// <summary>0 Japanese, 1 Western, 2 cheap sweets.</summary>
+		public int okashi_;
 		public int okashiKind_;
 		public int sweet_;
 		public int tex_;
@@ -83,6 +85,8 @@ namespace data
 		public Vector haveMaterial_;
 		/// <summary>Trend boost for each month 1 to 12, fixed by SetTrendBoostYear.</summary>
 		public int[] trendBoostYear_;
+		/// <summary>Whether trendBoostYear_ has been fixed; until then the boosts follow the sweet.</summary>
+		public bool trendYearSet_;
 
 		// Which topping leads the name; moved on by SetName(true).
 		private int nameTopping_;
@@ -105,15 +109,6 @@ namespace data
 			return instance_;
 		}
 
-		/// <summary>
-		/// 0 Japanese, 1 Western, 2 cheap sweets: the category of the main material. A sweet
-		/// without a main counts as Western.
-		/// </summary>
-		public int okashi_
-		{
-			get { return Material.GetOkashi(GetMainMaterialID()); }
-		}
-
 		/// <summary>Puts every field back to the state of a new sweet.</summary>
 		public void ResetSweets()
 		{
@@ -121,6 +116,7 @@ namespace data
 			recipeId_ = NO_RECIPE;
 			recipeAvailable_ = false;
 			sellingNow_ = false;
+			okashi_ = 1;
 			okashiKind_ = 0;
 			sweet_ = 0;
 			tex_ = 0;
@@ -167,6 +163,7 @@ namespace data
 			{
 				trendBoostYear_[i] = 0;
 			}
+			trendYearSet_ = false;
 			nameTopping_ = 0;
 		}
 
@@ -181,6 +178,7 @@ namespace data
 			target.recipeId_ = recipeId_;
 			target.recipeAvailable_ = recipeAvailable_;
 			target.sellingNow_ = sellingNow_;
+			target.okashi_ = okashi_;
 			target.okashiKind_ = okashiKind_;
 			target.sweet_ = sweet_;
 			target.tex_ = tex_;
@@ -220,6 +218,7 @@ namespace data
 			target.friendShopName_ = friendShopName_;
 			target.haveCombo_ = (int[])haveCombo_.Clone();
 			target.trendBoostYear_ = (int[])trendBoostYear_.Clone();
+			target.trendYearSet_ = trendYearSet_;
 			target.haveMaterial_ = new Vector();
 			for (int i = 0; i < haveMaterial_.Size(); i++)
 			{
@@ -479,19 +478,30 @@ namespace data
 			return boost;
 		}
 
-		/// <summary>Fixes the trend boost of every month from the trends of the year.</summary>
-		public void SetTrendBoostYear()
+		// The fit with the trend of a month, 1 to 12.
+		private int CulcMonthTrendBoost(int month)
 		{
 			Sweets trend = new Sweets();
+			form.GameForm.SetTrendOkashi(month, trend);
+			return GetTrendBoost(trend);
+		}
+
+		/// <summary>Fixes the trend boost of every month from the sweet as it is now.</summary>
+		public void SetTrendBoostYear()
+		{
 			for (int month = 1; month <= 12; month++)
 			{
-				form.GameForm.SetTrendOkashi(month, trend);
-				trendBoostYear_[month - 1] = GetTrendBoost(trend);
+				trendBoostYear_[month - 1] = CulcMonthTrendBoost(month);
 			}
+			trendYearSet_ = true;
 		}
 
 		private int GetMonthTrendBoost(int month)
 		{
+			if (!trendYearSet_)
+			{
+				return CulcMonthTrendBoost(month);
+			}
 			return trendBoostYear_[month - 1];
 		}
 
@@ -629,15 +639,13 @@ namespace data
 		}
 
 		/// <summary>
-		/// The left part of the shop's bottom panel: the sweet, small, with its calories.
-		/// Leaves a clip set; the caller clears it.
+		/// The left part of the shop's bottom panel: the sweet on its dish. Leaves a clip set;
+		/// the caller clears it.
 		/// </summary>
 		public void DrawOkashiDetailInfo(Graphics g, int infoY)
 		{
 			g.SetClip(0, infoY, 98, 41);
-			DrawWithoutEffect(g, 46, infoY);
-			g.SetColor(0, 0, 0);
-			g.DrawString(calory_ + "kcal", 4, infoY + 2);
+			DrawWithoutEffect(g, 25, infoY);
 		}
 
 		//--------------------------------------------------------------------------
@@ -673,6 +681,7 @@ namespace data
 			StreamUtil.WriteInt(os, recipeId_);
 			StreamUtil.WriteBoolean(os, recipeAvailable_);
 			StreamUtil.WriteBoolean(os, sellingNow_);
+			StreamUtil.WriteInt(os, okashi_);
 			StreamUtil.WriteInt(os, okashiKind_);
 			StreamUtil.WriteInt(os, sweet_);
 			StreamUtil.WriteInt(os, tex_);
@@ -724,6 +733,7 @@ namespace data
 			{
 				StreamUtil.WriteInt(os, trendBoostYear_[i]);
 			}
+			StreamUtil.WriteBoolean(os, trendYearSet_);
 			StreamUtil.WriteInt(os, nameTopping_);
 		}
 
@@ -733,6 +743,7 @@ namespace data
 			recipeId_ = StreamUtil.ReadInt(ins);
 			recipeAvailable_ = StreamUtil.ReadBoolean(ins);
 			sellingNow_ = StreamUtil.ReadBoolean(ins);
+			okashi_ = StreamUtil.ReadInt(ins);
 			okashiKind_ = StreamUtil.ReadInt(ins);
 			sweet_ = StreamUtil.ReadInt(ins);
 			tex_ = StreamUtil.ReadInt(ins);
@@ -786,6 +797,7 @@ namespace data
 			{
 				trendBoostYear_[i] = StreamUtil.ReadInt(ins);
 			}
+			trendYearSet_ = StreamUtil.ReadBoolean(ins);
 			nameTopping_ = StreamUtil.ReadInt(ins);
 		}
 	}

@@ -1,5 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using game;
@@ -45,7 +46,9 @@ namespace form {
         /// <summary>The character with index chara in GameForm.charas_ speaks; -1 is the assistant.</summary>
         public static SubForm MakeTalkForm(int chara, string text) {
             SubForm subForm = NewForm(24);
-            subForm.humanCharaIndex_ = chara;
+            // A speaker the character list does not hold talks as the assistant.
+            bool known = chara >= 0 && GameForm.charas_ != null && chara < GameForm.charas_.Size();
+            subForm.humanCharaIndex_ = known ? chara : -1;
             subForm.textAry_ = StringUtil.Split(text, "\t");
             subForm.textLay_.SetText(subForm.textAry_[0]);
             return subForm;
@@ -120,9 +123,7 @@ namespace form {
 
         /// <summary>The system window of soft label 36: the same commands as the system menu.</summary>
         public static SubForm MakeSystemMenuWindowForm() {
-            SubForm subForm = NewList(90, MENU_STR[0]);
-            subForm.rows_ = SystemMenuRows();
-            return subForm;
+            return NewList(90, MENU_STR[0]);
         }
 
         static string[] SystemMenuRows() {
@@ -169,7 +170,7 @@ namespace form {
         }
 
         public static SubForm MakeGatyaMenuForm() {
-            return NewList(TYPE_GATYA_MENU, MENU_STR[25]);
+            return NewList(TYPE_GATYA_MENU, GameForm.MAIN_MENU_SHOP_GATYA);
         }
 
         public static SubForm MakeClerkForm() {
@@ -210,7 +211,12 @@ namespace form {
             return NewList(TYPE_RECIPE_LABO, MENU_STR[21]);
         }
 
+        /// <summary>Puts the points the dice board won (sugorokuRewardPoint_) on the recipe.</summary>
         public static SubForm MakeKyoukaRecipeForm(string text) {
+            kyoukaUpVolume = 0;
+            kyoukaUpTaste = 0;
+            kyoukaUpFlavor = 0;
+            nowRestKyoukaPoint_ = GameForm.sugorokuRewardPoint_;
             return NewList(TYPE_KYOUKA_RECIPE, MENU_STR[21]);
         }
 
@@ -270,7 +276,12 @@ namespace form {
             return NewList(TYPE_MOVE_SALES_PAST_LOG, MENU_STR[42]);
         }
 
+        /// <summary>
+        /// The end of a trip. The shop pushes it while moveSalesSuccessed_ still tells a success
+        /// from a trip cut short; the takings are paid when the window closes.
+        /// </summary>
         public static SubForm MakeMoveSalesResultForm() {
+            successMoveSale = GameForm.moveSalesSuccessed_;
             return NewForm(TYPE_MOVE_SALES_RESULT);
         }
 

@@ -1,5 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.surface;
+using surface;
 using kairo.unity;
 using data;
 using game;
@@ -33,6 +34,12 @@ namespace form {
 
         // The id behind each row of rows_ (a recipe, item, place, design …).
         internal int[] rowIds_;
+        // The concours picked in a contest window, -1 before one is picked.
+        internal int contestConcour_ = -1;
+        // The recipe picked in the recipe lab, -1 before one is picked.
+        internal int laboRecipe_ = -1;
+        // The step of the peddling order: three sweets, the place, the trip length.
+        internal int orderStep_;
 
         //--------------------------------------------------------------------
         // Drawing of the types _draw2 does not handle
@@ -45,6 +52,7 @@ namespace form {
                 break;
             case TYPE_DIALOG:
             case TYPE_TICKET_DIALOG:
+            case TYPE_SAVE:
                 DrawDialog(g);
                 break;
             case TYPE_EVENT:
@@ -72,9 +80,11 @@ namespace form {
             case 49:
             case TYPE_CLEARPOINT:
             case TYPE_HIGH_SCORE:
-            case TYPE_CLERK_INFO:
             case TYPE_MAIL_ORDER_RESULT:
                 DrawInfo(g, title_ != null ? title_ : MENU_STR[29], InfoLines());
+                break;
+            case TYPE_CLERK_INFO:
+                DrawHuman(g, MENU_STR[14]);
                 break;
             default:
                 DrawList(g);
@@ -92,15 +102,12 @@ namespace form {
 
         /// <summary>The question and one button a choice, side by side under it.</summary>
         void DrawDialog(Graphics g) {
-            apdat_.DrawWindow(g, 204, 132, 0, "確認");
+            apdat_.DrawWindow(g, 204, 132, 0, title_ != null ? title_ : "確認");
             apdat_.DrawBox(g, 26, TYPE_INTERIOR_SELECT_KADAN, 213, 150);
             textLay_.Draw(g, 36f, 90f);
             int n = choices_.Length;
-            int[] area = new int[2];
             for (int j = 0; j < n; j++) {
-                int[] a = apdat_.GetEvenlyDivisionArea(30, 210, 10, j, n);
-                area[0] = a[0];
-                area[1] = a[1];
+                int[] area = apdat_.GetEvenlyDivisionArea(30, 210, 10, j, n);
                 g.SetColor(AppData.COLOR_TEXT_BLACK);
                 int[] box = apdat_.DrawCommand(g, choices_[j], (area[0] + area[1]) / 2, 160, 2, select_ == j, 8, false, this, loopCounter_);
                 GameView.AddTouch(g, 8, box[0], box[1] - 4, box[2], box[3] + 8, Tv(TOUCH_DECIDE, j));
@@ -122,9 +129,7 @@ namespace form {
             int[] r = DrawWindow(g, 200, 170, "ニュース", 10, 4, 8, 1, page_, pagesNum_);
             g.SetColor(AppData.COLOR_TEXT_BLACK);
             g.DrawString(tempNewsTopic, (float)(r[7] + 6), (float)(r[4] + 4));
-            g.SetClip(r[7] + 2, r[4] + 22, r[5] - r[7] - 4, 102);
-            textLay_.Draw(g, (float)(r[7] + 6), (float)(r[4] + 22 - page_ * 108));
-            g.ClearClip();
+            textLay_.Draw(g, (float)(r[7] + 6), (float)(r[4] + 22));
             GameView.AddTouch(g, 9, 0, r[4] + 22, 120, 102, 16);
             GameView.AddTouch(g, 9, 120, r[4] + 22, 120, 102, 18);
             GameView.AddTouch(g, 9, 0, r[6], 240, 40, 20);
@@ -132,15 +137,16 @@ namespace form {
 
         /// <summary>A sweet: popularity on the left, details on the right, pages for the trends.</summary>
         void DrawOkashiInfo(Graphics g) {
-            Sweets sweets = recipeNow_ || type_ != 23 || infoTarget_ != null ? infoSweets_ : Sweets.GetInstance();
-            int[] r = DrawWindow(g, 224, 200, sweets.name_, 2, 2, 2, 0, listPage_ & 1, 2);
-            if ((listPage_ & 1) == 0) {
+            // The factories with a sweet copy it to infoSweets_ and set infoNow_.
+            Sweets sweets = Sweets.infoNow_ ? infoSweets_ : Sweets.GetInstance();
+            int[] r = DrawWindow(g, 224, 200, sweets.name_, 2, 2, 2, 0, infoPage_, 2);
+            if (infoPage_ == 0) {
                 DrawOkashiPop(g, sweets, -6);
                 DrawOkashiMoreDetail(g, sweets);
             } else {
                 DrawAllTrendBoostWindow(g, sweets);
             }
-            GameView.AddTouch(g, 10, 0, r[3], 240, 40, 20);
+            GameView.AddTouch(g, 10, 0, r[1] + r[3], 240, 40, 20);
             if (infoTarget_ != null) {
                 SetSoftLabel(AppData.softLabels_[17], AppData.softLabels_[3], null, null);
             }
@@ -161,18 +167,29 @@ namespace form {
         /// touch area that picks it.
         /// </summary>
         void DrawList(Graphics g) {
-            DrawList(g, title_ != null ? title_ : string.Empty, 0);
+            if (type_ == TYPE_LIST_MAIL_ORDER) {
+                DrawMoveOrderSelect(g, true);
+            }
+            DrawList(g, title_ != null ? title_ : TitleFor(type_));
         }
 
-        void DrawList(Graphics g, string title, int offY) {
+        /// <summary>The title of windows whose factory names none.</summary>
+        static string TitleFor(int type) {
+            switch (type) {
+            case 46: return MENU_STR[27];
+            case 33: return MENU_STR[20];
+            case 29: return MENU_STR[18];
+            case TYPE_ITEM_USE_CLERK: return MENU_STR[47];
+            default: return string.Empty;
+            }
+        }
+
+        void DrawList(Graphics g, string title) {
             BuildRows();
             int count = rows_.Length;
             int pages = (count + ROWS_PER_PAGE - 1) / ROWS_PER_PAGE;
             int page = count == 0 ? 0 : select_ / ROWS_PER_PAGE;
             int[] r = DrawWindow(g, 220, 40 + ROWS_PER_PAGE * ROW_H, title, 6, 4, 8, 1, page, pages);
-            if (offY != 0) {
-                r[4] += offY;
-            }
             if (count == 0) {
                 g.SetColor(AppData.COLOR_TEXT_GRAY);
                 g.DrawString("－", 120f, (float)(r[4] + 8), 2);
@@ -183,9 +200,7 @@ namespace form {
                 apdat_.DrawCommand(g, rows_[i], r[7] + 10, y, 0, select_ == i, 2, select_ == i, this, loopCounter_);
                 GameView.AddTouch(g, 11, r[7], y - 3, r[5] - r[7], ROW_H, Tv(TOUCH_DECIDE, i));
             }
-            if (!IsMenu() || type_ == 90 || type_ == TYPE_SYSTEM_MENU) {
-                SetSoftLabel(null, AppData.softLabels_[3], null, null);
-            }
+            SetSoftLabel(null, AppData.softLabels_[3], null, null);
         }
 
         //--------------------------------------------------------------------
@@ -201,15 +216,26 @@ namespace form {
             case TYPE_CLEARPOINT:
             case TYPE_HIGH_SCORE:
             case TYPE_CLERK_INFO:
+            case 32 when singleHuman_:
             case TYPE_MAIL_ORDER_RESULT:
             case TYPE_SHOP_RANKING:
-            case TYPE_SHOP_RANKING_INVITATION:
             case TYPE_ITEM_COMPOTISION_INFO:
             case TYPE_MOVE_SALES_RESULT:
             case TYPE_MOVE_SALES_TRESURE_RESULT:
             case TYPE_GET_DENDOU_TRESURE_RESULT:
             case TYPE_GET_CONCOUR_TRESURE_RESULT:
                 if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
+                    if (type_ == TYPE_SHOP_RANKING) {
+                        // The entry made at the invitation has had its result.
+                        apdat_.save_.ints[0x66] = 0;
+                    } else if (type_ == TYPE_MOVE_SALES_RESULT) {
+                        // The trip is over: its log goes to the past logs, the takings are paid
+                        // (half when it was cut short) and the log is emptied for the next one.
+                        GameForm.SaveLogToPastLog();
+                        GameForm.GetMoveSalesMoney();
+                        GameForm.allMoveSellOccurenece_.RemoveAllElements();
+                        GameForm.SetAutoSave();
+                    }
                     Close(0);
                 }
                 return;
@@ -225,9 +251,11 @@ namespace form {
             }
             BuildRows();
             int count = rows_.Length;
-            if (listPage_ != 0) {
-                select_ += listPage_ * ROWS_PER_PAGE;
-                listPage_ = 0;
+            // Rows can go (an item sold out), so the cursor is kept on the list.
+            select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
+            if (pageMove_ != 0) {
+                select_ += pageMove_ * ROWS_PER_PAGE;
+                pageMove_ = 0;
                 select_ = count == 0 ? 0 : Clamp(select_, 0, count - 1);
             }
             if (count > 0) {
@@ -250,8 +278,9 @@ namespace form {
 
         /// <summary>Left and right turn the page; SELECT takes the sweet where the window offers it.</summary>
         void UpdateOkashiInfo() {
-            if (listPage_ != 0 || Repeat(KEY_LEFT | KEY_RIGHT)) {
-                listPage_ = (listPage_ + 1) & 1;
+            if (pageMove_ != 0 || Repeat(KEY_LEFT | KEY_RIGHT)) {
+                infoPage_ ^= 1;
+                pageMove_ = 0;
             }
             if (infoTarget_ != null && apdat_.IsPushSoftLabel(17)) {
                 infoTarget_.SetName(true);
@@ -267,23 +296,87 @@ namespace form {
         /// <summary>What picking row index (with its id) does in each list.</summary>
         void Decide(int index, int id) {
             switch (type_) {
-            case TYPE_SYSTEM_MENU:
             case 90:
                 DecideSystemMenu(index);
                 return;
             case TYPE_SELECT_SHELF:
+                // The shelf code puts the shared sweet on GameForm.selectShelf_, as it does
+                // with a sweet just made.
                 selected_ = id;
                 nowSetShelf_ = true;
                 nowSetShelfId_ = GameForm.selectShelf_;
+                ((Sweets)GameForm.allRecipe_.ElementAt(id)).CopySweets(Sweets.GetInstance());
                 GameForm.SetOkashiToShelf();
                 break;
+            case TYPE_LIST_RECIPE:
+                selected_ = id;
+                Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
+                return;
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                Push(MakeMoveSalesLogForm(logs[id]));
+                return;
+            }
+            case TYPE_LIST_CLERK when id < 0:
+                // A candidate: hired into the first free place, if the shop has one.
+                if (!GameForm.CheckAddClerkOK()) {
+                    return;
+                }
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] < 0) {
+                        GameForm.clerkManage_[i] = -id;
+                        break;
+                    }
+                }
+                GameForm.SetAutoSave();
+                apdat_.AddPopup(CharaName(-id), 40);
+                return;
+            case TYPE_LIST_CLERK:
+            case 32:
+                if (!singleHuman_) {
+                    humanId_ = id;
+                    SubForm one = new SubForm(type_ == 32 ? 32 : TYPE_CLERK_INFO);
+                    clerkSelectNow_ = GetClerkSelectNowFromHumanId(id);
+                    Push(one);
+                    return;
+                }
+                break;
+            case TYPE_LIST_MAIL_ORDER:
+                DecideOrder(id);
+                return;
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ < 0) {
+                    laboRecipe_ = id;
+                    select_ = 0;
+                    return;
+                }
+                if (!StartLabo(laboRecipe_, id)) {
+                    return;
+                }
+                break;
+            case TYPE_KYOUKA_RECIPE:
+                DecideKyouka(id);
+                return;
+            case TYPE_CONTEST:
+            case TYPE_EXAM:
+                if (contestConcour_ < 0) {
+                    // First the concours, then the sweet to enter.
+                    contestConcour_ = id;
+                    select_ = 0;
+                    return;
+                }
+                Close(index);
+                RunContest(contestConcour_, id);
+                return;
             case TYPE_LIST_BUY:
                 if (!Buy(id)) {
                     return;
                 }
                 break;
             case TYPE_TEST_WAIRO_SHOP:
-                // The billing stand-in never completes a purchase: nothing is added.
+            case TYPE_TAP_JOY:
+                // The billing and offer-wall stand-ins never complete a purchase or an offer:
+                // nothing is added.
                 apdat_.AddPopup(MENU_STR[50] + " ×", 40);
                 return;
             case 34:
@@ -292,14 +385,39 @@ namespace form {
                 }
                 break;
             case 27:
-            case TYPE_MATERIAL_USE_ITEM_LIST:
                 selected_ = index;
                 Push(MakeMaterialDetailWindow());
+                return;
+            case TYPE_MATERIAL_USE_ITEM_LIST:
+                // The ingredient first, then the item to use on it.
+                selected_ = index;
+                Push(MakeItemUseForm(string.Empty, index));
+                return;
+            case TYPE_CLERK_USE_ITEM_LIST:
+                Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
             case 75:
                 compInfoItemId_ = id;
                 Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
                 return;
+            case TYPE_GATYA_MENU:
+                DrawLot();
+                return;
+            case TYPE_LIST_DENDOU:
+                nowDendouSelect_ = id;
+                break;
+            case TYPE_SHOP_RANKING_INVITATION:
+                // The award entered; its result comes with the ranking window (CheckEntryAward).
+                rankingSelect_ = id;
+                apdat_.save_.ints[0x66] = id + 1;
+                break;
+            case TYPE_SELECT_OSUSUME_MENU: {
+                // The shop's recommended sweet, shown to friends.
+                Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(id);
+                GameForm.SetMyShopOsusumeSweets(s);
+                apdat_.save_.ints[AppData.SAVEI_OSUSUME_RECIPEID] = s.recipeId_;
+                break;
+            }
             case TYPE_SELECT_PLACE:
                 thisPlaceIdSelect_ = id;
                 thisPlaceId_ = id;
@@ -347,19 +465,19 @@ namespace form {
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
-                apdat_.SaveGame(false);
-                apdat_.AddPopup(MENU_STR[1], 40);
                 Close(0);
+                Save();
                 break;
             case 1:
+                // Closing pops this window and all above it, so the next window goes on after.
                 Close(1);
-                Push(new SubForm(TYPE_CONFIG));
+                formMan_.Push(new SubForm(TYPE_CONFIG));
                 break;
             case 2:
                 Close(2);
                 SubForm score = NewForm(TYPE_HIGH_SCORE);
                 score.title_ = MENU_STR[4];
-                Push(score);
+                formMan_.Push(score);
                 break;
             default:
                 Close(3);
@@ -367,6 +485,147 @@ namespace form {
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
             }
+        }
+
+        /// <summary>
+        /// One step of the peddling order. After the trip length the sweets are loaded and
+        /// the trip is worked out (GameForm.CulcMoveSaleAll), which sends the truck off.
+        /// </summary>
+        void DecideOrder(int id) {
+            switch (orderStep_) {
+            case 0:
+                nowMoveOkashi_1 = id;
+                break;
+            case 1:
+                nowMoveOkashi_2 = id;
+                break;
+            case 2:
+                nowMoveOkashi_3 = id;
+                break;
+            case 3:
+                thisPlaceIdSelect_ = id;
+                thisPlaceId_ = id;
+                SetNowAppearCustomer();
+                break;
+            default:
+                planSelect_ = id;
+                thisPlanTimeSelectId_ = id;
+                thisPlanTime_ = planTimeAll[id];
+                GameForm.SetMoveSalesOkashi(1, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_1));
+                GameForm.SetMoveSalesOkashi(2, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_2));
+                GameForm.SetMoveSalesOkashi(3, (Sweets)GameForm.allRecipe_.ElementAt(nowMoveOkashi_3));
+                planNow_[0] = 0;
+                for (int i = 1; i < planNow_.Length; i++) {
+                    planNow_[i] = -1;
+                }
+                Close(0);
+                GameForm.CulcMoveSaleAll();
+                return;
+            }
+            orderStep_++;
+            select_ = 0;
+        }
+
+        /// <summary>Medals one lot costs; the first lot is free.</summary>
+        const int GATYA_COST = 100;
+
+        /// <summary>
+        /// One lot: a design of the renovation the player does not own yet, picked at random.
+        /// Too few medals, or nothing left to win, and nothing happens.
+        /// </summary>
+        void DrawLot() {
+            var prizes = new System.Collections.Generic.List<int>();
+            for (int kind = 0; kind < 8; kind++) {
+                bool[] avail = InteriorAvail(InteriorType(kind));
+                for (int i = 0; i < avail.Length; i++) {
+                    if (!avail[i] && AppData.GetInteriorName(kind, i).Length > 0) {
+                        prizes.Add(kind * 100 + i);
+                    }
+                }
+            }
+            bool free = !GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE];
+            if (prizes.Count == 0 || (!free && !apdat_.SubMedal(GATYA_COST))) {
+                return;
+            }
+            GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] = true;
+            int prize = prizes[AppData.Random(prizes.Count)];
+            AppData.EnableInterior(prize / 100, prize % 100);
+            thisSlotGetInteriorName_ = AppData.GetInteriorName(prize / 100, prize % 100);
+            formMan_.Push(MakeEventForm(LT("「<0>」を<br>もらいました！", thisSlotGetInteriorName_)));
+            GameForm.SetAutoSave();
+        }
+
+        /// <summary>
+        /// The cost row of the lab's tables (11 rows of three courses) for a recipe: the higher
+        /// its figures, the lower the row (row 0 asks the most). Every 200 of appearance, taste
+        /// and flavour together is one row.
+        /// </summary>
+        static int LaboRank(int recipe) {
+            Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+            int total = s.finalAppearance_ + s.finalTaste_ + s.finalFlavor_;
+            return 10 - Clamp(total / 200, 0, 10);
+        }
+
+        /// <summary>
+        /// Starts the dice board of the recipe lab for a recipe and a course: the creation points
+        /// are paid, the rare metal to dig is set, and the board runs (GameForm.UpdateSugoroku).
+        /// Too few creation points and nothing starts.
+        /// </summary>
+        bool StartLabo(int recipe, int course) {
+            int row = LaboRank(recipe) * 3 + course;
+            int need = KYOUKA_NEED_MAKE_POINT[row];
+            if (GameForm.GetMakePointNow() < need) {
+                apdat_.AddPopup(LT("創作ﾎﾟｲﾝﾄが足りません"), 40);
+                return false;
+            }
+            GameForm.SubMakePoint(need);
+            ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(tempKyoukaSweets);
+            kyoukaCourseRank_ = course;
+            GameForm.sugorokuRewardPoint_ = pointReward_[course];
+            GameForm.sugorokuNeedMakePoint_ = need;
+            GameForm.tiyokoPointNorma_ = KYOUKA_NEED_RAREMETAL[row];
+            GameForm.tiyokoHavePoint_ = 0;
+            GameForm.sugorokuNormaClear_ = false;
+            GameForm.sugorokuNow_ = true;
+            GameForm.SetAutoSave();
+            return true;
+        }
+
+        /// <summary>
+        /// The upgrade after the dice board: each point won goes to a figure (a tenth more,
+        /// at least 1); the last row puts the points on the recipe and closes.
+        /// </summary>
+        void DecideKyouka(int row) {
+            if (row < 3) {
+                if (nowRestKyoukaPoint_ <= 0) {
+                    return;
+                }
+                nowRestKyoukaPoint_--;
+                if (row == 0) {
+                    kyoukaUpVolume++;
+                } else if (row == 1) {
+                    kyoukaUpTaste++;
+                } else {
+                    kyoukaUpFlavor++;
+                }
+                return;
+            }
+            int index = tempKyoukaSweets.recipeId_;
+            if (index >= 0 && index < GameForm.allRecipe_.Size()) {
+                Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(index);
+                s.finalAppearance_ += kyoukaUpVolume * System.Math.Max(1, s.finalAppearance_ / 10);
+                s.finalTaste_ += kyoukaUpTaste * System.Math.Max(1, s.finalTaste_ / 10);
+                s.finalFlavor_ += kyoukaUpFlavor * System.Math.Max(1, s.finalFlavor_ / 10);
+            }
+            Close(0);
+            InitKyoukaSweets();
+            GameForm.SetAutoSave();
+        }
+
+        /// <summary>Saves the game and says so.</summary>
+        void Save() {
+            apdat_.SaveGame(false);
+            apdat_.AddPopup(LT("セーブしました"), 40);
         }
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
@@ -398,7 +657,6 @@ namespace form {
             var rows = new System.Collections.Generic.List<string>();
             var ids = new System.Collections.Generic.List<int>();
             switch (type_) {
-            case TYPE_SYSTEM_MENU:
             case 90: {
                 string[] items = SystemMenuRows();
                 for (int i = 0; i < items.Length; i++) {
@@ -407,16 +665,61 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_RECIPE_LABO:
+                if (laboRecipe_ >= 0) {
+                    // The three courses: points won, creation points asked.
+                    int rank = LaboRank(laboRecipe_);
+                    for (int c = 0; c < 3; c++) {
+                        rows.Add(pointReward_[c] + "P  " + LT("創作ﾎﾟｲﾝﾄ") + KYOUKA_NEED_MAKE_POINT[rank * 3 + c]);
+                        ids.Add(c);
+                    }
+                    break;
+                }
+                goto case TYPE_LIST_RECIPE;
+            case TYPE_KYOUKA_RECIPE: {
+                // One row a figure of the sweet, with the points put on it so far.
+                string[] names = { LT("ﾎﾞﾘｭｰﾑ"), LT("おいしさ"), LT("香り") };
+                int[] ups = { kyoukaUpVolume, kyoukaUpTaste, kyoukaUpFlavor };
+                for (int i = 0; i < 3; i++) {
+                    rows.Add(names[i] + " +" + ups[i]);
+                    ids.Add(i);
+                }
+                rows.Add(LT("残り") + " " + nowRestKyoukaPoint_ + "P");
+                ids.Add(3);
+                break;
+            }
+            case TYPE_CONTEST:
+            case TYPE_EXAM:
+                if (contestConcour_ < 0) {
+                    for (int i = 0; i < GameForm.availConcours_.Length; i++) {
+                        if (GameForm.availConcours_[i] > 0) {
+                            rows.Add(Concours.GetName(i) + " Lv" + System.Math.Min(GameForm.availConcours_[i], 3));
+                            ids.Add(i);
+                        }
+                    }
+                    break;
+                }
+                goto case TYPE_LIST_RECIPE;
+            case TYPE_LIST_MAIL_ORDER:
+                if (orderStep_ == 3) {
+                    goto case TYPE_SELECT_PLACE;
+                }
+                if (orderStep_ == 4) {
+                    goto case TYPE_SELECT_TIME;
+                }
+                for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
+                    Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
+                    bool taken = (orderStep_ > 0 && nowMoveOkashi_1 == i) || (orderStep_ > 1 && nowMoveOkashi_2 == i);
+                    if (s.recipeAvailable_ && !taken) {
+                        rows.Add(s.name_);
+                        ids.Add(i);
+                    }
+                }
+                break;
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
-            case TYPE_RECIPE_LABO:
-            case TYPE_KYOUKA_RECIPE:
             case TYPE_SELECT_OSUSUME_MENU:
-            case TYPE_CONTEST:
-            case TYPE_EXAM:
-            case TYPE_LIST_DENDOU:
-            case TYPE_LIST_MAIL_ORDER:
                 for (int i = 0; i < GameForm.allRecipe_.Size(); i++) {
                     Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(i);
                     if (!s.recipeAvailable_) {
@@ -442,12 +745,30 @@ namespace form {
                 rows.Add(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ") + " ×1");
                 ids.Add(1);
                 break;
+            case TYPE_SHOP_RANKING_INVITATION:
+                rows.Add(AWARD_NAME_CLERK_1);
+                rows.Add(AWARD_NAME_SATIS_1);
+                rows.Add(AWARD_NAME_MATERIAL_1);
+                ids.Add(0);
+                ids.Add(1);
+                ids.Add(2);
+                break;
+            case TYPE_LIST_DENDOU:
+                // The open challenges and the creation points each asks.
+                for (int i = 0; i < GameForm.availDendouAll_.Size(); i++) {
+                    Dendou d = (Dendou)GameForm.availDendouAll_.ElementAt(i);
+                    rows.Add(MENU_STR[43] + " " + (i + 1) + "  " + LT("創作ﾎﾟｲﾝﾄ") + d.needMakeP_);
+                    ids.Add(i);
+                }
+                break;
+            case TYPE_GATYA_MENU:
+                rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
+                ids.Add(0);
+                break;
             case 28:
             case 29:
             case TYPE_ITEM_USE_CLERK:
-            case TYPE_CLERK_USE_ITEM_LIST:
-            case 75:
-            case TYPE_GATYA_MENU: {
+            case 75: {
                 var seen = new System.Collections.Generic.Dictionary<int, int>();
                 for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
                     int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
@@ -492,7 +813,23 @@ namespace form {
                 }
                 break;
             case TYPE_LIST_CLERK:
+                // The clerks in the shop, then the candidates that can be hired.
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] > 0) {
+                        rows.Add(CharaName(GameForm.clerkManage_[i]));
+                        ids.Add(GameForm.clerkManage_[i]);
+                    }
+                }
+                for (int i = 0; i < GameForm.availableClerkList_.Length; i++) {
+                    int cand = GameForm.availableClerkList_[i];
+                    if (cand > 0 && System.Array.IndexOf(GameForm.clerkManage_, cand) < 0) {
+                        rows.Add(CharaName(cand) + " " + LT("(候補)"));
+                        ids.Add(-cand);
+                    }
+                }
+                break;
             case TYPE_LIST_EDUCATE:
+            case TYPE_CLERK_USE_ITEM_LIST:
             case TYPE_CHARA_MAKE_UPPER:
                 for (int i = 0; i < GameForm.clerk_.Size(); i++) {
                     Human h = (Human)GameForm.clerk_.ElementAt(i);
@@ -528,18 +865,35 @@ namespace form {
                 }
                 break;
             case TYPE_MOVE_SALES_LOG:
-            case TYPE_MOVE_SALES_PAST_LOG:
-                for (int i = 0; i < 11; i++) {
-                    rows.Add(MoveSellOccurence.GetPlaceName(i) + " " + CulcMoveSellPlaceAchievement(i) + "%");
+                // What has happened on the trip so far, newest first.
+                for (int i = nowLogVector_.Size() - 1; i >= 0; i--) {
+                    MoveSellOccurence o = (MoveSellOccurence)nowLogVector_.ElementAt(i);
+                    if (!o.acted_) {
+                        continue;
+                    }
+                    rows.Add(o.releaseTimeHour_ + ":" + (o.releaseTimeMinute_ < 10 ? "0" : "") + o.releaseTimeMinute_ + " " + MoveSellOccurence.GetPlaceName((int)o.placeID_));
                     ids.Add(i);
                 }
                 break;
+            case TYPE_MOVE_SALES_PAST_LOG: {
+                // The last four trips, newest first, by the place they went to.
+                java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
+                for (int i = 0; i < logs.Length; i++) {
+                    if (logs[i].Size() > 0) {
+                        MoveSellOccurence first = (MoveSellOccurence)logs[i].ElementAt(0);
+                        rows.Add((i + 1) + ". " + MoveSellOccurence.GetPlaceName((int)first.placeID_));
+                        ids.Add(i);
+                    }
+                }
+                break;
+            }
             default:
-                if (type_ >= TYPE_INTERIOR_SELECT_YANE && type_ <= TYPE_INTERIOR_SELECT_INNER_SHOP) {
+                int kind = InteriorKind(type_);
+                if (kind >= 0) {
                     bool[] avail = InteriorAvail(type_);
                     for (int i = 0; avail != null && i < avail.Length; i++) {
                         if (avail[i]) {
-                            rows.Add(MENU_STR[36] + " " + (i + 1));
+                            rows.Add(AppData.GetInteriorName(kind, i) + " " + InteriorCost(kind, i));
                             ids.Add(i);
                         }
                     }
@@ -564,6 +918,88 @@ namespace form {
             return null;
         }
 
+        /// <summary>The part numbers of the renovation (0 roof … 7 shutter), -1 for other windows.</summary>
+        static int InteriorKind(int type) {
+            switch (type) {
+            case TYPE_INTERIOR_SELECT_YANE: return 0;
+            case TYPE_INTERIOR_SELECT_HISASHI: return 1;
+            case TYPE_INTERIOR_SELECT_HASHIRA: return 2;
+            case TYPE_INTERIOR_SELECT_GENKAN: return 3;
+            case TYPE_INTERIOR_SELECT_INNER_SHOP: return 4;
+            case TYPE_INTERIOR_SELECT_KADAN: return 5;
+            case TYPE_INTERIOR_SELECT_TABLE: return 6;
+            case TYPE_INTERIOR_SELECT_SHUTTER: return 7;
+            }
+            return -1;
+        }
+
+        static int InteriorType(int kind) {
+            int[] types = {
+                TYPE_INTERIOR_SELECT_YANE, TYPE_INTERIOR_SELECT_HISASHI, TYPE_INTERIOR_SELECT_HASHIRA, TYPE_INTERIOR_SELECT_GENKAN,
+                TYPE_INTERIOR_SELECT_INNER_SHOP, TYPE_INTERIOR_SELECT_KADAN, TYPE_INTERIOR_SELECT_TABLE, TYPE_INTERIOR_SELECT_SHUTTER,
+            };
+            return types[kind];
+        }
+
+        static int InteriorCost(int kind, int id) {
+            switch (kind) {
+            case 0: return AppData.GetInteriorCostYane(id);
+            case 1: return AppData.GetInteriorCostHisashi(id);
+            case 2: return AppData.GetInteriorCostHashira(id);
+            case 3: return AppData.GetInteriorCostGenkan(id);
+            case 4: return AppData.GetInteriorCostInnerShop(id);
+            case 5: return AppData.GetInteriorCostKadan(id);
+            case 6: return AppData.GetInteriorCostTable(id);
+            default: return AppData.GetInteriorCostShutter(id);
+            }
+        }
+
+        /// <summary>
+        /// Judges the sweet (recipe index) against the concours' two rivals at its level: the
+        /// sum of appearance, taste and flavour must beat both. A win raises the concours'
+        /// level (4 when all three are won).
+        /// </summary>
+        void RunContest(int concour, int recipe) {
+            int lv = System.Math.Min(GameForm.availConcours_[concour], 3);
+            GameForm.nowConcourId_ = concour;
+            GameForm.nowConcourLv_ = lv;
+            Sweets mine = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+            long score = mine.finalAppearance_ + mine.finalTaste_ + mine.finalFlavor_;
+            bool win = true;
+            for (int r = 1; r <= 2; r++) {
+                Sweets rival = Concours.GetRivalSweets(concour, lv, r);
+                if (rival.finalAppearance_ + rival.finalTaste_ + rival.finalFlavor_ >= score) {
+                    win = false;
+                }
+            }
+            string name = Concours.GetName(concour);
+            if (win) {
+                if (GameForm.availConcours_[concour] < 4) {
+                    GameForm.availConcours_[concour]++;
+                }
+                formMan_.Push(MakeTalkForm(LT("<0>で優勝しました!!", name)));
+            } else {
+                formMan_.Push(MakeTalkForm(LT("<0>で優勝できませんでした…", name)));
+            }
+        }
+
+        /// <summary>The customer or clerk with that character id, or null.</summary>
+        static Human FindHuman(int id) {
+            for (int i = 0; i < GameForm.humans_.Size(); i++) {
+                Human h = (Human)GameForm.humans_.ElementAt(i);
+                if (h.id_ == id) {
+                    return h;
+                }
+            }
+            for (int i = 0; i < GameForm.clerk_.Size(); i++) {
+                Human h = (Human)GameForm.clerk_.ElementAt(i);
+                if (h.id_ == id) {
+                    return h;
+                }
+            }
+            return null;
+        }
+
         static string CharaName(int id) {
             if (GameForm.charas_ == null || id < 0 || id >= GameForm.charas_.Size()) {
                 return string.Empty;
@@ -580,7 +1016,13 @@ namespace form {
                     AppData.CommaSeparate(apdat_.GetMoneyHighScore()) + apdat_.GetCurrncy(),
                 };
             case TYPE_CLERK_INFO:
-                return new string[] { CharaName(humanId_) };
+            case 32: {
+                Human h = FindHuman(humanId_);
+                if (h == null) {
+                    return new string[] { CharaName(humanId_) };
+                }
+                return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ };
+            }
             default:
                 return new string[] {
                     MENU_STR[29],
@@ -641,7 +1083,7 @@ namespace form {
         }
 
         public void DrawSelectEquipWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         public void DrawProductionGetExpWindow(Graphics g) {
@@ -660,14 +1102,18 @@ namespace form {
         }
 
         public void DrawSelectPlaceWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         /// <summary>What the trip took in; the treasure bubble shows while its frames run.</summary>
         public void DrawMoveSalesResult(Graphics g) {
+            int takings = GameForm.GetMoveSalesUriageSum();
+            if (!successMoveSale) {
+                takings = takings / 2 + AppData.RoundNum(takings / 2);
+            }
             DrawInfo(g, MENU_STR[41], new string[] {
                 MoveSellOccurence.GetPlaceName(thisPlaceId_),
-                AppData.CommaSeparate(GameForm.GetMoveSalesUriageSum()) + apdat_.GetCurrncy(),
+                AppData.CommaSeparate(takings) + apdat_.GetCurrncy(),
             });
             if (tresureFukidashiFrame_ > 0) {
                 tresureFukidashiFrame_--;
@@ -694,19 +1140,19 @@ namespace form {
         }
 
         public void DrawSelectTimeWindow(Graphics g) {
-            DrawList(g, MENU_STR[41], 0);
+            DrawList(g, MENU_STR[41]);
         }
 
         public void DrawSelectPlanWindow(Graphics g) {
-            DrawList(g, MENU_STR[27], 0);
+            DrawList(g, MENU_STR[27]);
         }
 
         public void DrawShopRankingInvitationWindow(Graphics g) {
-            DrawNotice(g, MENU_STR[29]);
+            DrawList(g, LT("エントリー"));
         }
 
         public void DrawMaterialInfo(Graphics g) {
-            DrawList(g, MENU_STR[17], 0);
+            DrawList(g, MENU_STR[17]);
         }
 
         public void DrawMaterialDetail(Graphics g) {
@@ -731,40 +1177,52 @@ namespace form {
             DrawInfo(g, MENU_STR[22], lines.ToArray());
         }
 
+        /// <summary>The list of customers, or the one tapped with its figure.</summary>
         public void DrawCustomerData(Graphics g) {
-            DrawList(g, MENU_STR[28], 0);
+            if (!singleHuman_) {
+                DrawList(g, MENU_STR[28]);
+                return;
+            }
+            DrawHuman(g, MENU_STR[28]);
+        }
+
+        void DrawHuman(Graphics g, string title) {
+            DrawInfo(g, title, InfoLines());
+            if (GameForm.charas_ != null && humanId_ >= 0 && humanId_ < GameForm.charas_.Size()) {
+                ((Character)GameForm.charas_.ElementAt(humanId_)).DrawWaitMove(g, 190, 130, loopCounter_ / 12 % 2);
+            }
         }
 
         public void DrawDevelopWindow(Graphics g) {
-            DrawList(g, MENU_STR[24], 0);
+            DrawList(g, MENU_STR[24]);
         }
 
         public void DrawAllOkashiWindow(Graphics g) {
-            DrawList(g, MENU_STR[20], 0);
+            DrawList(g, MENU_STR[20]);
         }
 
         public void DrawHaveItem(Graphics g) {
-            DrawList(g, MENU_STR[18], 0);
+            DrawList(g, MENU_STR[18]);
         }
 
         public void DrawUseItem(Graphics g) {
-            DrawList(g, MENU_STR[18], 0);
+            DrawList(g, MENU_STR[18]);
         }
 
         public void DrawSystemWindow(Graphics g) {
-            DrawList(g, MENU_STR[0], 0);
+            DrawList(g, MENU_STR[0]);
         }
 
         public void DrawTestWairoShop(Graphics g) {
-            DrawList(g, MENU_STR[50], 0);
+            DrawList(g, MENU_STR[50]);
         }
 
         public void DrawUseItemClerk(Graphics g) {
-            DrawList(g, MENU_STR[47], 0);
+            DrawList(g, MENU_STR[47]);
         }
 
         public void DrawSelectInterior(Graphics g, int type) {
-            DrawList(g, MENU_STR[36], 0);
+            DrawList(g, MENU_STR[36]);
         }
     }
 }
