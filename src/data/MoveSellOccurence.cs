@@ -47,6 +47,9 @@ namespace data
 		public int nowHaveAmount_;
 		public int haveTresureLimit_;
 
+		/// <summary>The place the customer was picked for (-1: none picked by this entry).</summary>
+		private int pickedPlace_ = -1;
+
 		public int rewardEvent_ = -1;
 		public int rewardMedal_;
 		public int rewardItem_ = -1;
@@ -342,9 +345,18 @@ namespace data
 			return 0;
 		}
 
-		/// <summary>Picks the customer of this entry among those of place, by how often each comes.</summary>
+		/// <summary>
+		/// Picks the customer of this entry among those of place, by how often each comes. An
+		/// entry keeps the customer it already picked for that place, so asking again (as
+		/// GameForm.WarikomiComeCustomer does) names the same customer.
+		/// </summary>
 		public void GetCustomerFromPlan(int place)
 		{
+			if (pickedPlace_ == place)
+			{
+				return;
+			}
+			pickedPlace_ = place;
 			int[] all = MoveSalesCustomer.GetPlaceCustomerAll(place);
 			int sum = 0;
 			for (int i = 0; i < all.Length; i++)
