@@ -1,3 +1,4 @@
+// Plain stand-in for the friends kept on the game's server: the server stand-in knows no friends.
 using java.util;
 
 namespace system.friend.ui
