@@ -510,8 +510,8 @@ namespace game
 			haveAmount_ += take;
 			payMoney_ += take * s.goods_.sellPrice_;
 			purchaseSweetsName_ = s.goods_.name_;
-			s.goods_.totalSellAmount_ += take;
-			s.goods_.totalSellMoney_ += take * s.goods_.sellPrice_;
+			GameForm.ShelfAddTotalSumAmount(shelfId, take);
+			GameForm.ShelfAddTotalSumMoney(shelfId, take * s.goods_.sellPrice_);
 			s.salesMonth_ += take * s.goods_.sellPrice_;
 			s.salesMonthAmount_ += take;
 			pickOkashiAmount_ = 0;
