@@ -1,10 +1,13 @@
 namespace data
 {
-	/// <summary>Slots of save_.ints that hold the date (AppData.SAVEI_YEAR, SAVEI_MONTH and the slot after them).</summary>
+	/// <summary>
+	/// Slots of save_.ints that hold today's real date (AppData.SAVEI_NOW_LOGIN_YEAR, _MONTH and
+	/// _DAY, written by AppData.SetTodayWeek).
+	/// </summary>
 	public enum IntValue
 	{
-		Date_Year = 1,
-		Date_Month = 2,
-		Date_Day = 3,
+		Date_Year = 172,
+		Date_Month = 173,
+		Date_Day = 174,
 	}
 }
