@@ -75,17 +75,24 @@ namespace kairo.unity.ui
             return Push(GetTopForm(), form);
         }
 
-        /// <summary>Puts form on top of the stack; parent must be on the stack.</summary>
+        /// <summary>
+        /// Puts form directly above parent (which must be on the stack), so the forms one parent
+        /// pushes in a row come up in the order they were pushed.
+        /// </summary>
         public bool Push(FormBase parent, FormBase form)
         {
-            if (form == null || !forms_.Contains(parent))
+            int index = forms_.IndexOf(parent);
+            if (form == null || index < 0)
             {
                 return false;
             }
             FormBase covered = GetTopForm();
-            forms_.Add(form);
-            covered.Suspend();
-            form.Resume();
+            forms_.Insert(index + 1, form);
+            if (GetTopForm() == form)
+            {
+                covered.Suspend();
+                form.Resume();
+            }
             return true;
         }
 
