@@ -16,6 +16,8 @@ namespace kairo.unity.ui
         {
             public string Text;
             public int X, Y, Width, Height, Color;
+            /// <summary>Digits drawn from a number sprite rather than text.</summary>
+            public bool Digits;
 
             public DrawnString(string text, int x, int y, int w, int h, int color)
             {
@@ -144,6 +146,26 @@ namespace kairo.unity.ui
             if ((anchor & 32) != 0) y -= h / 2;
             else if ((anchor & 64) != 0) y -= h;
             return new int[] { x, y };
+        }
+
+        /// <summary>
+        /// Records a digit drawn from a number sprite (frames 0-9 of a number sheet are its
+        /// digits). A digit drawn within one cell right of the digits drawn just before it, on the
+        /// same row, joins them, so a drawn number reads as one string.
+        /// </summary>
+        public void RecordDigit(int digit, float x, float y, int cellWidth)
+        {
+            int sx = (int)x + originX_, sy = (int)y + originY_;
+            DrawnString last = Strings.Count > 0 ? Strings[Strings.Count - 1] : null;
+            if (last != null && last.Digits && last.Y == sy && sx >= last.X + last.Width
+                && sx <= last.X + last.Width + cellWidth)
+            {
+                last.Text += digit;
+                last.Width = sx + cellWidth - last.X;
+                return;
+            }
+            if (!Visible(sx, sy, cellWidth, cellWidth)) return;
+            Strings.Add(new DrawnString("" + digit, sx, sy, cellWidth, cellWidth, color_) { Digits = true });
         }
 
         /// <summary>Records text whose top-left corner is (x, y) in origin coordinates.</summary>

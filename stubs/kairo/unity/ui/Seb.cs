@@ -48,11 +48,28 @@ namespace kairo.unity.ui
         /// <summary>Draws the frame (a negative frame draws frame 0).</summary>
         public void Draw(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame)
         {
-            DrawFrame(g, x, y, img, frame < 0 ? 0 : frame, -1);
+            if (frame < 0)
+            {
+                DrawParts(g, x, y, img, 0);
+                return;
+            }
+            DrawFrame(g, x, y, img, frame, -1);
         }
 
-        /// <summary>Draws one frame; flip -1 keeps the graphics' flip mode.</summary>
+        /// <summary>
+        /// Draws one frame; flip -1 keeps the graphics' flip mode. Frames 0-9 of a number sheet
+        /// are its digits, which the screen record reads as text.
+        /// </summary>
         public void DrawFrame(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame, int flip)
+        {
+            if (frame >= 0 && frame <= 9)
+            {
+                g.RecordDigit(frame, x, y, SIZE);
+            }
+            DrawParts(g, x, y, img, frame);
+        }
+
+        void DrawParts(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame)
         {
             foreach (int[] s in GetSprites(frame))
             {
