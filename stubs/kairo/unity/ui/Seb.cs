@@ -12,6 +12,7 @@ namespace kairo.unity.ui
 
         readonly ResourceManager manager_;
         readonly int index_;
+        bool numberSheet_;
 
         public Seb(ResourceManager manager, int index)
         {
@@ -29,6 +30,11 @@ namespace kairo.unity.ui
         /// </summary>
         public int[] GetSprite(int frame, int part)
         {
+            if (frame == 0)
+            {
+                // The number drawers measure a sheet's digit cell before drawing its digits.
+                numberSheet_ = true;
+            }
             return new int[] { 0, index_, 0, 0, SIZE, SIZE, 0, 0 };
         }
 
@@ -58,11 +64,12 @@ namespace kairo.unity.ui
 
         /// <summary>
         /// Draws one frame; flip -1 keeps the graphics' flip mode. Frames 0-9 of a number sheet
-        /// are its digits, which the screen record reads as text.
+        /// (one whose digit cell the code has measured) are its digits, which the screen record
+        /// reads as text.
         /// </summary>
         public void DrawFrame(Graphics g, float x, float y, ResourceManager.Table<Image> img, int frame, int flip)
         {
-            if (frame >= 0 && frame <= 9)
+            if (numberSheet_ && frame >= 0 && frame <= 9)
             {
                 g.RecordDigit(frame, x, y, SIZE);
             }
