@@ -15,7 +15,7 @@ namespace data
 		/// <summary>Number of combos a sweet can hold (discoverComboList_ has as many).</summary>
 		public const int COMBO_MAX = 23;
 
-		/// <summary>recipeId_ of a sweet that is no recipe.</summary>
+		/// <summary>recipeId_ of a holder that refers to no recipe (the contest and strengthening slots).</summary>
 		public const int NO_RECIPE = -1;
 
 		/// <summary>Above this many kcal a sweet counts as over the calorie line.</summary>
@@ -113,7 +113,7 @@ namespace data
 		public void ResetSweets()
 		{
 			name_ = string.Empty;
-			recipeId_ = NO_RECIPE;
+			recipeId_ = 0;
 			recipeAvailable_ = false;
 			sellingNow_ = false;
 			okashi_ = 1;
