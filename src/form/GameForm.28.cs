@@ -271,12 +271,10 @@ namespace form
 			// A band walks in a file, one lane each (bandNumber names the band; one band comes at a time).
 			int laneY = GFA_STREET_Y + (band ? (nowComeCustomerAmount_ % 4) * 4 : AppData.Random(16));
 			h.ClearScript();
+			h.InitGoHome();
 			h.SetFukidashi(-1, -1, -1);
 			h.exist_ = true;
-			h.goHomeNow_ = false;
 			h.enterShopNow_ = enter;
-			h.pickOkashiFlag_ = false;
-			h.putOkashiRegiFlag_ = false;
 			h.dashNow_ = false;
 			h.haveAmount_ = 0;
 			h.purchaseAmount_ = 0;
