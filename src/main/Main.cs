@@ -48,6 +48,22 @@ namespace main
 		}
 
 		/**
+		 * エンジンがアプリを中断(pause)・再開する: 最上位フォームに伝える
+		 */
+		public void OnApplicationPause(bool pause)
+		{
+			FormBase top = formMan_.GetTopForm();
+			if (pause)
+			{
+				top.Suspend();
+			}
+			else
+			{
+				top.Resume();
+			}
+		}
+
+		/**
 		 * ジングル(短い曲)を登録する。frames フレーム後に止める
 		 */
 		public static void SetJingle(ResourceManager.Sound jingle, int frames)

@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using form;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
 using Xunit;
 
 namespace Game.Tests
@@ -69,6 +72,108 @@ namespace Game.Tests
             string output = Play(dir, "wait 60\ntap 110 276\nwait 2\nscreen\n");
             Assert.Contains("セーブデータを読み込めませんでした", output);
             Assert.Contains("エラー番号 1", output);
+        }
+
+        /// <summary>A new game by taps, then the five intro talks tapped away.</summary>
+        internal static Player NewGame()
+        {
+            Player p = new Player();
+            p.WaitFor("はじめから");
+            p.TapText("はじめから");
+            for (int i = 0; i < 5; i++)
+            {
+                p.Wait(2);
+                p.Tap(120, 100);
+            }
+            p.Wait(2);
+            Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
+            return p;
+        }
+
+        /// <summary>Runs frames until done holds, answering each window on top with SELECT.</summary>
+        internal static void RunUntil(Player p, Func<bool> done, int max)
+        {
+            for (int i = 0; i < max && !done(); i++)
+            {
+                if (FormManager.GetInstance().GetTopForm() != p.Data.frmGame_)
+                {
+                    p.Key(Key.SELECT);
+                }
+                else
+                {
+                    p.Wait(1);
+                }
+            }
+            Assert.True(done(), "not reached in " + max + " frames");
+        }
+
+        [Fact]
+        public void ANewGameStartsFromAFreshSave()
+        {
+            Player p = NewGame();
+            main.AppData d = p.Data;
+            Assert.Equal(30000L, d.GetNowMoney());
+            Assert.Equal(5, d.GetMedal());
+            Assert.Equal(10, d.secureMakePNow_.Get());
+            Assert.Equal(10, d.secureMakePLimit_.Get());
+            Assert.Equal(1, Enumerable.Range(0, 7).Count(i => ((data.Shelf)GameForm.shelf_.ElementAt(i)).available_));
+            Assert.True(GameForm.availList_[0] && GameForm.availList_[2]);
+            Assert.Equal(0, d.save_.ints[main.AppData.SAVEI_YEAR]);
+            Assert.Equal(3, d.save_.ints[main.AppData.SAVEI_MONTH]);
+        }
+
+        [Fact]
+        public void SettingsKeepTheVolumeChosen()
+        {
+            Player p = NewGame();
+            p.Key(Key.SOFT2);
+            p.TapText("設定変更");
+            p.WaitFor("効果音");
+            p.Key(Key.DOWN);
+            p.Key(Key.RIGHT);
+            Assert.Equal(4, p.Data.sys_.ints[main.AppData.SYSSAVEI_BGM_LEVEL]);
+            Assert.Contains(p.Screen, s => s.Text == "4" && s.Y == 93);
+        }
+
+        [Fact]
+        public void TimeRunsDaysIntoMonthsAndChargesTheDailyCostsAtEight()
+        {
+            Player p = NewGame();
+            main.AppData d = p.Data;
+            long money = d.GetNowMoney();
+            RunUntil(p, () => d.GetTime() >= 8 * 3600 + 600, 2000);
+            long cost = GameForm.CulcAllShelfUpkeepCost() + d.GetRunningCostHuman() + GameForm.GetProductionContract(d.save_.ints[38]);
+            Assert.True(cost > 0);
+            Assert.Equal(money - cost, d.GetNowMoney());
+            RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_WEEK] == 1, 20000);
+            RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_MONTH] == 4, 80000);
+            Assert.Equal(0, d.save_.ints[main.AppData.SAVEI_WEEK]);
+        }
+
+        [Fact]
+        public void ABailoutComesOnceWhenMoneyRunsLow()
+        {
+            Player p = NewGame();
+            main.AppData d = p.Data;
+            d.SubMoney((int)d.GetNowMoney() - 5000);
+            RunUntil(p, () => d.GetNowMoney() > 50000, 2000);
+            Assert.True(GameForm.flag_list[5]);
+            d.SubMoney((int)d.GetNowMoney() - 5000);
+            p.Wait(1000);
+            Assert.True(d.GetNowMoney() <= 5000);
+        }
+
+        [Fact]
+        public void TheShopSavesAtEightAndWhenTheAppIsPaused()
+        {
+            Player p = NewGame();
+            Assert.Null(kairo.unity.io.RecordStore.ReadRecord(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SAVE1));
+            RunUntil(p, () => p.Data.GetTime() >= 8 * 3600 + 600, 2000);
+            Assert.NotNull(kairo.unity.io.RecordStore.ReadRecord(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SAVE1));
+
+            File.Delete(Path.Combine(p.DataDir, "store0.dat"));
+            p.Game.OnApplicationPause(true);
+            Assert.NotNull(kairo.unity.io.RecordStore.ReadRecord(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SAVE1));
         }
     }
 }
