@@ -1,8 +1,4 @@
-using System;
 using kairo.unity.ui;
-using kairo.unity.form;
-using Tapjoy;
-using UnityEngine;
 
 namespace form
 {

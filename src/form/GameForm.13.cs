@@ -1,13 +1,6 @@
-using System;
-using System.Linq;
-using java.util;
-using kairo;
-using kairo.unity.form;
 using kairo.unity.util;
-using UnityEngine;
 using game;
 using data;
-using kairo.unity;
 
 namespace form
 {

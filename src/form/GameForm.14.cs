@@ -1,13 +1,10 @@
 using System;
-using java.util;
 using game;
 using data;
 using main;
-using kairo.unity.form;
 using kairo.unity.ui;
 using form;
 using kairo.unity.util;
-using kairo.unity;
 
 namespace form
 {

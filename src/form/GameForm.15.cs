@@ -2,13 +2,10 @@ namespace form
 {
 	using data;
 	using game;
-	using java.lang;
-	using kairo.unity.form;
 	using kairo.unity.ui;
 	using kairo.unity.util;
 	using main;
 	using System;
-	using UnityEngine;
 
 	public partial class GameForm : MyFormBase
 	{

@@ -1,13 +1,9 @@
 using System;
 using kairo.unity.ui;
 using kairo.unity.graph;
-using java.util;
-using java.lang;
 using data;
 using main;
 using form;
-using kairo.unity;
-using System.Linq;
 namespace form
 {
 	public partial class GameForm : MyFormBase

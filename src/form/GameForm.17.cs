@@ -1,6 +1,4 @@
 using java.util;
-using UnityEngine;
-using kairo;
 using kairo.unity.form;
 using main;
 using data;

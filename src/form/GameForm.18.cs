@@ -2,7 +2,6 @@ namespace form {
 using kairo.unity.ui;
 using kairo.unity.util;
 
-using java.lang;
 using java.util;
 
 using main;

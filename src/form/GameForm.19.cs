@@ -3,13 +3,9 @@ using SystemNotification;
 #else
 #endif
 
-using Tapjoy;
 using System;
-using kairo;
-using kairo.unity;
 using kairo.unity.ui;
 using touch = kairo.unity.surface.TouchEvent;
-using java.util;
 using data;
 using main;
 #if UNITY_ANDROID

@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-using kairo.unity.form;
 using kairo.unity.util;
 using main;
 using data;

@@ -1,9 +1,5 @@
 using kairo.unity.ui;
-using kairo.unity.form;
 using kairo.unity.surface;
-using java.util;
-using java.lang;
-using game;
 using main;
 using kairo.unity.util;
 using data;

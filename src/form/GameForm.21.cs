@@ -1,7 +1,6 @@
 using main;
 using surface;
 using kairo.unity.util;
-using kairo.unity.surface;
 using kairo.unity.ui;
 
 namespace form

@@ -1,7 +1,5 @@
-using System;
 using kairo.unity.ui;
 using kairo.unity.util;
-using kairo.unity.surface;
 
 namespace form
 {

@@ -1,6 +1,5 @@
 using java.lang;
 using main;
-using kairo.unity.surface;
 using kairo.unity.ui;
 using surface;
 using game;

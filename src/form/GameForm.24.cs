@@ -1,6 +1,4 @@
 using System;
-using java.util;
-using kairo.unity.form;
 using kairo.unity.ui;
 using kairo.unity.graph;
 

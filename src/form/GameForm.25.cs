@@ -3,7 +3,6 @@ namespace form
     using data;
     using game;
     using java.util;
-    using kairo.unity.form;
     using kairo.unity.ui;
     using kairo.unity.util;
     using main;

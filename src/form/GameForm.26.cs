@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Text.RegularExpressions;
-using kairo;
 using kairo.unity;
 using kairo.unity.ui;
 using kairo.unity.util;
@@ -9,7 +7,6 @@ using kairo.unity.form;
 using game;
 using data;
 using form;
-using main;
 
 namespace form {
 	public partial class GameForm : MyFormBase {

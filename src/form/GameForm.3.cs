@@ -1,6 +1,4 @@
-using System;
 using java.util;
-using kairo.unity.form;
 using kairo.common.cfg;
 using kairo.unity.util;
 using game;

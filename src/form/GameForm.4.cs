@@ -4,7 +4,6 @@ using kairo.unity.ui;
 using main;
 using cfg;
 using data;
-using java.util;
 using Graphics = kairo.unity.ui.Graphics;
 
 namespace form

@@ -1,7 +1,6 @@
 using System;
 using main;
 using form;
-using java.util;
 using data;
 
 namespace form

@@ -1,5 +1,3 @@
-using UnityEngine;
-using java.util;
 using System;
 
 namespace form

@@ -1,7 +1,5 @@
-using UnityEngine;
 using System;
 using java.lang;
-using java.util;
 using game;
 using data;
 using main;

@@ -1,6 +1,5 @@
 namespace form
 {
-	using System.Linq;
 	using UnityEngine;
 
 	//------------------------------------------------------------------------------

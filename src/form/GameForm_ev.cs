@@ -1,5 +1,4 @@
 using System;
-using kairo.unity.io;
 using kairo.unity.ui;
 using kairo.unity.util;
 using main;

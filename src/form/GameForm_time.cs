@@ -1,9 +1,7 @@
 using game;
 using System;
 using data;
-using System.Linq;
 using kairo.unity.ui;
-using kairo.unity.form;
 using kairo.unity.util;
 
 

@@ -1,7 +1,6 @@
 namespace form {
     using kairo.unity.ui;
     using kairo.unity.graphics;
-    using UnityEngine;
     
     public partial class MakingForm : MyFormBase {
         

@@ -1,10 +1,7 @@
 using kairo.unity.ui;
 using surface;
-using kairo.unity;
 using data;
 using main;
-using kairo.unity.util;
-using kairo;
 #pragma warning disable 108, 114
 
 namespace form {

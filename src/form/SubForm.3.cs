@@ -1,8 +1,5 @@
 using java.lang;
-using java.util;
-using java.io;
 
-using kairo;
 
 using kairo.unity.ui;
 

@@ -2,7 +2,6 @@ using game;
 using kairo.unity.ui;
 using kairo.unity.util;
 using main;
-using System;
 using java.lang;
 using form;
 namespace form

@@ -1,4 +1,3 @@
-using kairo.unity;
 using kairo.unity.io;
 using kairo.unity.util;
 using java.io;

@@ -1,10 +1,8 @@
 namespace main
 {
-    using kairo.unity.form;
     using kairo.unity.io;
     using kairo.unity.ui;
     using java.lang;
-    using java.util;
     using System;
     using form;
     using kairo.unity.util;

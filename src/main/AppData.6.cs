@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using java.lang;
 using java.util;
 using kairo.common.cfg;
-using kairo.unity.form;
 using kairo.unity.ui;
 using kairo.unity.util;
 using cfg;

@@ -1,9 +1,7 @@
 //		メインデータ
 
-using game;
 using form;
 using system.friend.ui;
-using Tapjoy;
 
 namespace main
 {
