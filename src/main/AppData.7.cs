@@ -942,6 +942,8 @@ namespace main{
 			form.GameForm.AddAvailMaterial(3);
 			form.GameForm.AddAvailMaterial(4);
 			((data.Shelf)form.GameForm.shelf_.ElementAt(0)).available_ = true;
+			// The first production area, the one in use (save slot 38 = 0).
+			form.GameForm.SetProductionAvail(0);
 			DecideYearWeather();
 			SetTodayWeek();
 		}
