@@ -383,6 +383,12 @@ namespace form {
                 if (id != (int)apdat_.save_.ints[38]) {
                     apdat_.SetReserveProduction(id);
                 }
+                GameForm.DeleteNewProduction(id);
+                break;
+            case 46:
+                if (!StartInvest(id)) {
+                    return;
+                }
                 break;
             case 27:
                 selected_ = index;
@@ -645,6 +651,25 @@ namespace form {
             return true;
         }
 
+        /// <summary>
+        /// A business plan picked: its price is paid and it runs from INVEST_COUNT_START
+        /// (GameForm.DoInvestDevelop moves it on each business hour until it is done).
+        /// </summary>
+        bool StartInvest(int id) {
+            int price = Invest.GetPrice(id);
+            if (apdat_.GetNowMoney() < price) {
+                apdat_.AddPopup(LT("お金が足りません"), 40);
+                return false;
+            }
+            apdat_.SubMoney(price);
+            apdat_.AddThisMonthInvestCost(price);
+            GameForm.investAvailable_[id] = GameForm.INVEST_COUNT_START;
+            GameForm.DeleteNewInvest(id);
+            GameForm.SetAutoSave();
+            apdat_.AddPopup(LT(Invest.GetName(id)), 40);
+            return true;
+        }
+
         //--------------------------------------------------------------------
         // Rows of each list
 
@@ -847,7 +872,7 @@ namespace form {
             }
             case 46:
                 for (int i = 0; i < GameForm.nowInvestAmount_; i++) {
-                    rows.Add(Invest.GetName(GameForm.nowInvestIdOrder_[i]));
+                    rows.Add(Invest.GetName(GameForm.nowInvestIdOrder_[i]) + " " + AppData.CommaSeparate(Invest.GetPrice(GameForm.nowInvestIdOrder_[i])) + apdat_.GetCurrncy());
                     ids.Add(GameForm.nowInvestIdOrder_[i]);
                 }
                 break;
