@@ -344,6 +344,8 @@ namespace form
 		{
 			step_ = STEP_DISH;
 			formMan_.ChangeCurrentForm(apdat_.frmGame_, false);
+			apdat_.frmGame_.CheckNewProduction();
+			apdat_.frmGame_.CheckNewProductionMakePoint();
 		}
 	}
 }

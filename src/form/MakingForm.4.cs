@@ -124,7 +124,13 @@ namespace form
 				GameForm.productionNeedExpVolume_[place] += finalAppearance;
 				GameForm.productionNeedExpTaste_[place] += finalTaste;
 				GameForm.productionNeedExpFlavor_[place] += finalFlavor;
-				GameForm.CheckProductionLevelUp(place);
+				// Its first level finds the next area: it may be chosen from now on, and the shop
+				// greets its owner when the making is over (GameForm.CheckNewProduction).
+				if (GameForm.CheckProductionLevelUp(place))
+				{
+					GameForm.SetProductionAvail(place + 1);
+					GameForm.newProductionMessage_ = place + 1;
+				}
 			}
 			GameForm.SetAutoSave();
 
