@@ -97,7 +97,6 @@ namespace form
 			if (type == TOUCH_MENU)
 			{
 				select_ = value;
-				canvas_.KeyClick(Key.SELECT);
 				return;
 			}
 			base.SetTouchValue(type, value);
@@ -119,7 +118,7 @@ namespace form
 				}
 				g.SetColor(255, 255, 255);
 				g.DrawString(MENU_NAMES[i], (float)(MENU_X + MENU_W / 2), (float)y, 2);
-				surface.GameView.AddTouch(g, 2, MENU_X, y - 6, MENU_W, 24, TOUCH_MENU | i);
+				surface.GameView.AddTouch(g, 2, MENU_X, y - 6, MENU_W, 24, TOUCH_MENU | i, TouchOption.Create(TouchOption.KIND_BUTTON));
 			}
 			if (loadFailed_)
 			{

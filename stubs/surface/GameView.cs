@@ -10,7 +10,7 @@ namespace surface
 {
     public class GameView
     {
-        // The key a plain area (one given no value) presses: SELECT.
+        // SELECT: the key a plain area (one given no value) presses, and the one that decides.
         private const int SELECT_KEY_BIT = 20;
 
         private static GameView instance_;
@@ -186,13 +186,13 @@ namespace surface
             }
             else
             {
-                Dispatch(form, area.value);
+                Dispatch(form, area.value, option == null ? 0 : option.kind_);
             }
             if (option != null)
             {
                 foreach (int value in option.extendValues_)
                 {
-                    Dispatch(form, value);
+                    Dispatch(form, value, 0);
                 }
             }
         }
@@ -207,17 +207,31 @@ namespace surface
             return step < 0 ? 0 : (step >= steps ? steps - 1 : step);
         }
 
-        /// <summary>A value with high bits is set on the form; a small value v presses key 1 &lt;&lt; v.</summary>
-        private static void Dispatch(FormBase form, int value)
+        /// <summary>
+        /// A value with high bits is set on the form (see TouchOption's kinds); a small value v
+        /// presses key 1 &lt;&lt; v.
+        /// </summary>
+        private static void Dispatch(FormBase form, int value, int kind)
         {
             int type = value & unchecked((int)0xFFFF0000);
-            if (type != 0)
+            if (type == 0)
             {
-                form.SetTouchValue(type, value & 0xFFFF);
+                if (value < 32)
+                {
+                    Canvas.GetInstance().KeyClick(1 << value);
+                }
+                return;
             }
-            else if (value < 32)
+            int low = value & 0xFFFF;
+            if ((kind & TouchOption.KIND_CHOICE) != 0 && form.GetTouchValue(type, low) == low)
             {
-                Canvas.GetInstance().KeyClick(1 << value);
+                Canvas.GetInstance().KeyClick(1 << SELECT_KEY_BIT);
+                return;
+            }
+            form.SetTouchValue(type, low);
+            if ((kind & TouchOption.KIND_BUTTON) != 0)
+            {
+                Canvas.GetInstance().KeyClick(1 << SELECT_KEY_BIT);
             }
         }
     }

@@ -4,6 +4,11 @@ namespace kairo.unity.ui
 {
     public class TouchOption
     {
+        // Kinds of area that set a value: a button decides (SELECT) with its tap; a choice is
+        // selected by its first tap and decided by a tap on it once selected.
+        public const int KIND_BUTTON = 4;
+        public const int KIND_CHOICE = 16;
+
         internal int kind_;
         internal int marginLeft_;
         internal int marginRight_;
