@@ -148,7 +148,7 @@ namespace surface
             foreach (int[] tap in taps)
             {
                 FormBase top = FormManager.GetInstance().GetTopForm();
-                TouchComponent area = Find(top, tap[0], tap[1]);
+                TouchComponent area = top == null ? null : Find(top, tap[0], tap[1]);
                 if (area != null)
                 {
                     Touch(top, area, tap[0], tap[1]);
