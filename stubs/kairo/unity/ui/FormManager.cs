@@ -104,12 +104,7 @@ namespace kairo.unity.ui
             {
                 return false;
             }
-            while (forms_.Count > index)
-            {
-                FormBase removed = forms_[forms_.Count - 1];
-                forms_.RemoveAt(forms_.Count - 1);
-                removed.Finish();
-            }
+            FinishFrom(index);
             FormBase top = GetTopForm();
             if (top != null)
             {
@@ -120,13 +115,19 @@ namespace kairo.unity.ui
 
         public bool RemoveAllForms()
         {
-            while (forms_.Count > 0)
+            FinishFrom(0);
+            return true;
+        }
+
+        /// <summary>Finishes and removes the forms from index up, top first.</summary>
+        private void FinishFrom(int index)
+        {
+            while (forms_.Count > index)
             {
                 FormBase removed = forms_[forms_.Count - 1];
                 forms_.RemoveAt(forms_.Count - 1);
                 removed.Finish();
             }
-            return true;
         }
 
         public int GetFps()
