@@ -112,23 +112,23 @@ namespace form
 		 */
 		internal virtual int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page, int pageMax)
 		{
-			int x = (view_.GetGameWidth() - width) / 2;
-			int y = (view_.GetGameHeight() - height) / 2;
-			g.SetColor(255, 255, 255);
-			g.FillRect((float)x, (float)y, (float)width, (float)height);
-			g.SetColor(30, 30, 30);
-			g.DrawRect((float)x, (float)y, (float)(width - 1), (float)(height - 1));
-			int titleHeight = 0;
-			if (title != null)
+			// AppData draws the frame centred on (120, 120), its title in an 18 px strip at the top.
+			main.AppData apdat = main.AppData.GetInstance();
+			apdat.DrawWindow(g, width, height, 0, title);
+			int x = 120 - width / 2;
+			int y = 120 - height / 2;
+			int[] area = { x, y, width, height, y + 18 + topSpace, x + width - sideSpace, y + height - bottomSpace, x + sideSpace };
+			// A flag other than 0 asks for the inner box.
+			if (flag != 0)
 			{
-				titleHeight = 16;
-				g.DrawString(title, (float)(x + width / 2), (float)(y + 2), 2);
+				apdat.DrawBox(g, area[7], area[4], area[5], area[6]);
 			}
-			if (pageMax > 0)
+			if (pageMax > 1)
 			{
-				g.DrawString((page + 1) + "/" + pageMax, (float)(x + width - 4), (float)(y + 2), 4);
+				g.SetColor(30, 30, 30);
+				g.DrawString((page + 1) + "/" + pageMax, (float)(area[5] - 4), (float)(y + 3), 4);
 			}
-			return new int[] { x, y, width, height, y + titleHeight + topSpace, x + width - sideSpace, y + height - bottomSpace, x + sideSpace };
+			return area;
 		}
 
 		internal int[] DrawWindow(Graphics g, int width, int height, string title, int sideSpace, int topSpace, int bottomSpace, int flag, int page)
