@@ -165,6 +165,10 @@ namespace kairo.unity.ui
                 return;
             }
             if (!Visible(sx, sy, cellWidth, cellWidth)) return;
+            foreach (DrawnString d in Strings)
+            {
+                if (d.Digits && d.X == sx && d.Y == sy && d.Text == "" + digit) return;
+            }
             Strings.Add(new DrawnString("" + digit, sx, sy, cellWidth, cellWidth, color_) { Digits = true });
         }
 

@@ -35,13 +35,19 @@ namespace kairo.unity.ui
                 // The number drawers measure a sheet's digit cell before drawing its digits.
                 numberSheet_ = true;
             }
+            return Part(frame);
+        }
+
+        int[] Part(int frame)
+        {
             return new int[] { 0, index_, 0, 0, SIZE, SIZE, 0, 0 };
         }
 
+        /// <summary>The parts of a frame, for drawing (this does not mark the sheet as a number sheet).</summary>
         public List<int[]> GetSprites(int frame)
         {
             List<int[]> list = new List<int[]>();
-            list.Add(GetSprite(frame, 0));
+            list.Add(Part(frame));
             return list;
         }
 
