@@ -323,8 +323,34 @@ namespace form
 		}
 
 		//--------------------------------------------------------------------------
+		/// <summary>
+		/// Puts the shared sweet (Sweets.GetInstance(), copied from its recipe) on the selected
+		/// shelf: the shelf opens, starts empty for the clerks to fill, and the recipe it held
+		/// before, if any, is off sale while the new one is on sale.
+		/// </summary>
 		public static void SetOkashiToShelf()
 		{
+			data.Shelf shelf = (data.Shelf)shelf_.ElementAt(selectShelf_);
+			data.Sweets sweets = data.Sweets.GetInstance();
+			for (int i = 0; i < allRecipe_.Size(); i++) {
+				data.Sweets recipe = (data.Sweets)allRecipe_.ElementAt(i);
+				if (shelf.available_ && recipe.recipeId_ == shelf.goods_.recipeId_) {
+					recipe.sellingNow_ = false;
+				}
+				if (recipe.recipeAvailable_ && recipe.recipeId_ == sweets.recipeId_) {
+					recipe.sellingNow_ = true;
+				}
+			}
+			shelf.goods_ = new data.Sweets();
+			sweets.CopySweets(shelf.goods_);
+			shelf.goods_.sellingNow_ = true;
+			shelf.available_ = true;
+			shelf.amountsOfGoods_ = 0;
+			shelf.salesMonth_ = 0;
+			shelf.salesMonthAmount_ = 0;
+			shelfReserve_[selectShelf_] = 0;
+			shelf.CulcTrendBoost();
+			shelf.UpdateOkashiPrice();
 		}
 
 		//--------------------------------------------------------------------------
