@@ -81,7 +81,7 @@ namespace data
 
 		/// <summary>Nonzero entries are the combos this sweet holds.</summary>
 		public int[] haveCombo_;
-		/// <summary>The materials the sweet is made of (Material objects).</summary>
+		/// <summary>The materials the sweet is made of (their ids, as ints).</summary>
 		public Vector haveMaterial_;
 		/// <summary>Trend boost for each month 1 to 12, fixed by SetTrendBoostYear.</summary>
 		public int[] trendBoostYear_;
@@ -791,7 +791,7 @@ namespace data
 			haveMaterial_ = new Vector();
 			for (int i = 0; i < materials; i++)
 			{
-				haveMaterial_.AddElement(new Material(StreamUtil.ReadInt(ins)));
+				haveMaterial_.AddElement(StreamUtil.ReadInt(ins));
 			}
 			for (int i = 0; i < 12; i++)
 			{

@@ -436,7 +436,7 @@ namespace form
 				}
 				for (int m = 0; m < shelf.goods_.haveMaterial_.Size(); m++)
 				{
-					int id = ((Material)shelf.goods_.haveMaterial_.ElementAt(m)).id_;
+					int id = (int)shelf.goods_.haveMaterial_.ElementAt(m);
 					if (id >= 0 && id < onShelf.Length)
 					{
 						onShelf[id] = true;
@@ -470,7 +470,7 @@ namespace form
 				int count = shelf.goods_.haveMaterial_.Size();
 				for (int m = 0; m < count; m++)
 				{
-					int id = ((Material)shelf.goods_.haveMaterial_.ElementAt(m)).id_;
+					int id = (int)shelf.goods_.haveMaterial_.ElementAt(m);
 					if (id >= 0 && id < materialInterest_.Length)
 					{
 						sum += materialInterest_[id];
