@@ -488,8 +488,8 @@ namespace form {
         }
 
         /// <summary>
-        /// One step of the peddling order. After the trip length the sweets are loaded and
-        /// the trip is worked out (GameForm.CulcMoveSaleAll), which sends the truck off.
+        /// One step of the peddling order. After the trip length the sweets are loaded, the
+        /// trip is worked out (GameForm.CulcMoveSaleAll) and the truck sets off.
         /// </summary>
         void DecideOrder(int id) {
             switch (orderStep_) {
@@ -519,7 +519,13 @@ namespace form {
                     planNow_[i] = -1;
                 }
                 Close(0);
+                // A new trip: the last one's log and figures go, the trip is worked out ahead,
+                // it ends after the plan's length and the truck drives off.
+                GameForm.InitAllMovaSalesParam();
                 GameForm.CulcMoveSaleAll();
+                GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
+                GameForm.nowMoveStartFrame_ = 0;
+                GameForm.SetAutoSave();
                 return;
             }
             orderStep_++;
