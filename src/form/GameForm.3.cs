@@ -995,6 +995,9 @@ namespace form
 			Push(SubForm.MakeEventForm(LT("奨励金<0>を" + "<br>" + "もらいました!!","<co=0000FF>" + AppData.CommaSeparate(250000L) + apdat_.GetCurrncy() + "</co>"),250000));
 			apdat_.AddThisMonthCustomerReward(250000);
 		}
+		UpdateMoveSaleAll();
+		UpdateMoveTrack();
+		UpdateEventItem();
 		UpdateEndMoveSales();
 		UpdateSugoroku();
 		return(true);
