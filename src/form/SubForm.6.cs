@@ -233,7 +233,7 @@ namespace form {
         }
 
         public static SubForm MakeMailOrderSelectForm() {
-            return NewList(TYPE_LIST_MAIL_ORDER, MENU_STR[37]);
+            return NewList(TYPE_LIST_MAIL_ORDER, MENU_STR[12]);
         }
 
         public static SubForm MakeMailOrderResultForm() {

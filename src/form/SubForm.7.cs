@@ -1025,7 +1025,6 @@ namespace form {
             }
             default:
                 return new string[] {
-                    MENU_STR[29],
                     AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
                     LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                     MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
