@@ -269,6 +269,8 @@ namespace form {
         public static SubForm MakeMoveSalesLogForm(java.util.Vector log) {
             SubForm subForm = NewList(TYPE_MOVE_SALES_LOG, MENU_STR[35]);
             nowLogVector_ = log;
+            // The running trip's log is cut together with the trip when it ends early.
+            thisLogIsNowMove_ = log == GameForm.allMoveSellOccurenece_;
             return subForm;
         }
 

@@ -520,6 +520,12 @@ namespace form {
                 }
                 Close(0);
                 GameForm.CulcMoveSaleAll();
+                // The trip lasts until its last event; the truck drives off.
+                if (GameForm.allMoveSellOccurenece_.Size() > 0) {
+                    GameForm.SetMoveSalesEndTime(((MoveSellOccurence)GameForm.allMoveSellOccurenece_.LastElement()).releaseTime_);
+                    GameForm.nowMoveStartFrame_ = 0;
+                }
+                GameForm.SetAutoSave();
                 return;
             }
             orderStep_++;
