@@ -406,6 +406,15 @@ namespace form {
             case TYPE_LIST_DENDOU:
                 nowDendouSelect_ = id;
                 break;
+            case TYPE_CHARA_MAKE_UPPER:
+                // The manager's figure as friends see it takes the look of the one picked.
+                if (id >= 0 && id < GameForm.charas_.Size()) {
+                    Character look = (Character)GameForm.charas_.ElementAt(id);
+                    tempMC.head_ = look.head_;
+                    tempMC.bodyUpper_ = look.bodyUpper_;
+                    tempMC.bodyLower_ = look.bodyLower_;
+                }
+                break;
             case TYPE_SHOP_RANKING_INVITATION:
                 // The award entered; its result comes with the ranking window (CheckEntryAward).
                 rankingSelect_ = id;
