@@ -140,8 +140,8 @@ namespace form
 			22, 22, 22, 22, 22, 22, 22, 22, 22, 20, 18, 16, 14, 12, 10, 8, 6, 4, 2, 0
 		};
 
-		// 乱数 (passers-by)
-		java.util.JRandom random_ = new java.util.JRandom();
+		// 乱数 (passers-by): the game's one random source, so SetRandomSeed seeds it too
+		java.util.JRandom random_ = main.AppData.random_;
 
 		// デバッグ
 		int slowFrame_;

@@ -26,6 +26,8 @@ namespace Game.Tests
             // The last test's forms leave the stack first, as they would with the process.
             FormManager.GetInstance().RemoveAllForms();
             Game.Start();
+            // One seed a run, so what the game draws by chance is the same every time.
+            main.AppData.SetRandomSeed(1);
             Game.Update();
         }
 
