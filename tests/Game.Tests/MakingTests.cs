@@ -1,0 +1,225 @@
+using System.Linq;
+using form;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Making sweets, creation points, ingredients, production areas and business plans (jobs 13 to 17).</summary>
+    public class MakingTests
+    {
+        const int KEY_POUND = 1 << 11;
+
+        static bool OnTop(Player p, FormBase form) => FormManager.GetInstance().GetTopForm() == form;
+
+        /// <summary>Opens a bottom tab (0 making, 1 management, with four 60-pixel tabs) and taps a label.</summary>
+        static void Menu(Player p, int tab, string label)
+        {
+            p.Tap(tab * 60 + 30, 380);
+            p.Wait(2);
+            p.TapText(label);
+            p.Wait(2);
+        }
+
+        /// <summary>Answers the windows on top with SELECT until the making screen is up.</summary>
+        static void ToMaking(Player p)
+        {
+            Menu(p, 0, GameForm.MAIN_MENU_OKASHI_MAKE);
+            SystemTests.RunUntil(p, () => OnTop(p, p.Data.frmMaking_), 20);
+        }
+
+        /// <summary>The first ingredients: a small white plate, plain dough, no sauce, strawberries.</summary>
+        static void MakeShortcake(Player p)
+        {
+            ToMaking(p);
+            p.TapText("白い小皿");
+            p.TapText("プレーン生地");
+            p.TapText("なし");
+            p.TapText("いちご");
+            p.WaitFor("できあがり!!");
+            p.Key(Key.SELECT);
+        }
+
+        [Fact]
+        public void ASweetMadeFromTheMenuGoesToTheRecipeBox()
+        {
+            Player p = SystemTests.NewGame();
+            MakeShortcake(p);
+            Assert.True(OnTop(p, p.Data.frmGame_));
+            data.Sweets made = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            Assert.True(made.recipeAvailable_);
+            Assert.Equal(1, GameForm.GetHaveRecipeAmount());
+            Assert.Equal(new object[] { 3, 0, 4 }, Enumerable.Range(0, made.haveMaterial_.Size()).Select(i => made.haveMaterial_.ElementAt(i)));
+            Assert.True(made.sellPrice_ > 0);
+            Assert.Equal(10 - data.Material.GetDishMakePoint(3), GameForm.GetMakePointNow());
+            Assert.True(GameForm.productionNeedExpVolume_[0] > 0);
+        }
+
+        [Fact]
+        public void TheDishsPointsComeBackWhenTheMakingIsLeftAndTooFewPointsRefuseIt()
+        {
+            Player p = SystemTests.NewGame();
+            ToMaking(p);
+            p.TapText("白い小皿");
+            Assert.Equal(7, GameForm.GetMakePointNow());
+            p.TapText("戻る");
+            p.TapText("戻る");
+            Assert.True(OnTop(p, p.Data.frmGame_));
+            Assert.Equal(10, GameForm.GetMakePointNow());
+
+            GameForm.SubMakePoint(8);
+            ToMaking(p);
+            p.TapText("白い小皿");
+            Assert.True(p.Shows("創作ﾎﾟｲﾝﾄが足りません"));
+            Assert.Equal(2, GameForm.GetMakePointNow());
+        }
+
+        [Fact]
+        public void AFullRecipeBoxShowsTheRecipesInsteadOfTheMaking()
+        {
+            Player p = SystemTests.NewGame();
+            while (GameForm.GetHaveRecipeAmount() < GameForm.GetNowStockRecipeLimit())
+            {
+                data.Sweets s = new data.Sweets();
+                s.haveMaterial_.AddElement(3);
+                s.haveMaterial_.AddElement(0);
+                s.SetName(false);
+                GameForm.AddNewRecipe(s, false);
+            }
+            Menu(p, 0, GameForm.MAIN_MENU_OKASHI_MAKE);
+            Assert.True(p.Shows("ﾚｼﾋﾟBOXがいっぱいです"));
+            p.Key(Key.SELECT);
+            p.Wait(2);
+            Assert.IsType<SubForm>(FormManager.GetInstance().GetTopForm());
+            Assert.True(p.Shows("プレーン生地"));
+            p.Wait(10);
+            Assert.False(OnTop(p, p.Data.frmMaking_));
+        }
+
+        [Fact]
+        public void APremiumTicketRefillsTheCreationPoints()
+        {
+            Player p = SystemTests.NewGame();
+            p.Data.AddPlatinumMedal(1);
+            GameForm.SubMakePoint(6);
+            p.Key(KEY_POUND);
+            Assert.True(p.Shows("創作ﾎﾟｲﾝﾄを全回復しますか？"));
+            p.TapText("はい");
+            p.Wait(2);
+            Assert.True(p.Shows("全回復しました"));
+            Assert.Equal(GameForm.GetMakePointLimit(), GameForm.GetMakePointNow());
+            Assert.Equal(0, p.Data.GetPlatinumMedal());
+        }
+
+        [Fact]
+        public void NoRefillWhenFullAndWithoutATicketTheTicketShopIsOffered()
+        {
+            Player p = SystemTests.NewGame();
+            p.Key(KEY_POUND);
+            Assert.True(p.Shows("創作ﾎﾟｲﾝﾄは満タンです。"));
+            p.Key(Key.SELECT);
+            p.Wait(2);
+
+            GameForm.SubMakePoint(6);
+            p.Key(KEY_POUND);
+            p.TapText("はい");
+            p.Wait(2);
+            Assert.True(p.Shows("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません。"));
+            p.TapText("はい");
+            p.Wait(2);
+            Assert.True(p.Shows("ﾌﾟﾚﾐｱﾁｹｯﾄ ×1"));
+            Assert.Equal(4, GameForm.GetMakePointNow());
+        }
+
+        [Fact]
+        public void AnIngredientsDetailOpensFromTheIngredientList()
+        {
+            Player p = SystemTests.NewGame();
+            Menu(p, 0, GameForm.MAIN_MENU_MATERIAL_INFO);
+            Assert.True(p.Shows("白い小皿") && p.Shows("いちご"));
+            p.TapText("いちご");
+            p.Wait(2);
+            Assert.Equal("いちご", SubForm.tempDetailMaterial.name_);
+            Assert.Contains(p.Screen, s => s.Text == "いちご" && s.Y < 60);
+        }
+
+        [Fact]
+        public void AnAreasFirstLevelFindsTheNextAreaWhoseOwnerBringsANewIngredient()
+        {
+            Player p = SystemTests.NewGame();
+            int need = GameForm.GetProductionNeedExp(0);
+            GameForm.productionNeedExpVolume_[0] = need - 1;
+            GameForm.productionNeedExpTaste_[0] = need - 1;
+            GameForm.productionNeedExpFlavor_[0] = need - 1;
+            MakeShortcake(p);
+            Assert.Equal(1, GameForm.productionLv_[0]);
+            Assert.True(GameForm.prouctionAvailable_[1]);
+            Assert.True(p.Shows("店長!!"));
+            bool notice = false;
+            SystemTests.RunUntil(p, () => (notice |= p.Shows("ガラスの器を使えるようになり")) && OnTop(p, p.Data.frmGame_), 60);
+            Assert.True(notice);
+            Assert.True(GameForm.availList_[19]);
+            Assert.Equal(11, GameForm.GetMakePointLimit());
+            Assert.Equal(11, GameForm.GetMakePointNow());
+        }
+
+        [Fact]
+        public void AProductionAreaChangeIsBookedAndTakesEffectAtSix()
+        {
+            Player p = SystemTests.NewGame();
+            main.AppData d = p.Data;
+            GameForm.SetProductionAvail(1);
+            Menu(p, 1, GameForm.MAIN_MENU_PRODUCTION);
+            Assert.True(p.Shows("産地の品質"));
+            p.Key(Key.SELECT);
+            p.Wait(2);
+            p.TapText(GameForm.GetProductionName(1));
+            Assert.Equal(1, d.GetReserveProduction());
+
+            Menu(p, 1, GameForm.MAIN_MENU_PRODUCTION);
+            Assert.True(p.Shows("準備中です"));
+            p.Key(Key.SELECT);
+            p.Wait(2);
+            Assert.True(OnTop(p, d.frmGame_));
+
+            SystemTests.RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_PRODUCTION] == 1, 20000);
+            Assert.Equal(-1, d.GetReserveProduction());
+            Assert.True(p.Shows("産地変更の手続きができました"));
+            int contract = d.GetThisMonthProductionContract();
+            SystemTests.RunUntil(p, () => d.GetTime() >= 8 * 3600 + 600, 2000);
+            Assert.Equal(contract + GameForm.GetProductionContract(1), d.GetThisMonthProductionContract());
+        }
+
+        [Fact]
+        public void ABusinessPlanRunsThroughTheBusinessHoursAndBringsItsCustomer()
+        {
+            Player p = SystemTests.NewGame();
+            main.AppData d = p.Data;
+            GameForm.SetInvestAvailable_(6);
+            Menu(p, 1, GameForm.MAIN_MENU_INVEST);
+            p.TapText(data.Invest.GetName(6));
+            Assert.Equal(30000L - data.Invest.GetPrice(6), d.GetNowMoney());
+            Assert.Equal(data.Invest.GetPrice(6), d.GetThisMonthInvestCost());
+            Assert.Equal(GameForm.INVEST_COUNT_START, GameForm.investAvailable_[6]);
+
+            Menu(p, 1, GameForm.MAIN_MENU_INVEST);
+            Assert.True(p.Shows("現在実行中の経営計画がありま"));
+
+            SystemTests.RunUntil(p, () => GameForm.investAvailable_[6] == GameForm.INVEST_USED, 20000);
+            p.WaitFor("の投資", 10);
+            Assert.True(((game.Human)GameForm.humans_.ElementAt(24)).comeAmountLimit_ > 0);
+        }
+
+        [Fact]
+        public void APlanTheShopCannotPayStaysAvailable()
+        {
+            Player p = SystemTests.NewGame();
+            GameForm.SetInvestAvailable_(50);
+            Menu(p, 1, GameForm.MAIN_MENU_INVEST);
+            p.TapText(data.Invest.GetName(50));
+            Assert.Equal(30000L, p.Data.GetNowMoney());
+            Assert.Equal(GameForm.INVEST_AVAILABLE, GameForm.investAvailable_[50]);
+        }
+    }
+}
