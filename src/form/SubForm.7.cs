@@ -392,6 +392,7 @@ namespace form {
                 break;
             case 27:
                 selected_ = index;
+                GameForm.DeleteNewMaterial(((Material)mateList.ElementAt(index)).id_);
                 Push(MakeMaterialDetailWindow());
                 return;
             case TYPE_MATERIAL_USE_ITEM_LIST:
