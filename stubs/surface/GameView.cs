@@ -15,6 +15,8 @@ namespace surface
 
         private static GameView instance_;
 
+        private const int KIND_BUTTON = 4;
+
         private readonly List<TouchComponent> areas_ = new List<TouchComponent>();
         private readonly List<int[]> taps_ = new List<int[]>();
         private FormBase painter_;
@@ -193,6 +195,11 @@ namespace surface
                 foreach (int value in option.extendValues_)
                 {
                     Dispatch(form, value);
+                }
+                // A button (kind 4) that sets a value also decides it, as SELECT does.
+                if (option.kind_ == KIND_BUTTON && (area.value & unchecked((int)0xFFFF0000)) != 0)
+                {
+                    Canvas.GetInstance().KeyClick(1 << SELECT_KEY_BIT);
                 }
             }
         }
