@@ -128,6 +128,8 @@ namespace main
 			defSaveI_[SAVEI_TIME] = 7 * 3600;
 			defSaveI_[SAVEI_DARK_RATIO] = 255;
 			defSaveI_[SAVEI_EVE_RATIO] = 255;
+			// No production area change is booked (-1, as the 06:00 change leaves it).
+			defSaveI_[SAVEI_CHANGE_PRODUCTION_RESERVE] = -1;
 			defSysI_[SYSSAVEI_VER] = APPLI_VERSION;
 			defSysI_[SYSSAVEI_BGM_LEVEL] = 3;
 			defSysI_[SYSSAVEI_SE_LEVEL] = 3;
