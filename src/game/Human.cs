@@ -473,7 +473,7 @@ namespace game
 			for (int i = 0; i < count; i++)
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
-				if (!s.available_ || s.amountsOfGoods_ <= 0 || s.goods_ == null)
+				if (!s.available_ || s.amountsOfGoods_ <= 0 || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0)
 				{
 					continue;
 				}
@@ -568,7 +568,8 @@ namespace game
 			for (int i = 0; i < count; i++)
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
-				if (!s.available_ || s.goods_ == null || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
+				// A shelf with no sweet set on it (no materials) has nothing to fill.
+				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
 				{
 					continue;
 				}
@@ -602,7 +603,7 @@ namespace game
 				return;
 			}
 			Shelf s = (Shelf)GameForm.shelf_.ElementAt(shelfId);
-			if (!s.available_ || s.goods_ == null)
+			if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0)
 			{
 				return;
 			}
