@@ -23,6 +23,8 @@ namespace main
 			apdat_ = AppData.GetInstance();
 			apdat_.canvas_ = Canvas.GetInstance();
 			formMan_ = FormManager.GetInstance();
+			//	前回の起動で残った画面は、新しい画面を作る前に終える(GameForm.Finish は共有の画面を捨てる)
+			formMan_.RemoveAllForms();
 			screen_ = new Graphics();
 			apdat_.frmBoot_ = new BootForm();
 			apdat_.frmTitle_ = new TitleForm();
