@@ -70,6 +70,8 @@ namespace form
 			if (availConcours_[id] == 0)
 			{
 				availConcours_[id] = 1;
+				// The concours menu opens with the first concours the shop can enter.
+				flag_list[FLAG_CONCOUR_AVAILABLE] = true;
 				SetTempNewConcour(id);
 			}
 		}

@@ -1,0 +1,298 @@
+using System.Linq;
+using kairo.unity.ui.input;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Clerks, requests, concours, award, hall of fame, recipe lab and peddling (jobs 18 to 24).</summary>
+    public class EventsTests
+    {
+        const int STAR = 1 << 10;
+        const int BACK = 1 << 22;
+
+        static Player NewGame()
+        {
+            Player p = new Player();
+            p.WaitFor("はじめから");
+            p.TapText("はじめから");
+            p.WaitFor("いらっしゃいませ!!");
+            PageTalks(p);
+            return p;
+        }
+
+        /// <summary>Taps through talk windows until none shows.</summary>
+        static void PageTalks(Player p)
+        {
+            p.Wait(3);
+            for (int i = 0; i < 40 && p.Shows("会話ウィンドウ"); i++)
+            {
+                p.Tap(120, 150);
+                p.Wait(3);
+            }
+        }
+
+        /// <summary>True when text shows, even wrapped over lines.</summary>
+        static bool Says(Player p, string text)
+        {
+            p.Wait(2);
+            return string.Concat(p.Screen.Select(s => s.Text)).Contains(text);
+        }
+
+        static void AddRecipe(string name, int figure)
+        {
+            data.Sweets s = new data.Sweets();
+            s.name_ = name;
+            s.finalAppearance_ = figure;
+            s.finalTaste_ = figure;
+            s.finalFlavor_ = figure;
+            s.sellPrice_ = 300;
+            form.GameForm.AddNewRecipe(s, false);
+        }
+
+        /// <summary>Opens the bottom tab under x and runs its entry with this label.</summary>
+        static void Menu(Player p, int tabX, string label)
+        {
+            p.Tap(tabX, 370);
+            p.Wait(2);
+            p.TapText(label);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+        }
+
+        /// <summary>Sets the clock a minute before hour in month and runs frames past it.</summary>
+        static void RunTo(Player p, int month, int hour)
+        {
+            p.Data.save_.ints[2] = month;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = hour * 3600 - 60;
+            for (int i = 0; i < 600 && p.Data.GetTime() < hour * 3600 + 60; i++)
+            {
+                p.Wait(1);
+            }
+        }
+
+        // ---- 18 clerks
+
+        [Fact]
+        public void ClerkWindowHiresACandidate()
+        {
+            Player p = NewGame();
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            string row = p.Screen.First(s => s.Text.EndsWith("(候補)")).Text;
+            p.TapText(row);
+            p.Wait(2);
+            Assert.Contains(form.GameForm.clerkManage_, id => id > 0);
+            Assert.True(p.Shows(row.Replace(" (候補)", "")));
+            Assert.DoesNotContain(p.Screen, s => s.Text == row);
+        }
+
+        [Fact]
+        public void UnlockedClerkJoinsTheCandidates()
+        {
+            Player p = NewGame();
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            int before = p.Screen.Count(s => s.Text.EndsWith("(候補)"));
+            p.Key(BACK);
+            Assert.True(form.GameForm.availableClerkList_[4] < 0);
+            form.GameForm.SetClerkAvailable(4);
+            Assert.True(form.GameForm.availableClerkList_[4] > 0);
+            p.Wait(2);
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            Assert.Equal(before + 1, p.Screen.Count(s => s.Text.EndsWith("(候補)")));
+        }
+
+        // ---- 19 requests
+
+        [Fact]
+        public void SatisfiedCustomerHandsOverAConcours()
+        {
+            Player p = NewGame();
+            // Customer 29's first request gives concours 7.
+            game.Human h = (game.Human)form.GameForm.humans_.ElementAt(29);
+            Assert.Equal(29, h.id_);
+            h.comeAmountLimit_ = 1;
+            h.money_lv_ = h.requestLvA_;
+            h.eatTime_ = 0;
+            p.Wait(3);
+            Assert.True(h.requestDoneA_);
+            PageTalks(p);
+            Assert.True(Says(p, "挑戦可能になりました"));
+            Assert.Equal(1, form.GameForm.availConcours_[7]);
+        }
+
+        // ---- 20 concours
+
+        [Fact]
+        public void NewConcoursOpensTheMenuAndAStrongSweetWins()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 5000);
+            p.Data.frmGame_.AddAvailConcour(1);
+            p.Wait(2);
+            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+            p.TapText(data.Concours.GetName(1));
+            p.TapText("ａ");
+            p.Wait(2);
+            Assert.True(Says(p, "優勝しました"));
+            Assert.Equal(2, form.GameForm.availConcours_[1]);
+        }
+
+        [Fact]
+        public void WeakSweetLosesTheConcours()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 1);
+            p.Data.frmGame_.AddAvailConcour(1);
+            p.Wait(2);
+            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+            p.TapText(data.Concours.GetName(1));
+            p.TapText("ａ");
+            p.Wait(2);
+            Assert.True(Says(p, "優勝できませんでした"));
+            Assert.Equal(1, form.GameForm.availConcours_[1]);
+        }
+
+        // ---- 21 shop award
+
+        [Fact]
+        public void OctoberEntryGetsItsRankingInDecember()
+        {
+            Player p = NewGame();
+            RunTo(p, 9, 12);
+            PageTalks(p);
+            p.TapText("地方満足ｱﾜｰﾄﾞ");
+            Assert.Equal(2, p.Data.save_.ints[0x66]);
+            RunTo(p, 11, 18);
+            Assert.True(Says(p, "アワードの結果"));
+            PageTalks(p);
+            Assert.True(p.Shows("位"));
+            p.Key(Key.SELECT);
+            Assert.Equal(0, p.Data.save_.ints[0x66]);
+        }
+
+        // ---- 22 hall of fame
+
+        [Fact]
+        public void HallOfFameListsTheOpenChallenges()
+        {
+            Player p = NewGame();
+            p.Data.SetTotalLoginAmount(10);
+            p.Data.frmGame_.CheckLoginAmount();
+            PageTalks(p);
+            p.Data.frmGame_.CheckAppearDendou();
+            Menu(p, 30, form.GameForm.MAIN_MENU_DENDOU);
+            Assert.True(p.Shows("創作ﾎﾟｲﾝﾄ"));
+        }
+
+        [Fact]
+        public void HallOfFameNeedsTheServerTime()
+        {
+            Player p = NewGame();
+            p.Data.SetTotalLoginAmount(10);
+            p.Data.frmGame_.CheckLoginAmount();
+            PageTalks(p);
+            long server = p.Data.serverUnixTime_;
+            p.Data.serverUnixTime_ = -1;
+            try
+            {
+                Menu(p, 30, form.GameForm.MAIN_MENU_DENDOU);
+                Assert.True(Says(p, "現在時刻が取得できませんでした"));
+            }
+            finally
+            {
+                p.Data.serverUnixTime_ = server;
+            }
+        }
+
+        // ---- 23 recipe lab
+
+        [Fact]
+        public void LabCourseStartsTheDiceBoardOnce()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 100);
+            p.Data.SetTotalLoginAmount(20);
+            p.Data.frmGame_.CheckLoginAmount();
+            PageTalks(p);
+            int points = form.GameForm.GetMakePointNow();
+            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
+            p.TapText("ａ");
+            p.TapText("1P");
+            Assert.True(form.GameForm.sugorokuNow_);
+            Assert.Equal(points - 6, form.GameForm.GetMakePointNow());
+            p.Wait(2);
+            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
+            Assert.True(Says(p, "既にレシピの強化中です"));
+        }
+
+        // ---- 24 peddling
+
+        static void SendTruck(Player p)
+        {
+            form.GameForm.AddHaveItem(form.GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
+            AddRecipe("ａ", 100);
+            AddRecipe("ｂ", 100);
+            AddRecipe("ｃ", 100);
+            p.Wait(2);
+            Menu(p, 120, form.GameForm.MAIN_MENU_MOVE_ORDER);
+            // Three sweets, the place, the length (30 minutes).
+            for (int i = 0; i < 5; i++)
+            {
+                p.Key(Key.SELECT);
+            }
+        }
+
+        [Fact]
+        public void TruckSellsForItsTimeAndBringsTheTakingsHome()
+        {
+            Player p = NewGame();
+            SendTruck(p);
+            Assert.True(form.GameForm.CheckMoveSalesNow());
+            p.Data.appliUnixTime_ += 10 * 60;
+            p.Wait(5);
+            p.Key(STAR);
+            Assert.True(p.Shows("販売ログ"));
+            Assert.True(p.Shows("公園"));
+            p.Key(BACK);
+            p.Data.appliUnixTime_ += 21 * 60;
+            p.WaitFor("無事に成功したみたいです");
+            PageTalks(p);
+            long money = p.Data.GetNowMoney();
+            int takings = form.GameForm.GetMoveSalesUriageSum();
+            p.Key(Key.SELECT);
+            Assert.Equal(money + takings, p.Data.GetNowMoney());
+            Assert.True(form.GameForm.movePastLog1_.Size() > 0);
+            Assert.Equal(0, form.GameForm.allMoveSellOccurenece_.Size());
+            p.Wait(200);
+            Menu(p, 120, form.GameForm.MAIN_MENU_MOVE_PAST_LOG);
+            Assert.True(p.Shows("1. 公園"));
+        }
+
+        [Fact]
+        public void TruckNeedsThreeRecipes()
+        {
+            Player p = NewGame();
+            form.GameForm.AddHaveItem(form.GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
+            AddRecipe("ａ", 100);
+            p.Wait(2);
+            Menu(p, 120, form.GameForm.MAIN_MENU_MOVE_ORDER);
+            Assert.True(Says(p, "行商にはお菓子のレシピが３つ以上必要です。"));
+        }
+
+        [Fact]
+        public void LogNeedsTheServerTime()
+        {
+            Player p = NewGame();
+            long server = p.Data.serverUnixTime_;
+            p.Data.serverUnixTime_ = -1;
+            try
+            {
+                p.Key(STAR);
+                Assert.True(Says(p, "現在時刻の取得ができていません"));
+            }
+            finally
+            {
+                p.Data.serverUnixTime_ = server;
+            }
+        }
+    }
+}
