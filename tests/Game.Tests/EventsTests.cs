@@ -59,13 +59,18 @@ namespace Game.Tests
             p.Wait(2);
         }
 
-        /// <summary>Sets the clock a minute before hour in month and runs frames past it.</summary>
+        /// <summary>Sets the clock a minute before hour in month and runs frames until the hour.</summary>
         static void RunTo(Player p, int month, int hour)
         {
             p.Data.save_.ints[2] = month;
             p.Data.save_.ints[main.AppData.SAVEI_TIME] = hour * 3600 - 60;
-            for (int i = 0; i < 600 && p.Data.GetTime() < hour * 3600 + 60; i++)
+            // Talks stop the clock: the ones before the hour are paged.
+            for (int i = 0; i < 600 && p.Data.GetTime() < hour * 3600; i++)
             {
+                if (p.Shows("会話ウィンドウ"))
+                {
+                    p.Tap(120, 150);
+                }
                 p.Wait(1);
             }
         }
