@@ -585,6 +585,9 @@ namespace form {
                 return false;
             }
             GameForm.SubMakePoint(need);
+            // A fresh board, and its month of mining starts now.
+            apdat_.frmGame_.SugorokuInit();
+            GameForm.sugorokuTimeEla_ = 0;
             ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(tempKyoukaSweets);
             kyoukaCourseRank_ = course;
             GameForm.sugorokuRewardPoint_ = pointReward_[course];

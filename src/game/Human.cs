@@ -537,6 +537,8 @@ namespace game
 			eatTime_ = 20;
 			eatReaction_ = 1;
 			SetFukidashi(1, 30, purchaseAmount_);
+			// Each purchase throws a die for the recipe lab's board while it runs.
+			GameForm.AddSugorokuDiceStock(AppData.Random(6) + 1);
 			if (!flagClerk_ && money_lv_ < MONEY_LV_MAX && satisfy_ >= (money_lv_ + 1) * 5)
 			{
 				satisfy_ = 0;

@@ -208,27 +208,6 @@ namespace Game.Tests
             }
         }
 
-        // ---- 23 recipe lab
-
-        [Fact]
-        public void LabCourseStartsTheDiceBoardOnce()
-        {
-            Player p = NewGame();
-            AddRecipe("ａ", 100);
-            p.Data.SetTotalLoginAmount(20);
-            p.Data.frmGame_.CheckLoginAmount();
-            PageTalks(p);
-            int points = form.GameForm.GetMakePointNow();
-            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
-            p.TapText("ａ");
-            p.TapText("1P");
-            Assert.True(form.GameForm.sugorokuNow_);
-            Assert.Equal(points - 6, form.GameForm.GetMakePointNow());
-            p.Wait(2);
-            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
-            Assert.True(Says(p, "既にレシピの強化中です"));
-        }
-
         // ---- 24 peddling
 
         static void SendTruck(Player p)
@@ -298,6 +277,112 @@ namespace Game.Tests
             {
                 p.Data.serverUnixTime_ = server;
             }
+        }
+
+        // ---- 23 recipe lab
+
+        /// <summary>Sends recipe ａ to the lab on the 1-point course.</summary>
+        static Player StartLab()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 100);
+            p.Data.SetTotalLoginAmount(20);
+            p.Data.frmGame_.CheckLoginAmount();
+            PageTalks(p);
+            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
+            p.TapText("ａ");
+            p.TapText("1P");
+            return p;
+        }
+
+        [Fact]
+        public void LabCourseCostsPointsAndRunsOneBoardAtATime()
+        {
+            Player p = StartLab();
+            Assert.True(form.GameForm.sugorokuNow_);
+            // A new game holds 10 creation points; this course asks 6.
+            Assert.Equal(4, form.GameForm.GetMakePointNow());
+            p.Wait(2);
+            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
+            Assert.True(Says(p, "既にレシピの強化中です"));
+        }
+
+        [Fact]
+        public void DiceBoardReachesItsQuotaAndUpgradesTheRecipe()
+        {
+            Player p = StartLab();
+            // Each purchase throws a die; three squares a throw here.
+            for (int i = 0; i < 80 && !p.Shows("残り"); i++)
+            {
+                form.GameForm.AddSugorokuDiceStock(3);
+                p.Wait(40);
+                if (p.Shows("会話ウィンドウ"))
+                {
+                    PageTalks(p);
+                }
+                else if (!p.Shows("残り") && kairo.unity.ui.FormManager.GetInstance().GetTopForm() is form.SubForm)
+                {
+                    p.Key(Key.SELECT);
+                    p.Key(Key.SELECT);
+                }
+            }
+            Assert.True(form.GameForm.sugorokuNormaClear_);
+            Assert.False(form.GameForm.sugorokuNow_);
+            p.TapText("おいしさ");
+            p.TapText("残り");
+            data.Sweets s = (data.Sweets)form.GameForm.allRecipe_.ElementAt(0);
+            Assert.Equal(110, s.finalTaste_);
+            Assert.Equal(100, s.finalFlavor_);
+        }
+
+        /// <summary>Runs the lab's month out: the robot runs out of energy and asks for points.</summary>
+        static void EndLabMonth(Player p)
+        {
+            form.GameForm.sugorokuTimeEla_ = 4 * 86400 - 60;
+            p.Wait(30);
+            Assert.True(Says(p, "エネルギーが切れて"));
+            PageTalks(p);
+            Assert.True(Says(p, "来月もチャレンジしますか"));
+        }
+
+        [Fact]
+        public void LabMonthEndsAndPointsBuyAnotherMonth()
+        {
+            Player p = StartLab();
+            EndLabMonth(p);
+            form.GameForm.SetMakePointNow(form.GameForm.GetMakePointLimit());
+            int points = form.GameForm.GetMakePointNow();
+            p.TapText("はい");
+            Assert.True(Says(p, "引き続き一カ月"));
+            Assert.Equal(points - 6, form.GameForm.GetMakePointNow());
+            Assert.Equal(0, form.GameForm.sugorokuTimeEla_ / 3600);
+            Assert.True(form.GameForm.sugorokuNow_);
+        }
+
+        [Fact]
+        public void LabGivenUpLosesTheRecipe()
+        {
+            Player p = StartLab();
+            EndLabMonth(p);
+            p.TapText("いいえ");
+            Assert.True(Says(p, "本当にあきらめますか"));
+            p.TapText("はい");
+            Assert.True(Says(p, "爆発します"));
+            PageTalks(p);
+            Assert.True(Says(p, "無念"));
+            Assert.False(((data.Sweets)form.GameForm.allRecipe_.ElementAt(0)).recipeAvailable_);
+        }
+
+        [Fact]
+        public void LabWithoutPointsOffersATicket()
+        {
+            Player p = StartLab();
+            EndLabMonth(p);
+            form.GameForm.SubMakePoint(form.GameForm.GetMakePointNow());
+            p.TapText("はい");
+            Assert.True(Says(p, "創作ﾎﾟｲﾝﾄが足りません"));
+            PageTalks(p);
+            Assert.True(Says(p, "全回復しますか"));
         }
     }
 }
