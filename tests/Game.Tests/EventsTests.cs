@@ -156,6 +156,35 @@ namespace Game.Tests
             Assert.Equal(1, form.GameForm.availConcours_[1]);
         }
 
+        [Fact]
+        public void WinsInFiveConcoursBringAnInvitation()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 5000);
+            int[] five = { 2, 3, 4, 8, 9 };
+            foreach (int c in five)
+            {
+                p.Data.frmGame_.AddAvailConcour(c);
+            }
+            p.Wait(2);
+            foreach (int c in five)
+            {
+                for (int win = 0; win < 2; win++)
+                {
+                    Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+                    p.TapText(data.Concours.GetName(c));
+                    p.TapText("ａ");
+                    PageTalks(p);
+                }
+            }
+            Assert.Equal(0, form.GameForm.availConcours_[12]);
+            // The next day brings the invitation.
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 30;
+            p.Wait(20);
+            Assert.True(Says(p, "功績が、認められ"));
+            Assert.Equal(1, form.GameForm.availConcours_[12]);
+        }
+
         // ---- 21 shop award
 
         [Fact]
