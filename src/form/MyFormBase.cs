@@ -47,11 +47,17 @@ namespace form
 		}
 
 		/**
-		 * 表示言語のテキスト、<0> を arg に置き換える
+		 * 表示言語のテキスト、<0> <1> … をタブ区切りの arg の各部分に置き換える
 		 */
 		public static string LT(string text, object arg)
 		{
-			return LT(text).Replace("<0>", "" + arg);
+			string result = LT(text);
+			string[] args = ("" + arg).Split('\t');
+			for (int i = 0; i < args.Length; i++)
+			{
+				result = result.Replace("<" + i + ">", args[i]);
+			}
+			return result;
 		}
 
 		/**

@@ -281,6 +281,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PlaceFullyMetSendsTwoAchievements()
+        {
+            Player p = NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            form.GameForm.DiscoverAllMoveSellCustomer();
+            RunTo(p, 4, 10);
+            Assert.True(Says(p, "公園の達成率が80%を超えた"));
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            Assert.Equal(tickets + 1, p.Data.GetPlatinumMedal());
+            RunTo(p, 4, 11);
+            Assert.True(Says(p, "公園の達成率が100%になりました"));
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            Assert.Equal(tickets + 4, p.Data.GetPlatinumMedal());
+        }
+
+        [Fact]
         public void TruckNeedsThreeRecipes()
         {
             Player p = NewGame();
