@@ -1,0 +1,195 @@
+using System.Linq;
+using form;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
+using kairo.unity.util;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Items, shops, lottery, renovation, news, gifts, friends, mail order, shop info (jobs 25 to 35).</summary>
+    public class ShopExtrasTests : System.IDisposable
+    {
+        /// <summary>
+        /// A peddling item found sets a process-wide mark that a new game does not clear (it would
+        /// open the item menu in the next game); a fresh process starts without it.
+        /// </summary>
+        public void Dispose()
+        {
+            GameForm.addNewMoveItem_ = false;
+        }
+
+        /// <summary>Opens bottom tab (0 to 4) and picks the entry labelled label.</summary>
+        static void Menu(Player p, int tab, string label)
+        {
+            p.Tap(tab * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(label);
+            p.Key(Key.SELECT);
+            p.Wait(1);
+        }
+
+        static GameForm Game(Player p) => p.Data.frmGame_;
+
+        static bool OnShop(Player p) => FormManager.GetInstance().GetTopForm() == p.Data.frmGame_;
+
+        /// <summary>Pages talks away with taps until the shop is on top again.</summary>
+        static void TapAway(Player p)
+        {
+            for (int i = 0; i < 40 && !OnShop(p); i++)
+            {
+                p.Tap(120, 100);
+                p.Wait(1);
+            }
+            Assert.True(OnShop(p));
+        }
+
+        [Fact]
+        public void ThePumpkinShopComesAndSellsWhatItStocks()
+        {
+            Player p = NewGame();
+            p.Tap(216, 370);
+            p.Wait(1);
+            Assert.False(p.Shows(GameForm.MAIN_MENU_SHOP_PUMPKIN));
+            p.Key(Key.SOFT2);
+
+            Game(p).CheckActEvent(1, 8, 10);
+            p.WaitFor("こんにちは、");
+            TapAway(p);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.WaitFor("おっと、只今品切れ状態です。");
+            TapAway(p);
+
+            GameForm.AddItemStock(6, 1);
+            long money = p.Data.GetNowMoney();
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.WaitFor("いらっしゃいませ");
+            p.Tap(120, 100);
+            p.WaitFor("コーヒーメーカー");
+            p.TapText("コーヒーメーカー");
+            Assert.True(GameForm.CheckHaveItem(6));
+            Assert.Equal(0, GameForm.shop_item_stock[6]);
+            Assert.Equal(money - GameForm.GetPrice(6), p.Data.GetNowMoney());
+        }
+
+        [Fact]
+        public void AShopItemBeyondTheMoneyHeldIsNotSold()
+        {
+            Player p = NewGame();
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            GameForm.AddItemStock(36, 1);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("スーパーブーストスキル");
+            p.TapText("スーパーブーストスキル");
+            Assert.False(GameForm.CheckHaveItem(36));
+            Assert.Equal(1, GameForm.shop_item_stock[36]);
+            Assert.Equal(30000L, p.Data.GetNowMoney());
+        }
+
+        [Fact]
+        public void TheTicketShopLeavesAPurchaseUnpaid()
+        {
+            Player p = NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_WAIRO);
+            p.WaitFor("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+            p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+            p.Wait(2);
+            Assert.Equal(tickets, p.Data.GetPlatinumMedal());
+            Assert.Equal(0, MyBilling.GetInstance().GetPurchaseCoin());
+        }
+
+        [Fact]
+        public void PaidCoinsCountAsTicketsAndGoFirst()
+        {
+            Player p = NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            MyBilling.paid_ = true;
+            MyBilling.paidCoin_ = 2;
+            try
+            {
+                Assert.Equal(tickets + 2, p.Data.GetPlatinumMedal());
+                Assert.True(p.Data.SubPlatinumMedal(1));
+                Assert.Equal(1, MyBilling.GetInstance().GetPurchaseCoin());
+                Assert.Equal(tickets + 1, p.Data.GetPlatinumMedal());
+            }
+            finally
+            {
+                MyBilling.paid_ = false;
+                MyBilling.paidCoin_ = 0;
+            }
+        }
+
+        [Fact]
+        public void TheLotteryOpensAfterItemsAndTheFirstLotIsFree()
+        {
+            Player p = NewGame();
+            Game(p).CheckGatyaAvailable();
+            Assert.False(GameForm.flag_list[GameForm.FLAG_GATYA_AVAILABLE]);
+            Game(p).EnableUseItemMenu();
+            TapAway(p);
+            for (int i = 0; i < 1000 && !GameForm.flag_list[GameForm.FLAG_GATYA_AVAILABLE]; i++)
+            {
+                Game(p).CheckGatyaAvailable();
+            }
+            p.WaitFor("アイテムが使えるように");
+            TapAway(p);
+
+            int medals = p.Data.GetMedal();
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_GATYA);
+            p.WaitFor(GameForm.MAIN_MENU_SHOP_GATYA + " 0");
+            p.TapText(GameForm.MAIN_MENU_SHOP_GATYA + " 0");
+            p.WaitFor("もらいました");
+            Assert.Equal(medals, p.Data.GetMedal());
+            Assert.True(GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE]);
+        }
+
+        [Fact]
+        public void TheLotteryWarnsNearTheMedalLimitAndAskForMedalsAfterTheFirst()
+        {
+            Player p = NewGame();
+            Game(p).EnableUseItemMenu();
+            GameForm.flag_list[GameForm.FLAG_GATYA_AVAILABLE] = true;
+            GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] = true;
+            TapAway(p);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_GATYA);
+            Assert.False(p.Shows("限界が近い"));
+            p.TapText(GameForm.MAIN_MENU_SHOP_GATYA);
+            p.Wait(2);
+            Assert.False(p.Shows("もらいました"));
+            Assert.Equal(5, p.Data.GetMedal());
+            p.Key(Key.SOFT2);
+            TapAway(p);
+
+            p.Data.AddMedal(795);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_GATYA);
+            p.WaitFor("限界が近い");
+        }
+
+        [Fact]
+        public void NoFreeTicketEntryWithoutTheOfferWall()
+        {
+            Player p = NewGame();
+            p.Tap(216, 370);
+            p.Wait(1);
+            Assert.True(p.Shows(GameForm.MAIN_MENU_SHOP_WAIRO));
+            Assert.False(p.Shows(GameForm.MAIN_MENU_TAP_JOY));
+        }
+
+        static Player NewGame()
+        {
+            Player p0 = new Player();
+            p0.WaitFor("はじめから");
+            p0.TapText("はじめから");
+            for (int i = 0; i < 5; i++) { p0.Wait(2); p0.Tap(120, 100); }
+            p0.Wait(2);
+            Assert.True(OnShop(p0), FormManager.GetInstance().GetTopForm() + " " + ((p0.Data.frmGame_ as object) == null) + string.Join("\n", p0.Screen));
+            Player p = p0;
+            p.Wait(3);
+            TapAway(p);
+            return p;
+        }
+    }
+}
