@@ -630,6 +630,12 @@ namespace form {
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
         bool Buy(int id) {
+            if (id == 1) {
+                // The builder's renovation service stays on sale: the shop goes into reform
+                // mode, where the new parts are paid in medals (soft label 41).
+                GameForm.nowReformMode_ = true;
+                return true;
+            }
             int price = GameForm.GetPrice(id);
             if (GameForm.shop_item_stock[id] <= 0) {
                 return false;

@@ -178,6 +178,65 @@ namespace Game.Tests
             Assert.False(p.Shows(GameForm.MAIN_MENU_TAP_JOY));
         }
 
+        [Fact]
+        public void TheShopIsRenovatedWithMedalsAtSixInTheMorning()
+        {
+            Player p = NewGame();
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            main.AppData.EnableInterior(0, 1);
+            Game(p).CheckEnableReform();
+            TapAway(p);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("森野工務店");
+            p.TapText("森野工務店");
+            p.Wait(2);
+            Assert.True(GameForm.nowReformMode_);
+
+            p.Key(Key.SOFT1);
+            p.WaitFor("どこも改装する所は");
+            TapAway(p);
+
+            p.Tap(30, 345);
+            Assert.Equal(0, main.AppData.reformSelect_);
+            p.Key(Key.SELECT);
+            p.WaitFor("モダンな屋根");
+            p.TapText("モダンな屋根");
+            p.Wait(1);
+            p.Key(Key.SOFT1);
+            p.WaitFor("ﾘﾌｫｰﾑしますか");
+            p.Key(Key.SELECT);
+            p.WaitFor("満足ﾒﾀﾞﾙが足りません");
+            TapAway(p);
+            Assert.Equal(0, p.Data.GetReserveNow());
+
+            p.Data.AddMedal(100);
+            p.Key(Key.SOFT1);
+            p.Key(Key.SELECT);
+            p.WaitFor("ばっちり代金");
+            TapAway(p);
+            Assert.False(GameForm.nowReformMode_);
+            Assert.Equal(105 - main.AppData.GetInteriorCostYane(1), p.Data.GetMedal());
+            Assert.Equal(1, p.Data.GetReserveNow());
+
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("森野工務店");
+            p.TapText("森野工務店");
+            p.Wait(2);
+            p.Key(Key.SOFT1);
+            p.WaitFor("現在改装の準備中");
+            TapAway(p);
+            p.Key(Key.SOFT2);
+            p.Key(Key.SELECT);
+            Assert.False(GameForm.nowReformMode_);
+
+            Assert.Equal(0, p.Data.GetInteriorYane());
+            SystemTests.RunUntil(p, () => p.Data.GetReserveNow() == 0, 20000);
+            Assert.Equal(1, p.Data.GetInteriorYane());
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();
