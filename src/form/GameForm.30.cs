@@ -35,6 +35,7 @@ namespace form
 		public override bool Update()
 		{
 			bool ret = false;
+			CheckLogin();
 			int steps = frameSkipNow_ ? DEBUG_FRAME_SKIP : 1;
 			for(int i = 0; i < steps; i++) {
 				ret = _update(i);
@@ -51,6 +52,27 @@ namespace form
 				}
 			}
 			return ret;
+		}
+
+		/// <summary>
+		/// Once a session (checkLogin_), on the shop screen: a new real day counts a login
+		/// (AppData.CheckLoginBonus), then the login totals' unlocks, the special day's gift and
+		/// the weekday's bonus follow. The day a game begins is its first login, with no gifts
+		/// (the opening talk greets it).
+		/// </summary>
+		void CheckLogin()
+		{
+			if(checkLogin_ || formMan_.GetTopForm() != this) {
+				return;
+			}
+			checkLogin_ = true;
+			bool first = apdat_.GetTotalLoginAmount() == 0;
+			if(apdat_.CheckLoginBonus() == -1 || first) {
+				return;
+			}
+			CheckLoginAmount();
+			CheckSpecialDayEvent();
+			ShowWeeklyBonus();
 		}
 
 		// Soft keys of each state (STATE_MAIN .. STATE_PREPARE) as indexes into AppData.softLabels_;

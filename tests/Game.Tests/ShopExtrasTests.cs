@@ -237,6 +237,96 @@ namespace Game.Tests
             Assert.Equal(1, p.Data.GetInteriorYane());
         }
 
+        [Fact]
+        public void TheFirstNewsComesOutAtFiveOnTheFirstDay()
+        {
+            Player p = NewGame();
+            for (int i = 0; i < 20000 && !p.Shows("春のさわやか創刊号"); i++)
+            {
+                if (OnShop(p)) p.Wait(1); else p.Key(Key.SELECT);
+            }
+            Assert.True(p.Shows("春のさわやか創刊号"));
+            Assert.Equal(17, p.Data.GetTime() / 3600);
+            Assert.True(p.Shows("こんにちは、全国のお菓子"));
+            p.Key(Key.RIGHT);
+            p.Wait(1);
+            Assert.False(p.Shows("こんにちは、全国のお菓子"));
+            p.Key(Key.SELECT);
+            p.Wait(1);
+            Assert.True(OnShop(p));
+        }
+
+        [Fact]
+        public void ALoginOnANewDayBringsItsUnlocksAndTheWeekdayBonus()
+        {
+            Player p = NewGame();
+            Assert.Equal(1, p.Data.GetTotalLoginAmount());
+            // The last login was another day, four logins ago; the shop is opened again.
+            p.Data.SetTotalLoginAmount(4);
+            p.Data.save_.ints[171] = p.Data.save_.ints[174] == 1 ? 2 : 1;
+            GameForm.checkLogin_ = false;
+            p.Wait(1);
+            Assert.Equal(5, p.Data.GetTotalLoginAmount());
+            Assert.True(GameForm.flag_list[GameForm.FLAG_ITEM_COMPOSITION_AVAILABLE]);
+            p.WaitFor("おめでとうございます");
+            TapAway(p);
+
+            // The same day again brings nothing.
+            GameForm.checkLogin_ = false;
+            p.Wait(2);
+            Assert.Equal(5, p.Data.GetTotalLoginAmount());
+            Assert.True(OnShop(p));
+        }
+
+        [Fact]
+        public void TheTwentySecondBringsThreeTickets()
+        {
+            Player p = NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            p.Data.save_.ints[174] = 22;
+            p.Data.save_.ints[171] = 21;
+            GameForm.checkLogin_ = false;
+            p.Wait(1);
+            p.WaitFor("あ、そうそう");
+            Assert.Equal(tickets + main.AppData.TicketRate(3), p.Data.GetPlatinumMedal());
+        }
+
+        [Fact]
+        public void APushedTicketNotificationBringsItsTickets()
+        {
+            Player p = NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            kairo.unity.MyNotify.GetInstance().Receive("ticket_3");
+            kairo.unity.MyNotify.GetInstance().Receive("news_1");
+            p.WaitFor("ﾌﾟｯｼｭ通知", 200);
+            Assert.Equal(tickets + 3, p.Data.GetPlatinumMedal());
+            Assert.Equal(0, kairo.unity.MyNotify.GetInstance().GetValuesNum());
+        }
+
+        [Fact]
+        public void ALetterForARecipeRankBringsAGrant()
+        {
+            Player p = NewGame();
+            long money = p.Data.GetNowMoney();
+            GameForm.delay_time_list[13] = 3;
+            p.WaitFor("パティシエ協会から", 20);
+            Assert.Equal(money + 10000, p.Data.GetNowMoney());
+        }
+
+        [Fact]
+        public void AFinishedMailOrderShowsItsResultOnce()
+        {
+            Player p = NewGame();
+            GameForm.now_mail_order = 100;
+            p.WaitFor("通販が無事終了", 10);
+            p.Tap(120, 100);
+            p.WaitFor("店舗情報", 10);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+            Assert.True(OnShop(p));
+            Assert.Equal(-1, GameForm.now_mail_order);
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();

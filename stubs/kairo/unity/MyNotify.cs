@@ -1,5 +1,6 @@
 // Plain stand-in for push notifications: it holds the keys of notifications received (such as
-// "ticket_5") until the game removes them. No notification service exists here, so none arrive.
+// "ticket_5") until the game removes them. No notification service exists here: only Receive,
+// the platform's part (which a test plays), brings one in.
 using System.Collections.Generic;
 
 namespace kairo.unity
@@ -17,6 +18,12 @@ namespace kairo.unity
         public static MyNotify GetInstance()
         {
             return instance_;
+        }
+
+        /// <summary>A notification with this key arrives.</summary>
+        public void Receive(string key)
+        {
+            values_.Add(key);
         }
 
         public int GetValuesNum()
