@@ -406,6 +406,15 @@ namespace form {
             case TYPE_LIST_DENDOU:
                 nowDendouSelect_ = id;
                 break;
+            case TYPE_CHARA_MAKE_UPPER:
+                // The manager's figure as friends see it takes the look of the one picked.
+                if (id >= 0 && id < GameForm.charas_.Size()) {
+                    Character look = (Character)GameForm.charas_.ElementAt(id);
+                    tempMC.head_ = look.head_;
+                    tempMC.bodyUpper_ = look.bodyUpper_;
+                    tempMC.bodyLower_ = look.bodyLower_;
+                }
+                break;
             case TYPE_SHOP_RANKING_INVITATION:
                 // The award entered; its result comes with the ranking window (CheckEntryAward).
                 rankingSelect_ = id;
@@ -488,8 +497,8 @@ namespace form {
         }
 
         /// <summary>
-        /// One step of the peddling order. After the trip length the sweets are loaded and
-        /// the trip is worked out (GameForm.CulcMoveSaleAll), which sends the truck off.
+        /// One step of the peddling order. After the trip length the sweets are loaded, the
+        /// trip is worked out (GameForm.CulcMoveSaleAll) and the truck sets off.
         /// </summary>
         void DecideOrder(int id) {
             switch (orderStep_) {
@@ -519,7 +528,13 @@ namespace form {
                     planNow_[i] = -1;
                 }
                 Close(0);
+                // A new trip: the last one's log and figures go, the trip is worked out ahead,
+                // it ends after the plan's length and the truck drives off.
+                GameForm.InitAllMovaSalesParam();
                 GameForm.CulcMoveSaleAll();
+                GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
+                GameForm.nowMoveStartFrame_ = 0;
+                GameForm.SetAutoSave();
                 return;
             }
             orderStep_++;
@@ -1031,7 +1046,6 @@ namespace form {
             }
             default:
                 return new string[] {
-                    MENU_STR[29],
                     AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
                     LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                     MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
