@@ -25,7 +25,6 @@ namespace Game.Tests
             p.Tap(tab * 48 + 24, 370);
             p.Wait(1);
             p.TapText(label);
-            p.Key(Key.SELECT);
             p.Wait(1);
         }
 
@@ -198,9 +197,13 @@ namespace Game.Tests
             p.WaitFor("どこも改装する所は");
             TapAway(p);
 
+            // A part is picked by a tap and opened by a tap on the part picked.
             p.Tap(30, 345);
             Assert.Equal(0, main.AppData.reformSelect_);
-            p.Key(Key.SELECT);
+            if (OnShop(p))
+            {
+                p.Tap(30, 345);
+            }
             p.WaitFor("モダンな屋根");
             p.TapText("モダンな屋根");
             p.Wait(1);
@@ -320,7 +323,7 @@ namespace Game.Tests
             GameForm.now_mail_order = 100;
             p.WaitFor("通販が無事終了", 10);
             p.Tap(120, 100);
-            p.WaitFor("店舗情報", 10);
+            p.WaitFor("通販商品", 10);
             p.Key(Key.SELECT);
             p.Wait(2);
             Assert.True(OnShop(p));
