@@ -470,7 +470,7 @@ namespace form {
             Close(index);
         }
 
-        /// <summary>Save, settings, high scores, back to the title.</summary>
+        /// <summary>Save, settings, high scores, the shop's info, back to the title.</summary>
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
@@ -488,8 +488,12 @@ namespace form {
                 score.title_ = MENU_STR[4];
                 formMan_.Push(score);
                 break;
-            default:
+            case 3:
                 Close(3);
+                formMan_.Push(MakeShopInfoForm());
+                break;
+            default:
+                Close(4);
                 AppData.RemoveAllSubForms();
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;

@@ -330,6 +330,47 @@ namespace Game.Tests
             Assert.Equal(-1, GameForm.now_mail_order);
         }
 
+        [Fact]
+        public void TheSystemWindowShowsTheShopsInfo()
+        {
+            Player p = NewGame();
+            p.Key(Key.SOFT2);
+            p.TapText("店舗情報");
+            p.WaitFor("満足ﾒﾀﾞﾙ 5");
+            Assert.True(p.Shows("30,000"));
+            p.Key(Key.SELECT);
+            p.Wait(1);
+            Assert.True(OnShop(p));
+        }
+
+        [Fact]
+        public void TheSignboardBringsTheAvatarAndTheRecommendedSweet()
+        {
+            Player p = NewGame();
+            Game(p).CheckActEvent(1, 8, 10);
+            Game(p).CheckActEvent(5, 4, 11);
+            TapAway(p);
+            data.Sweets sweets = new data.Sweets();
+            sweets.name_ = "いちごのショートケーキ";
+            GameForm.AddNewRecipe(sweets, false);
+
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("店頭看板");
+            p.TapText("店頭看板");
+            p.Key(Key.SOFT2);
+            p.WaitFor("姿を決める時");
+            SystemTests.RunUntil(p, () => OnShop(p), 40);
+            Assert.True(GameForm.flag_list[GameForm.FLAG_CHARA_MAKE]);
+
+            Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
+            p.WaitFor("いちごのショートケーキ");
+            p.TapText("いちごのショートケーキ");
+            p.Wait(1);
+            Assert.Equal("いちごのショートケーキ", GameForm.myselfSweets.name_);
+            Assert.Equal(0, GameForm.GetAllShelfFriendAmount());
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();
