@@ -790,10 +790,7 @@ namespace form {
                 rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
                 ids.Add(0);
                 break;
-            case 28:
-            case 29:
-            case TYPE_ITEM_USE_CLERK:
-            case 75: {
+            case 28: {
                 var seen = new System.Collections.Generic.Dictionary<int, int>();
                 for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
                     int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
@@ -809,7 +806,12 @@ namespace form {
                 }
                 break;
             }
+            case 29:
+            case TYPE_ITEM_USE_CLERK:
+            case 75:
             case TYPE_SELECT_EQUIP:
+                // The peddling items held (the lists MakeItemUseForm and MakeItemUseClerkForm
+                // build from haveEquipItemAll_).
                 for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {
                     if (GameForm.haveEquipItemAll_[i] > 0) {
                         rows.Add(MoveItem.GetName(i) + " ×" + GameForm.haveEquipItemAll_[i]);
@@ -1091,7 +1093,7 @@ namespace form {
         }
 
         public void DrawCompositionInfoWindow(Graphics g) {
-            DrawInfo(g, GameForm.GetName(compInfoItemId_), new string[] { GameForm.GetItemExplain(compInfoItemId_) });
+            DrawInfo(g, MoveItem.GetName(compInfoItemId_), new string[] { MoveItem.GetName(compInfoItemId_) + " ×" + GameForm.haveEquipItemAll_[compInfoItemId_] });
         }
 
         public void DrawSelectCompositionWindow(Graphics g) {

@@ -371,6 +371,36 @@ namespace Game.Tests
             Assert.Equal(0, GameForm.GetAllShelfFriendAmount());
         }
 
+        [Fact]
+        public void ItemsOpenUpAndListThePeddlingItemsHeld()
+        {
+            Player p = NewGame();
+            Menu(p, 3, GameForm.MAIN_MENU_ITEM_NOT_AVAIL);
+            p.WaitFor("準備中です");
+            TapAway(p);
+
+            Game(p).EnableUseItemMenu();
+            p.WaitFor("調理アイテ");
+            TapAway(p);
+            Menu(p, 3, GameForm.MAIN_MENU_ITEM_TO_MATERIAL);
+            p.WaitFor(((data.Material)GameForm.materialAll_.ElementAt(0)).name_);
+            p.TapText(((data.Material)GameForm.materialAll_.ElementAt(0)).name_);
+            p.WaitFor("麦わら帽子 ×1");
+            Assert.True(p.Shows("ベル ×1") && p.Shows("試食用ようじ ×1"));
+            Assert.False(p.Shows("ﾌﾟﾚﾐｱﾁｹｯﾄ"));
+            p.Key(Key.SOFT2);
+            p.Key(Key.SOFT2);
+            Assert.True(OnShop(p));
+
+            p.Data.SetTotalLoginAmount(5);
+            Game(p).CheckLoginAmount();
+            TapAway(p);
+            Menu(p, 3, GameForm.MAIN_MENU_MOVE_ITEM_COMP);
+            p.TapText("ベル ×1");
+            p.WaitFor("ベル", 5);
+            Assert.Equal(5, SubForm.compInfoItemId_);
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();
