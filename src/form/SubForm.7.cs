@@ -477,7 +477,7 @@ namespace form {
             Close(index);
         }
 
-        /// <summary>Save, settings, high scores, back to the title.</summary>
+        /// <summary>Save, settings, high scores, the shop's info, back to the title.</summary>
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
@@ -495,8 +495,12 @@ namespace form {
                 score.title_ = MENU_STR[4];
                 formMan_.Push(score);
                 break;
-            default:
+            case 3:
                 Close(3);
+                formMan_.Push(MakeShopInfoForm());
+                break;
+            default:
+                Close(4);
                 AppData.RemoveAllSubForms();
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
@@ -655,6 +659,12 @@ namespace form {
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
         bool Buy(int id) {
+            if (id == 1) {
+                // The builder's renovation service stays on sale: the shop goes into reform
+                // mode, where the new parts are paid in medals (soft label 41).
+                GameForm.nowReformMode_ = true;
+                return true;
+            }
             int price = GameForm.GetPrice(id);
             if (GameForm.shop_item_stock[id] <= 0) {
                 return false;
@@ -809,10 +819,7 @@ namespace form {
                 rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
                 ids.Add(0);
                 break;
-            case 28:
-            case 29:
-            case TYPE_ITEM_USE_CLERK:
-            case 75: {
+            case 28: {
                 var seen = new System.Collections.Generic.Dictionary<int, int>();
                 for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
                     int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
@@ -828,7 +835,12 @@ namespace form {
                 }
                 break;
             }
+            case 29:
+            case TYPE_ITEM_USE_CLERK:
+            case 75:
             case TYPE_SELECT_EQUIP:
+                // The peddling items held (the lists MakeItemUseForm and MakeItemUseClerkForm
+                // build from haveEquipItemAll_).
                 for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {
                     if (GameForm.haveEquipItemAll_[i] > 0) {
                         rows.Add(MoveItem.GetName(i) + " ×" + GameForm.haveEquipItemAll_[i]);
@@ -1110,7 +1122,7 @@ namespace form {
         }
 
         public void DrawCompositionInfoWindow(Graphics g) {
-            DrawInfo(g, GameForm.GetName(compInfoItemId_), new string[] { GameForm.GetItemExplain(compInfoItemId_) });
+            DrawInfo(g, MoveItem.GetName(compInfoItemId_), new string[] { MoveItem.GetName(compInfoItemId_) + " ×" + GameForm.haveEquipItemAll_[compInfoItemId_] });
         }
 
         public void DrawSelectCompositionWindow(Graphics g) {
