@@ -104,6 +104,7 @@ namespace main
 			form.GameForm.newProductionMessage_ = 0;
 			form.GameForm.newProductionMakePointInfo = 0;
 			form.GameForm.showMoveSellInfo_ = false;
+			form.GameForm.addNewMoveItem_ = false;
 			form.GameForm.newRecipeDiscover = new int[162];
 			form.GameForm.delay_time_list = new short[18];
 			form.GameForm.flag_list = new bool[RESCOM_SEB_NUMBER_OKASHI_PARAM];
