@@ -55,7 +55,6 @@ namespace Game.Tests
             p.Tap(tabX, 370);
             p.Wait(2);
             p.TapText(label);
-            p.Key(Key.SELECT);
             p.Wait(2);
         }
 
