@@ -418,7 +418,8 @@ namespace form {
             case TYPE_SHOP_RANKING_INVITATION:
                 // The award entered; its result comes with the ranking window (CheckEntryAward).
                 rankingSelect_ = id;
-                apdat_.save_.ints[0x66] = id + 1;
+                // The rows are clerk, satisfaction, material; the entry is saved as AppData's ENTRY_AWARD_ value.
+                apdat_.save_.ints[0x66] = new int[] { AppData.ENTRY_AWARD_CLERK_1, AppData.ENTRY_AWARD_SATISFACTION_1, AppData.ENTRY_AWARD_MATERIAL_1 }[id];
                 break;
             case TYPE_SELECT_OSUSUME_MENU: {
                 // The shop's recommended sweet, shown to friends.

@@ -193,7 +193,7 @@ namespace Game.Tests
             RunTo(p, 9, 12);
             PageTalks(p);
             p.TapText("地方満足ｱﾜｰﾄﾞ");
-            Assert.Equal(2, p.Data.save_.ints[0x66]);
+            Assert.Equal(main.AppData.ENTRY_AWARD_SATISFACTION_1, p.Data.save_.ints[0x66]);
             RunTo(p, 11, 18);
             Assert.True(Says(p, "アワードの結果"));
             PageTalks(p);
