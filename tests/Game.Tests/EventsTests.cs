@@ -90,6 +90,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HiredClerkShowsItsInfo()
+        {
+            Player p = NewGame();
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            string row = p.Screen.First(s => s.Text.EndsWith("(候補)")).Text;
+            string name = row.Replace(" (候補)", "");
+            p.TapText(row);
+            p.Wait(2);
+            p.TapText(name);
+            p.Wait(2);
+            Assert.True(p.Shows("Lv "));
+            Assert.Contains(p.Screen, s => s.Text == name);
+        }
+
+        [Fact]
         public void UnlockedClerkJoinsTheCandidates()
         {
             Player p = NewGame();
@@ -121,6 +136,25 @@ namespace Game.Tests
             PageTalks(p);
             Assert.True(Says(p, "挑戦可能になりました"));
             Assert.Equal(1, form.GameForm.availConcours_[7]);
+        }
+
+        [Fact]
+        public void CustomerRequestRewardsMedalsOncePerRequest()
+        {
+            Player p = NewGame();
+            // Customer 41's first request gives 4 medals.
+            game.Human h = (game.Human)form.GameForm.humans_.ElementAt(41);
+            int medals = p.Data.GetMedal();
+            h.comeAmountLimit_ = 1;
+            h.money_lv_ = h.requestLvA_;
+            h.eatTime_ = 0;
+            p.Wait(3);
+            PageTalks(p);
+            Assert.True(Says(p, "満足ﾒﾀﾞﾙを4枚もらいました"));
+            p.Key(Key.SELECT);
+            p.Wait(3);
+            Assert.Equal(medals + 4, p.Data.GetMedal());
+            Assert.False(p.Shows("会話ウィンドウ"));
         }
 
         // ---- 20 concours
