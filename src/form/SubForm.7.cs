@@ -976,7 +976,7 @@ namespace form {
         /// <summary>
         /// Judges the sweet (recipe index) against the concours' two rivals at its level: the
         /// sum of appearance, taste and flavour must beat both. A win raises the concours'
-        /// level (4 when all three are won).
+        /// level (4 when all three are won); the first win at level 3 wins over the rivals' clerks.
         /// </summary>
         void RunContest(int concour, int recipe) {
             int lv = System.Math.Min(GameForm.availConcours_[concour], 3);
@@ -995,6 +995,11 @@ namespace form {
             if (win) {
                 if (GameForm.availConcours_[concour] < 4) {
                     GameForm.availConcours_[concour]++;
+                }
+                // Beaten at the top level, the rivals' two clerks ask to join the shop a little
+                // later (GameForm: delay_time_list[11], SetRivalEmployable).
+                if (lv == 3 && !apdat_.CheckRivalEmployable() && GameForm.delay_time_list[11] == 0) {
+                    GameForm.delay_time_list[11] = 100;
                 }
                 formMan_.Push(MakeTalkForm(LT("<0>で優勝しました!!", name)));
             } else {

@@ -119,6 +119,28 @@ namespace Game.Tests
             Assert.Equal(before + 1, p.Screen.Count(s => s.Text.EndsWith("(候補)")));
         }
 
+        [Fact]
+        public void RivalsBeatenAtTheTopLevelOfferTheirClerks()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 5000);
+            p.Data.frmGame_.AddAvailConcour(1);
+            p.Wait(2);
+            for (int win = 0; win < 3; win++)
+            {
+                Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+                p.TapText(data.Concours.GetName(1));
+                p.TapText("ａ");
+                PageTalks(p);
+            }
+            Assert.True(form.GameForm.availableClerkList_[18] < 0);
+            p.Wait(120);
+            PageTalks(p);
+            Assert.True(Says(p, "ﾗｲﾊﾞﾙ店の店員２人"));
+            Assert.True(form.GameForm.availableClerkList_[18] > 0);
+            Assert.True(form.GameForm.availableClerkList_[19] > 0);
+        }
+
         // ---- 19 requests
 
         [Fact]
