@@ -228,6 +228,11 @@ namespace form {
                     if (type_ == TYPE_SHOP_RANKING) {
                         // The entry made at the invitation has had its result.
                         apdat_.save_.ints[0x66] = 0;
+                    } else if (type_ == 41) {
+                        // The sampling is over: the judges give their result.
+                        Close(0);
+                        RunContest();
+                        return;
                     } else if (type_ == TYPE_MOVE_SALES_RESULT) {
                         // The trip is over: its log goes to the past logs, the takings are paid
                         // (half when it was cut short) and the log is emptied for the next one.
@@ -366,7 +371,7 @@ namespace form {
                     return;
                 }
                 Close(index);
-                RunContest(contestConcour_, id);
+                EnterContest(contestConcour_, id);
                 return;
             case TYPE_LIST_BUY:
                 if (!Buy(id)) {
@@ -974,15 +979,29 @@ namespace form {
         }
 
         /// <summary>
-        /// Judges the sweet (recipe index) against the concours' two rivals at its level: the
+        /// Enters the sweet (recipe index) for the concours at its level; the concours is held
+        /// at the next 14:00 (GameForm.ProgressTime pushes the sampling window). A new entry
+        /// replaces the last one.
+        /// </summary>
+        void EnterContest(int concour, int recipe) {
+            GameForm.nowConcourId_ = concour;
+            GameForm.nowConcourLv_ = System.Math.Min(GameForm.availConcours_[concour], 3);
+            samplingSweets_ = new Sweets();
+            ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(samplingSweets_);
+            GameForm.flag_list[GameForm.CONCOUR_REGIST] = true;
+            formMan_.Push(MakeTalkForm(LT("<0>にエントリーしました。14時に開催されます!!", Concours.GetName(concour))));
+            GameForm.SetAutoSave();
+        }
+
+        /// <summary>
+        /// The judges taste the entered sweet against the concours' two rivals at its level: the
         /// sum of appearance, taste and flavour must beat both. A win raises the concours'
         /// level (4 when all three are won); the first win at level 3 wins over the rivals' clerks.
         /// </summary>
-        void RunContest(int concour, int recipe) {
-            int lv = System.Math.Min(GameForm.availConcours_[concour], 3);
-            GameForm.nowConcourId_ = concour;
-            GameForm.nowConcourLv_ = lv;
-            Sweets mine = (Sweets)GameForm.allRecipe_.ElementAt(recipe);
+        void RunContest() {
+            int concour = GameForm.nowConcourId_;
+            int lv = GameForm.nowConcourLv_;
+            Sweets mine = samplingSweets_;
             long score = mine.finalAppearance_ + mine.finalTaste_ + mine.finalFlavor_;
             bool win = true;
             for (int r = 1; r <= 2; r++) {

@@ -74,6 +74,19 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>Enters recipe ａ for concours c, runs to 14:00 when it is held and ends the tasting.</summary>
+        static void Contest(Player p, int c)
+        {
+            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+            p.TapText(data.Concours.GetName(c));
+            p.TapText("ａ");
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 14);
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+        }
+
         // ---- 18 clerks
 
         [Fact]
@@ -128,9 +141,7 @@ namespace Game.Tests
             p.Wait(2);
             for (int win = 0; win < 3; win++)
             {
-                Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
-                p.TapText(data.Concours.GetName(1));
-                p.TapText("ａ");
+                Contest(p, 1);
                 PageTalks(p);
             }
             Assert.True(form.GameForm.availableClerkList_[18] < 0);
@@ -191,9 +202,17 @@ namespace Game.Tests
             Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
             p.TapText(data.Concours.GetName(1));
             p.TapText("ａ");
-            p.Wait(2);
+            Assert.True(Says(p, "エントリーしました"));
+            Assert.True(form.GameForm.flag_list[form.GameForm.CONCOUR_REGIST]);
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 14);
+            Assert.True(Says(p, "開催時刻になりました"));
+            PageTalks(p);
+            Assert.Equal(1, form.GameForm.availConcours_[1]);
+            p.Key(Key.SELECT);
             Assert.True(Says(p, "優勝しました"));
             Assert.Equal(2, form.GameForm.availConcours_[1]);
+            Assert.False(form.GameForm.flag_list[form.GameForm.CONCOUR_REGIST]);
         }
 
         [Fact]
@@ -203,10 +222,7 @@ namespace Game.Tests
             AddRecipe("ａ", 1);
             p.Data.frmGame_.AddAvailConcour(1);
             p.Wait(2);
-            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
-            p.TapText(data.Concours.GetName(1));
-            p.TapText("ａ");
-            p.Wait(2);
+            Contest(p, 1);
             Assert.True(Says(p, "優勝できませんでした"));
             Assert.Equal(1, form.GameForm.availConcours_[1]);
         }
@@ -226,16 +242,17 @@ namespace Game.Tests
             {
                 for (int win = 0; win < 2; win++)
                 {
-                    Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
-                    p.TapText(data.Concours.GetName(c));
-                    p.TapText("ａ");
+                    Contest(p, c);
                     PageTalks(p);
                 }
             }
             Assert.Equal(0, form.GameForm.availConcours_[12]);
             // The next day brings the invitation.
             p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 30;
-            p.Wait(20);
+            for (int i = 0; i < 600 && p.Data.GetTime() > 3600; i++)
+            {
+                p.Wait(1);
+            }
             Assert.True(Says(p, "功績が、認められ"));
             Assert.Equal(1, form.GameForm.availConcours_[12]);
         }
