@@ -55,7 +55,6 @@ namespace Game.Tests
             p.Tap(tabX, 370);
             p.Wait(2);
             p.TapText(label);
-            p.Key(Key.SELECT);
             p.Wait(2);
         }
 
@@ -75,6 +74,19 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>Enters recipe ａ for concours c, runs to 14:00 when it is held and ends the tasting.</summary>
+        static void Contest(Player p, int c)
+        {
+            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
+            p.TapText(data.Concours.GetName(c));
+            p.TapText("ａ");
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 14);
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+        }
+
         // ---- 18 clerks
 
         [Fact]
@@ -91,6 +103,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HiredClerkShowsItsInfo()
+        {
+            Player p = NewGame();
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            string row = p.Screen.First(s => s.Text.EndsWith("(候補)")).Text;
+            string name = row.Replace(" (候補)", "");
+            p.TapText(row);
+            p.Wait(2);
+            p.TapText(name);
+            p.Wait(2);
+            Assert.True(p.Shows("Lv "));
+            Assert.Contains(p.Screen, s => s.Text == name);
+        }
+
+        [Fact]
         public void UnlockedClerkJoinsTheCandidates()
         {
             Player p = NewGame();
@@ -103,6 +130,26 @@ namespace Game.Tests
             p.Wait(2);
             Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
             Assert.Equal(before + 1, p.Screen.Count(s => s.Text.EndsWith("(候補)")));
+        }
+
+        [Fact]
+        public void RivalsBeatenAtTheTopLevelOfferTheirClerks()
+        {
+            Player p = NewGame();
+            AddRecipe("ａ", 5000);
+            p.Data.frmGame_.AddAvailConcour(1);
+            p.Wait(2);
+            for (int win = 0; win < 3; win++)
+            {
+                Contest(p, 1);
+                PageTalks(p);
+            }
+            Assert.True(form.GameForm.availableClerkList_[18] < 0);
+            p.Wait(120);
+            PageTalks(p);
+            Assert.True(Says(p, "ﾗｲﾊﾞﾙ店の店員２人"));
+            Assert.True(form.GameForm.availableClerkList_[18] > 0);
+            Assert.True(form.GameForm.availableClerkList_[19] > 0);
         }
 
         // ---- 19 requests
@@ -124,6 +171,25 @@ namespace Game.Tests
             Assert.Equal(1, form.GameForm.availConcours_[7]);
         }
 
+        [Fact]
+        public void CustomerRequestRewardsMedalsOncePerRequest()
+        {
+            Player p = NewGame();
+            // Customer 41's first request gives 4 medals.
+            game.Human h = (game.Human)form.GameForm.humans_.ElementAt(41);
+            int medals = p.Data.GetMedal();
+            h.comeAmountLimit_ = 1;
+            h.money_lv_ = h.requestLvA_;
+            h.eatTime_ = 0;
+            p.Wait(3);
+            PageTalks(p);
+            Assert.True(Says(p, "満足ﾒﾀﾞﾙを4枚もらいました"));
+            p.Key(Key.SELECT);
+            p.Wait(3);
+            Assert.Equal(medals + 4, p.Data.GetMedal());
+            Assert.False(p.Shows("会話ウィンドウ"));
+        }
+
         // ---- 20 concours
 
         [Fact]
@@ -136,9 +202,17 @@ namespace Game.Tests
             Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
             p.TapText(data.Concours.GetName(1));
             p.TapText("ａ");
-            p.Wait(2);
+            Assert.True(Says(p, "エントリーしました"));
+            Assert.True(form.GameForm.flag_list[form.GameForm.CONCOUR_REGIST]);
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 14);
+            Assert.True(Says(p, "開催時刻になりました"));
+            PageTalks(p);
+            Assert.Equal(1, form.GameForm.availConcours_[1]);
+            p.Key(Key.SELECT);
             Assert.True(Says(p, "優勝しました"));
             Assert.Equal(2, form.GameForm.availConcours_[1]);
+            Assert.False(form.GameForm.flag_list[form.GameForm.CONCOUR_REGIST]);
         }
 
         [Fact]
@@ -148,10 +222,7 @@ namespace Game.Tests
             AddRecipe("ａ", 1);
             p.Data.frmGame_.AddAvailConcour(1);
             p.Wait(2);
-            Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
-            p.TapText(data.Concours.GetName(1));
-            p.TapText("ａ");
-            p.Wait(2);
+            Contest(p, 1);
             Assert.True(Says(p, "優勝できませんでした"));
             Assert.Equal(1, form.GameForm.availConcours_[1]);
         }
@@ -171,16 +242,17 @@ namespace Game.Tests
             {
                 for (int win = 0; win < 2; win++)
                 {
-                    Menu(p, 30, form.GameForm.MAIN_MENU_CONCOUR);
-                    p.TapText(data.Concours.GetName(c));
-                    p.TapText("ａ");
+                    Contest(p, c);
                     PageTalks(p);
                 }
             }
             Assert.Equal(0, form.GameForm.availConcours_[12]);
             // The next day brings the invitation.
             p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 30;
-            p.Wait(20);
+            for (int i = 0; i < 600 && p.Data.GetTime() > 3600; i++)
+            {
+                p.Wait(1);
+            }
             Assert.True(Says(p, "功績が、認められ"));
             Assert.Equal(1, form.GameForm.availConcours_[12]);
         }
@@ -194,7 +266,7 @@ namespace Game.Tests
             RunTo(p, 9, 12);
             PageTalks(p);
             p.TapText("地方満足ｱﾜｰﾄﾞ");
-            Assert.Equal(2, p.Data.save_.ints[0x66]);
+            Assert.Equal(main.AppData.ENTRY_AWARD_SATISFACTION_1, p.Data.save_.ints[0x66]);
             RunTo(p, 11, 18);
             Assert.True(Says(p, "アワードの結果"));
             PageTalks(p);
