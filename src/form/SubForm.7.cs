@@ -374,9 +374,15 @@ namespace form {
                 }
                 break;
             case TYPE_TEST_WAIRO_SHOP:
+                // The purchase goes to the store's billing; an unpaid one delivers nothing.
+                if (MyBilling.GetInstance().Purchase(id)) {
+                    apdat_.AddPopup(rows_[index], 40);
+                } else {
+                    apdat_.AddPopup(MENU_STR[50] + " ×", 40);
+                }
+                return;
             case TYPE_TAP_JOY:
-                // The billing and offer-wall stand-ins never complete a purchase or an offer:
-                // nothing is added.
+                // The offer-wall stand-in never completes an offer: nothing is added.
                 apdat_.AddPopup(MENU_STR[50] + " ×", 40);
                 return;
             case 34:

@@ -59,16 +59,20 @@ namespace Game.Tests
             p.WaitFor("おっと、只今品切れ状態です。");
             TapAway(p);
 
-            GameForm.AddItemStock(6, 1);
+            // The merchant brings a shelf kit in February of year 5.
+            Game(p).CheckPublishNews(5, 2, 15);
+            p.WaitFor("新商品のお知らせ");
+            TapAway(p);
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
             long money = p.Data.GetNowMoney();
             Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
             p.WaitFor("いらっしゃいませ");
             p.Tap(120, 100);
-            p.WaitFor("コーヒーメーカー");
-            p.TapText("コーヒーメーカー");
-            Assert.True(GameForm.CheckHaveItem(6));
-            Assert.Equal(0, GameForm.shop_item_stock[6]);
-            Assert.Equal(money - GameForm.GetPrice(6), p.Data.GetNowMoney());
+            p.WaitFor("棚増設キット");
+            p.TapText("棚増設キット");
+            Assert.True(GameForm.CheckHaveItem(5));
+            Assert.Equal(0, GameForm.shop_item_stock[5]);
+            Assert.Equal(money - GameForm.GetPrice(5), p.Data.GetNowMoney());
         }
 
         [Fact]
@@ -101,14 +105,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PaidCoinsCountAsTicketsAndGoFirst()
+        public void APaidPurchaseBringsCoinsThatCountAsTicketsAndGoFirst()
         {
             Player p = NewGame();
             int tickets = p.Data.GetPlatinumMedal();
             MyBilling.paid_ = true;
-            MyBilling.paidCoin_ = 2;
             try
             {
+                Menu(p, 4, GameForm.MAIN_MENU_SHOP_WAIRO);
+                p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+                p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+                Assert.Equal(2, MyBilling.GetInstance().GetPurchaseCoin());
                 Assert.Equal(tickets + 2, p.Data.GetPlatinumMedal());
                 Assert.True(p.Data.SubPlatinumMedal(1));
                 Assert.Equal(1, MyBilling.GetInstance().GetPurchaseCoin());

@@ -19,6 +19,20 @@ namespace kairo.unity.util
             return instance_;
         }
 
+        /// <summary>
+        /// Buys coins from the store: unpaid (false, nothing delivered) unless a test set paid_,
+        /// when the coins are delivered to the purchased coins.
+        /// </summary>
+        public bool Purchase(int coins)
+        {
+            if (!paid_)
+            {
+                return false;
+            }
+            paidCoin_ += coins;
+            return true;
+        }
+
         /// <summary>Purchased coins held: 0 unless a test set paid_.</summary>
         public int GetPurchaseCoin()
         {
