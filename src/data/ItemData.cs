@@ -10,11 +10,11 @@ namespace data
 	/// </summary>
 	public class ItemData
 	{
-		public const int ITEM_MAX = 68;
+		public const int ITEM_MAX = 69;
 
 		// A plain table made for this build. From the code: the recipe notes and sets (the two
 		// switches of GameForm.AddNewRecipeItem), and the names the shop's talk gives items 1, 3,
-		// 5, 9, 36 to 40, 66 and 67. The others, and all prices and texts, are invented.
+		// 5, 9, 36 to 40 and 66 to 68. The others, and all prices and texts, are invented.
 		private static readonly string[] NAME_ = {
 			"ショートケーキのレシピ", "森野工務店", "お菓子トレイ", "上級教育マニュアル", // 0-3
 			"店員ロッカー", "棚増設キット", "コーヒーメーカー", "呼び込み看板", // 4-7
@@ -33,6 +33,7 @@ namespace data
 			"バケツプリンセット", "カイロまんじゅうセット", "パンナコッタセット", "ドーナツセット", // 56-59
 			"バウムクーヘンセット", "ういろうセット", "チョコレートケーキセット", "ガトーショコラセット", // 60-63
 			"レアチーズケーキセット", "和風パフェセット", "パラメータ限界突破", "行商トラック", // 64-67
+			"フレンド菓子許可証", // 68
 		};
 
 		private static readonly int[] PRICE_ = {
@@ -43,6 +44,7 @@ namespace data
 			10000, 500, 500, 500, 500, 500, 500, 500, 500, 500, // 40-49
 			500, 500, 500, 500, 500, 500, 500, 500, 500, 500, // 50-59
 			500, 500, 500, 500, 500, 500, 100000, 0, // 60-67
+			5000, // 68
 		};
 
 		private static readonly string[] EXPLAIN_ = {
@@ -114,6 +116,7 @@ namespace data
 			"最初から完成した和風パフェを使えます。", // 65
 			"レシピのボリューム・おいしさ・香りの限界が増えます。", // 66
 			"お店に来たお客さん以外にもお菓子を販売できます。", // 67
+			"買ったフレンドのレシピを店内の棚に置けます。", // 68
 		};
 
 		public int id_;

@@ -375,7 +375,17 @@ namespace Game.Tests
             p.TapText("いちごのショートケーキ");
             p.Wait(1);
             Assert.Equal("いちごのショートケーキ", GameForm.myselfSweets.name_);
+
+            // Fifty frames on, the merchant brings the permits for friends' recipes; the server
+            // stand-in knows no friends, so none is on a shelf.
+            p.WaitFor("こんにちは。お店のｵｽｽﾒ", 200);
+            TapAway(p);
+            Assert.Equal(2, GameForm.GetKindItem(GameForm.FLAG_LAST_CONCOUR_FLAG));
+            Assert.True(GameForm.CheckSetFriendSetable());
             Assert.Equal(0, GameForm.GetAllShelfFriendAmount());
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("フレンド菓子許可証");
         }
 
         [Fact]
