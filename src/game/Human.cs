@@ -473,7 +473,7 @@ namespace game
 			for (int i = 0; i < count; i++)
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
-				if (!s.available_ || s.amountsOfGoods_ <= 0 || s.goods_ == null)
+				if (!s.available_ || s.amountsOfGoods_ <= 0 || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0)
 				{
 					continue;
 				}
@@ -537,6 +537,8 @@ namespace game
 			eatTime_ = 20;
 			eatReaction_ = 1;
 			SetFukidashi(1, 30, purchaseAmount_);
+			// Each purchase throws a die for the recipe lab's board while it runs.
+			GameForm.AddSugorokuDiceStock(AppData.Random(6) + 1);
 			if (!flagClerk_ && money_lv_ < MONEY_LV_MAX && satisfy_ >= (money_lv_ + 1) * 5)
 			{
 				satisfy_ = 0;
@@ -568,7 +570,8 @@ namespace game
 			for (int i = 0; i < count; i++)
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
-				if (!s.available_ || s.goods_ == null || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
+				// A shelf with no sweet set on it (no materials) has nothing to fill.
+				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
 				{
 					continue;
 				}
@@ -602,7 +605,7 @@ namespace game
 				return;
 			}
 			Shelf s = (Shelf)GameForm.shelf_.ElementAt(shelfId);
-			if (!s.available_ || s.goods_ == null)
+			if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0)
 			{
 				return;
 			}
