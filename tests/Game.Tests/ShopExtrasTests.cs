@@ -92,6 +92,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ShelfKitsArriveOneStageACallAsSweetsAreDisplayed()
+        {
+            Player p = NewGame();
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(0, GameForm.shop_item_stock[5]);
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            p.Data.save_.ints[GameForm.FLAG_CONCOUR_WIN_51] = 2;
+            p.Data.save_.ints[GameForm.FLAG_SET_OKASHI] = 80;
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
+            Assert.Equal(3, p.Data.save_.ints[GameForm.FLAG_CONCOUR_WIN_51]);
+            TapAway(p);
+            // The next stage also wants three logins.
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
+            p.Data.SetTotalLoginAmount(3);
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(2, GameForm.shop_item_stock[5]);
+        }
+
+        [Fact]
         public void TheTicketShopLeavesAPurchaseUnpaid()
         {
             Player p = NewGame();
