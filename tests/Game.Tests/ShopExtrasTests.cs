@@ -59,16 +59,20 @@ namespace Game.Tests
             p.WaitFor("おっと、只今品切れ状態です。");
             TapAway(p);
 
-            GameForm.AddItemStock(6, 1);
+            // The merchant brings a shelf kit in February of year 5.
+            Game(p).CheckPublishNews(5, 2, 15);
+            p.WaitFor("新商品のお知らせ");
+            TapAway(p);
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
             long money = p.Data.GetNowMoney();
             Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
             p.WaitFor("いらっしゃいませ");
             p.Tap(120, 100);
-            p.WaitFor("コーヒーメーカー");
-            p.TapText("コーヒーメーカー");
-            Assert.True(GameForm.CheckHaveItem(6));
-            Assert.Equal(0, GameForm.shop_item_stock[6]);
-            Assert.Equal(money - GameForm.GetPrice(6), p.Data.GetNowMoney());
+            p.WaitFor("棚増設キット");
+            p.TapText("棚増設キット");
+            Assert.True(GameForm.CheckHaveItem(5));
+            Assert.Equal(0, GameForm.shop_item_stock[5]);
+            Assert.Equal(money - GameForm.GetPrice(5), p.Data.GetNowMoney());
         }
 
         [Fact]
@@ -88,6 +92,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ShelfKitsArriveOneStageACallAsSweetsAreDisplayed()
+        {
+            Player p = NewGame();
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(0, GameForm.shop_item_stock[5]);
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            p.Data.save_.ints[GameForm.FLAG_CONCOUR_WIN_51] = 2;
+            p.Data.save_.ints[GameForm.FLAG_SET_OKASHI] = 80;
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
+            Assert.Equal(3, p.Data.save_.ints[GameForm.FLAG_CONCOUR_WIN_51]);
+            TapAway(p);
+            // The next stage also wants three logins.
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(1, GameForm.shop_item_stock[5]);
+            p.Data.SetTotalLoginAmount(3);
+            Game(p).CheckShopAddShelfExtend();
+            Assert.Equal(2, GameForm.shop_item_stock[5]);
+        }
+
+        [Fact]
         public void TheTicketShopLeavesAPurchaseUnpaid()
         {
             Player p = NewGame();
@@ -101,14 +127,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PaidCoinsCountAsTicketsAndGoFirst()
+        public void APaidPurchaseBringsCoinsThatCountAsTicketsAndGoFirst()
         {
             Player p = NewGame();
             int tickets = p.Data.GetPlatinumMedal();
             MyBilling.paid_ = true;
-            MyBilling.paidCoin_ = 2;
             try
             {
+                Menu(p, 4, GameForm.MAIN_MENU_SHOP_WAIRO);
+                p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+                p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+                Assert.Equal(2, MyBilling.GetInstance().GetPurchaseCoin());
                 Assert.Equal(tickets + 2, p.Data.GetPlatinumMedal());
                 Assert.True(p.Data.SubPlatinumMedal(1));
                 Assert.Equal(1, MyBilling.GetInstance().GetPurchaseCoin());
@@ -368,7 +397,17 @@ namespace Game.Tests
             p.TapText("いちごのショートケーキ");
             p.Wait(1);
             Assert.Equal("いちごのショートケーキ", GameForm.myselfSweets.name_);
+
+            // Fifty frames on, the merchant brings the permits for friends' recipes; the server
+            // stand-in knows no friends, so none is on a shelf.
+            p.WaitFor("こんにちは。お店のｵｽｽﾒ", 200);
+            TapAway(p);
+            Assert.Equal(2, GameForm.GetKindItem(GameForm.FLAG_LAST_CONCOUR_FLAG));
+            Assert.True(GameForm.CheckSetFriendSetable());
             Assert.Equal(0, GameForm.GetAllShelfFriendAmount());
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("フレンド菓子許可証");
         }
 
         [Fact]
