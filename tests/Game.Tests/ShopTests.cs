@@ -1,19 +1,15 @@
-using System;
 using System.Linq;
 using form;
 using data;
 using kairo.unity.ui;
 using kairo.unity.ui.input;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
+    /// <summary>Running the shop: sales, people, shelves, medal commands and menus (jobs 6 to 12).</summary>
     public class ShopTests
     {
-        readonly ITestOutputHelper out_;
-        public ShopTests(ITestOutputHelper o) { out_ = o; }
-
         /// <summary>A new game by taps, through the intro talks, to the bare shop.</summary>
         static Player NewShop()
         {
@@ -30,22 +26,13 @@ namespace Game.Tests
             return p;
         }
 
-        void Dump(Player p, string title)
-        {
-            out_.WriteLine("== " + title + " soft: " + Canvas.GetInstance().GetSoftLabelL() + " | " + Canvas.GetInstance().GetSoftLabelR());
-            foreach (var s in p.Screen) out_.WriteLine(s.ToString() + (s.Digits ? " #" : ""));
-        }
-
-        void Areas(int x, int y)
-        {
-            var f = typeof(surface.GameView).GetField("areas_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            var l = (System.Collections.Generic.List<kairo.unity.surface.TouchComponent>)f.GetValue(surface.GameView.GetInstance());
-            foreach (var a in l) if (x >= a.x && y >= a.y && x < a.x + a.w && y < a.y + a.h) out_.WriteLine("area id " + a.id + " v " + a.value.ToString("X") + " " + a.x + "," + a.y + " " + a.w + "x" + a.h);
-        }
-
+        /// <summary>Runs frames until the clock shows the hour.</summary>
         static void WaitHour(Player p, int hour)
         {
-            for (int i = 0; i < 3000 && p.Data.GetTime() / 3600 != hour; i++) p.Wait(1);
+            for (int i = 0; i < 3000 && p.Data.GetTime() / 3600 != hour; i++)
+            {
+                p.Wait(1);
+            }
             Assert.Equal(hour, p.Data.GetTime() / 3600);
         }
 
@@ -77,13 +64,22 @@ namespace Game.Tests
             Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
         }
 
-        /// <summary>From 09:00, taps the floor on shelf 1 and puts the named recipe there.</summary>
-        static void DisplayOnShelf1(Player p, string name)
+        // Screen points on shelves 0, 4 and 6 where nobody walks (shelf selection opens from 09:00).
+        static readonly int[][] SHELF_POINT = { new[] { 25, 169 }, null, null, null, new[] { 25, 134 }, null, new[] { 135, 134 } };
+
+        /// <summary>Taps the floor on shelf n: shelf selection opens there.</summary>
+        static void TapShelf(Player p, int n)
+        {
+            p.Tap(SHELF_POINT[n][0], SHELF_POINT[n][1]);
+            Assert.True(GameForm.selectChelfFlag_);
+            Assert.Equal(n, GameForm.selectShelf_);
+        }
+
+        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts the named recipe there.</summary>
+        static void DisplayOnShelf4(Player p, string name)
         {
             WaitHour(p, 9);
-            p.Tap(80, 185);
-            Assert.True(GameForm.selectChelfFlag_);
-            Assert.Equal(1, GameForm.selectShelf_);
+            TapShelf(p, 4);
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
             p.Tap(120, 120);
@@ -92,6 +88,7 @@ namespace Game.Tests
             Assert.False(GameForm.selectChelfFlag_);
         }
 
+        const int SOFT_L = 1 << 21;
         const int SOFT_R = 1 << 22;
 
         static Shelf ShelfAt(int i) => (Shelf)GameForm.shelf_.ElementAt(i);
@@ -104,17 +101,19 @@ namespace Game.Tests
             Player p = NewShop();
             Sweets recipe = AddRecipe(200);
             HireClerk(p);
-            DisplayOnShelf1(p, recipe.name_);
-            long money = p.Data.GetNowMoney();
-            for (int i = 0; i < 60 && recipe.totalSellAmount_ < 3; i++)
+            DisplayOnShelf4(p, recipe.name_);
+            for (int i = 0; i < 60 && p.Data.GetThisMonthSellAmount() < 3; i++)
             {
                 p.Wait(50);
             }
-            Assert.True(recipe.totalSellAmount_ >= 3, "sold " + recipe.totalSellAmount_);
-            Assert.True(p.Data.GetThisMonthSales() > 0);
-            Assert.True(p.Data.GetThisMonthSellAmount() > 0);
-            Assert.Equal(p.Data.GetThisMonthSales() % 200, 0);
-            // The shelf that holds no sweet (the new game's first one) is never filled.
+            // Paid at the register: 200 each, into the month's and the year's books.
+            int paid = p.Data.GetThisMonthSellAmount();
+            Assert.True(paid >= 3, "paid for " + paid);
+            Assert.Equal(paid * 200, p.Data.GetThisMonthSales());
+            Assert.True(p.Data.GetThisYearSales() >= p.Data.GetThisMonthSales());
+            Assert.True(recipe.totalSellAmount_ >= paid);
+            Assert.Equal(recipe.totalSellMoney_, ShelfAt(4).goods_.totalSellMoney_);
+            // The shelf that holds no sweet (the new game's first one) is neither filled nor sold from.
             Assert.Equal(0, ShelfAt(0).amountsOfGoods_);
             Assert.Equal(0, ShelfAt(0).goods_.totalSellAmount_);
         }
@@ -124,13 +123,23 @@ namespace Game.Tests
         {
             Player p = NewShop();
             Sweets recipe = AddRecipe(200);
-            DisplayOnShelf1(p, recipe.name_);
+            DisplayOnShelf4(p, recipe.name_);
             p.Wait(300);
-            Assert.Equal(0, ShelfAt(1).amountsOfGoods_);
+            Assert.Equal(0, ShelfAt(4).amountsOfGoods_);
             Assert.Equal(0, p.Data.GetThisMonthSales());
         }
 
         // ---- 7. Inspect a person
+
+        /// <summary>Taps the middle of a person.</summary>
+        static void TapPerson(Player p, game.Human h)
+        {
+            p.Tap((int)h.x_ - 2, (int)h.y_ + 3);
+        }
+
+        static game.Human[] OnScreen(java.util.Vector people) =>
+            Enumerable.Range(0, people.Size()).Select(i => (game.Human)people.ElementAt(i))
+                .Where(h => h.exist_ && h.x_ > 20 && h.x_ < 220).ToArray();
 
         [Fact]
         public void TappingACustomerOrAClerkOpensTheirWindow()
@@ -138,11 +147,25 @@ namespace Game.Tests
             Player p = NewShop();
             HireClerk(p);
             WaitHour(p, 9);
-            game.Human clerk = Enumerable.Range(0, GameForm.clerk_.Size()).Select(i => (game.Human)GameForm.clerk_.ElementAt(i)).First(h => h.exist_);
-            p.Tap((int)clerk.x_, (int)clerk.y_ + 11);
-            Dump(p, "clerk");
-            Assert.IsType<SubForm>(FormManager.GetInstance().GetTopForm());
+            game.Human clerk = OnScreen(GameForm.clerk_).First();
+            TapPerson(p, clerk);
+            Assert.True(p.Shows(clerk.name_), clerk.name_);
             Assert.Equal(clerk.id_, SubForm.humanId_);
+            Assert.True(p.Shows("店員"));
+            p.Key(SOFT_R);
+            Assert.IsType<GameForm>(FormManager.GetInstance().GetTopForm());
+
+            game.Human customer = null;
+            for (int i = 0; i < 300 && customer == null; i++)
+            {
+                p.Wait(1);
+                customer = OnScreen(GameForm.humans_).FirstOrDefault(h => h.y_ > 190 && OnScreen(GameForm.clerk_).All(c => System.Math.Abs(c.x_ - h.x_) > 30 || System.Math.Abs(c.y_ - h.y_) > 40));
+            }
+            Assert.NotNull(customer);
+            TapPerson(p, customer);
+            Assert.IsType<SubForm>(FormManager.GetInstance().GetTopForm());
+            Assert.False(((game.Human)GameForm.humans_.ElementAt(SubForm.humanId_)).flagClerk_);
+            Assert.True(p.Shows("Lv"));
         }
 
         // ---- 8. Add a shelf and display a recipe
@@ -152,8 +175,8 @@ namespace Game.Tests
         {
             Player p = NewShop();
             Sweets recipe = AddRecipe(200);
-            DisplayOnShelf1(p, recipe.name_);
-            Shelf shelf = ShelfAt(1);
+            DisplayOnShelf4(p, recipe.name_);
+            Shelf shelf = ShelfAt(4);
             Assert.True(shelf.available_);
             Assert.Equal(recipe.name_, shelf.goods_.name_);
             Assert.Equal(recipe.recipeId_, shelf.goods_.recipeId_);
@@ -166,10 +189,10 @@ namespace Game.Tests
         {
             Player p = NewShop();
             WaitHour(p, 9);
-            p.Tap(80, 185);
+            TapShelf(p, 4);
             p.Key(Key.SELECT);
             p.WaitFor("陳列できる商品ﾚｼﾋﾟがないよう");
-            Assert.False(ShelfAt(1).available_);
+            Assert.False(ShelfAt(4).available_);
         }
 
         [Fact]
@@ -177,33 +200,170 @@ namespace Game.Tests
         {
             Player p = NewShop();
             Sweets recipe = AddRecipe(200);
-            DisplayOnShelf1(p, recipe.name_);
-            p.Tap(140, 185);
-            Assert.Equal(2, GameForm.selectShelf_);
+            DisplayOnShelf4(p, recipe.name_);
+            TapShelf(p, 6);
             p.Key(Key.SELECT);
             p.WaitFor("陳列できる商品ﾚｼﾋﾟがないよう");
         }
 
+        // ---- 9. Inspect a displayed sweet
+
         [Fact]
-        public void Explore()
+        public void ADisplayedSweetShowsItsInfoAndIsRenamedWithTheNameKey()
         {
             Player p = NewShop();
-            foreach (int x in new[] { 30, 90, 150, 210 })
+            Sweets recipe = AddRecipe(200);
+            DisplayOnShelf4(p, recipe.name_);
+            TapShelf(p, 4);
+            p.Key(Key.SELECT);
+            Assert.True(p.Shows("1/2"));
+            Assert.True(p.Shows(recipe.name_));
+            Assert.True(p.Shows("100Ｇ"));
+            p.Key(Key.RIGHT);
+            Assert.True(p.Shows("2/2"));
+            Assert.Equal("名前", Canvas.GetInstance().GetSoftLabelL());
+            string before = ShelfAt(4).goods_.name_;
+            p.Key(SOFT_L);
+            Assert.NotEqual(before, ShelfAt(4).goods_.name_);
+            Assert.True(p.Shows(ShelfAt(4).goods_.name_));
+            p.Key(SOFT_R);
+            Assert.IsType<GameForm>(FormManager.GetInstance().GetTopForm());
+        }
+
+        // ---- 10. Remove a shelf
+
+        [Fact]
+        public void AShelfIsRemovedAfterAskingAndItsRecipeIsFree()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            DisplayOnShelf4(p, recipe.name_);
+            TapShelf(p, 4);
+            Assert.Equal("撤去", Canvas.GetInstance().GetSoftLabelL());
+            p.Key(SOFT_L);
+            p.WaitFor("この棚を撤去しますか？");
+            p.TapText("いいえ");
+            Assert.True(ShelfAt(4).available_);
+            p.Key(SOFT_L);
+            p.TapText("はい");
+            p.WaitFor("棚を撤去しました。");
+            Assert.False(ShelfAt(4).available_);
+            Assert.False(recipe.sellingNow_);
+            Assert.Equal(Shelf.GOODS_NO_RECIPE, ShelfAt(4).goods_.recipeId_);
+        }
+
+        [Fact]
+        public void TheLastShelfIsNotRemoved()
+        {
+            Player p = NewShop();
+            WaitHour(p, 9);
+            TapShelf(p, 0);
+            p.Key(SOFT_L);
+            p.TapText("はい");
+            p.WaitFor("棚に商品を置かないとお客さん");
+            Assert.True(ShelfAt(0).available_);
+        }
+
+        // ---- 11. Medal commands
+
+        /// <summary>
+        /// Taps medal command n (0 rare dough, 1 call a customer, 2 restock, 3 coffee) on the
+        /// bottom bar: the first tap picks it, a tap on the picked one runs it.
+        /// </summary>
+        static void Command(Player p, int n)
+        {
+            if (GameForm.command_select != n)
             {
-                p.Tap(x, 370);
-                Dump(p, "tab " + x);
-                out_.WriteLine("menu " + GameForm.nowAndroidMenuSelect_);
-                p.Key(SOFT_R);
+                p.Tap(n * 60 + 30, 375);
+                Assert.Equal(n, GameForm.command_select);
             }
+            p.Tap(n * 60 + 30, 375);
+            p.Wait(20);
+        }
+
+        [Fact]
+        public void MedalCommandsRestockCallACustomerAddRareDoughAndCoffee()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            DisplayOnShelf4(p, recipe.name_);
+            Assert.NotEqual("表示切替", Canvas.GetInstance().GetSoftLabelL());
+            GameForm.AddHaveItem(38);
+            p.Wait(1);
+            p.Key(SOFT_L);
+            Assert.Equal(1, GameForm.nowBottomInfoMode);
+            Assert.Equal(5, p.Data.GetMedal());
+            Command(p, 2);
+            Assert.Equal(4, p.Data.GetMedal());
+            Assert.True(ShelfAt(4).amountsOfGoods_ > 0);
+            // A call is refused while every customer the shop can draw is already about.
+            p.Tap(90, 375);
+            for (int i = 0; i < 600 && p.Data.frmGame_.CantUseCommandYobikomi(); i++)
+            {
+                p.Wait(1);
+            }
+            int come = p.Data.GetThisMonthComeAmount();
+            Command(p, 1);
+            Assert.Equal(3, p.Data.GetMedal());
+            Assert.True(p.Data.GetThisMonthComeAmount() > come);
+            Command(p, 0);
+            Assert.Equal(2, p.Data.GetMedal());
+            Assert.Contains(Enumerable.Range(0, GameForm.doughStock_.Size()), i => ((Dough)GameForm.doughStock_.ElementAt(i)).rare_);
+            // Coffee costs 5: refused in silence.
+            Command(p, 3);
+            Assert.Equal(2, p.Data.GetMedal());
+            Assert.Equal(0, p.Data.GetCoffeeStockAmount());
+            Assert.IsType<GameForm>(FormManager.GetInstance().GetTopForm());
+        }
+
+        [Fact]
+        public void RestockIsRefusedInSilenceWhileTheShelvesAreFull()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            DisplayOnShelf4(p, recipe.name_);
+            GameForm.AddHaveItem(38);
+            p.Wait(1);
+            p.Key(SOFT_L);
+            ShelfAt(0).amountsOfGoods_ = ShelfAt(0).maxAmountsOfGoods_;
+            ShelfAt(4).amountsOfGoods_ = ShelfAt(4).maxAmountsOfGoods_;
+            Command(p, 2);
+            Assert.Equal(5, p.Data.GetMedal());
+        }
+
+        // ---- 12. Menus
+
+        [Fact]
+        public void TheBottomTabsOpenTheirSubMenusAndASubMenuEntryOpensItsWindow()
+        {
+            Player p = NewShop();
             GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
-            p.Wait(2);
-            foreach (int x in new[] { 24, 72, 120, 168, 216 })
+            p.Wait(1);
+            string[] first = { "菓子創作", "店員教育", "行商に出発", "現在準備中", "ﾁｹｯﾄｼｮｯﾌﾟ" };
+            for (int tab = 0; tab < 5; tab++)
             {
-                p.Tap(x, 370);
-                Dump(p, "tab " + x);
-                out_.WriteLine("menu " + GameForm.nowAndroidMenuSelect_);
-                p.Key(SOFT_R);
+                p.Tap(tab * 48 + 24, 370);
+                Assert.Equal(tab, GameForm.nowAndroidMenuSelect_);
+                Assert.True(p.Shows(first[tab]), first[tab]);
+                // The same tab again closes it.
+                p.Tap(tab * 48 + 24, 370);
+                Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
+                Assert.False(p.Shows(first[tab]));
             }
+            p.Tap(24, 370);
+            p.TapText("食材情報");
+            Assert.IsType<SubForm>(FormManager.GetInstance().GetTopForm());
+            Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
+        }
+
+        [Fact]
+        public void WithoutTheBoostItemThereAreFourTabs()
+        {
+            Player p = NewShop();
+            p.Tap(150, 370);
+            Assert.Equal(3, GameForm.nowAndroidMenuSelect_);
+            p.Key(SOFT_R);
+            Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
         }
     }
 }
