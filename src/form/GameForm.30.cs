@@ -35,6 +35,7 @@ namespace form
 		public override bool Update()
 		{
 			bool ret = false;
+			CheckLogin();
 			int steps = frameSkipNow_ ? DEBUG_FRAME_SKIP : 1;
 			for(int i = 0; i < steps; i++) {
 				ret = _update(i);
@@ -51,6 +52,27 @@ namespace form
 				}
 			}
 			return ret;
+		}
+
+		/// <summary>
+		/// Once a session (checkLogin_), on the shop screen: a new real day counts a login
+		/// (AppData.CheckLoginBonus), then the login totals' unlocks, the special day's gift and
+		/// the weekday's bonus follow. The day a game begins is its first login, with no gifts
+		/// (the opening talk greets it).
+		/// </summary>
+		void CheckLogin()
+		{
+			if(checkLogin_ || formMan_.GetTopForm() != this) {
+				return;
+			}
+			checkLogin_ = true;
+			bool first = apdat_.GetTotalLoginAmount() == 0;
+			if(apdat_.CheckLoginBonus() == -1 || first) {
+				return;
+			}
+			CheckLoginAmount();
+			CheckSpecialDayEvent();
+			ShowWeeklyBonus();
 		}
 
 		// Soft keys of each state (STATE_MAIN .. STATE_PREPARE) as indexes into AppData.softLabels_;
@@ -140,8 +162,8 @@ namespace form
 			22, 22, 22, 22, 22, 22, 22, 22, 22, 20, 18, 16, 14, 12, 10, 8, 6, 4, 2, 0
 		};
 
-		// 乱数 (passers-by)
-		java.util.JRandom random_ = new java.util.JRandom();
+		// 乱数 (passers-by): the game's one random source, so SetRandomSeed seeds it too
+		java.util.JRandom random_ = main.AppData.random_;
 
 		// デバッグ
 		int slowFrame_;

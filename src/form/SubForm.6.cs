@@ -127,7 +127,7 @@ namespace form {
         }
 
         static string[] SystemMenuRows() {
-            return new string[] { MENU_STR[1], MENU_STR[2], MENU_STR[4], MENU_STR[45] };
+            return new string[] { MENU_STR[1], MENU_STR[2], MENU_STR[4], MENU_STR[29], MENU_STR[45] };
         }
 
         /// <summary>The shop's version check on the friend server stand-in: the form goes on as it is.</summary>
@@ -233,7 +233,7 @@ namespace form {
         }
 
         public static SubForm MakeMailOrderSelectForm() {
-            return NewList(TYPE_LIST_MAIL_ORDER, MENU_STR[37]);
+            return NewList(TYPE_LIST_MAIL_ORDER, MENU_STR[12]);
         }
 
         public static SubForm MakeMailOrderResultForm() {
@@ -269,6 +269,8 @@ namespace form {
         public static SubForm MakeMoveSalesLogForm(java.util.Vector log) {
             SubForm subForm = NewList(TYPE_MOVE_SALES_LOG, MENU_STR[35]);
             nowLogVector_ = log;
+            // The running trip's log is cut together with the trip when it ends early.
+            thisLogIsNowMove_ = log == GameForm.allMoveSellOccurenece_;
             return subForm;
         }
 

@@ -383,9 +383,16 @@ namespace form {
                 if (id != (int)apdat_.save_.ints[38]) {
                     apdat_.SetReserveProduction(id);
                 }
+                GameForm.DeleteNewProduction(id);
+                break;
+            case 46:
+                if (!StartInvest(id)) {
+                    return;
+                }
                 break;
             case 27:
                 selected_ = index;
+                GameForm.DeleteNewMaterial(((Material)mateList.ElementAt(index)).id_);
                 Push(MakeMaterialDetailWindow());
                 return;
             case TYPE_MATERIAL_USE_ITEM_LIST:
@@ -405,6 +412,15 @@ namespace form {
                 return;
             case TYPE_LIST_DENDOU:
                 nowDendouSelect_ = id;
+                break;
+            case TYPE_CHARA_MAKE_UPPER:
+                // The manager's figure as friends see it takes the look of the one picked.
+                if (id >= 0 && id < GameForm.charas_.Size()) {
+                    Character look = (Character)GameForm.charas_.ElementAt(id);
+                    tempMC.head_ = look.head_;
+                    tempMC.bodyUpper_ = look.bodyUpper_;
+                    tempMC.bodyLower_ = look.bodyLower_;
+                }
                 break;
             case TYPE_SHOP_RANKING_INVITATION:
                 // The award entered; its result comes with the ranking window (CheckEntryAward).
@@ -461,7 +477,7 @@ namespace form {
             Close(index);
         }
 
-        /// <summary>Save, settings, high scores, back to the title.</summary>
+        /// <summary>Save, settings, high scores, the shop's info, back to the title.</summary>
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
@@ -479,8 +495,12 @@ namespace form {
                 score.title_ = MENU_STR[4];
                 formMan_.Push(score);
                 break;
-            default:
+            case 3:
                 Close(3);
+                formMan_.Push(MakeShopInfoForm());
+                break;
+            default:
+                Close(4);
                 AppData.RemoveAllSubForms();
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
@@ -488,8 +508,8 @@ namespace form {
         }
 
         /// <summary>
-        /// One step of the peddling order. After the trip length the sweets are loaded and
-        /// the trip is worked out (GameForm.CulcMoveSaleAll), which sends the truck off.
+        /// One step of the peddling order. After the trip length the sweets are loaded, the
+        /// trip is worked out (GameForm.CulcMoveSaleAll) and the truck sets off.
         /// </summary>
         void DecideOrder(int id) {
             switch (orderStep_) {
@@ -519,7 +539,13 @@ namespace form {
                     planNow_[i] = -1;
                 }
                 Close(0);
+                // A new trip: the last one's log and figures go, the trip is worked out ahead,
+                // it ends after the plan's length and the truck drives off.
+                GameForm.InitAllMovaSalesParam();
                 GameForm.CulcMoveSaleAll();
+                GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
+                GameForm.nowMoveStartFrame_ = 0;
+                GameForm.SetAutoSave();
                 return;
             }
             orderStep_++;
@@ -579,6 +605,9 @@ namespace form {
                 return false;
             }
             GameForm.SubMakePoint(need);
+            // A fresh board, and its month of mining starts now.
+            apdat_.frmGame_.SugorokuInit();
+            GameForm.sugorokuTimeEla_ = 0;
             ((Sweets)GameForm.allRecipe_.ElementAt(recipe)).CopySweets(tempKyoukaSweets);
             kyoukaCourseRank_ = course;
             GameForm.sugorokuRewardPoint_ = pointReward_[course];
@@ -630,6 +659,12 @@ namespace form {
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
         bool Buy(int id) {
+            if (id == 1) {
+                // The builder's renovation service stays on sale: the shop goes into reform
+                // mode, where the new parts are paid in medals (soft label 41).
+                GameForm.nowReformMode_ = true;
+                return true;
+            }
             int price = GameForm.GetPrice(id);
             if (GameForm.shop_item_stock[id] <= 0) {
                 return false;
@@ -642,6 +677,25 @@ namespace form {
             GameForm.shop_item_stock[id]--;
             GameForm.AddHaveItem(id);
             apdat_.AddPopup(GameForm.GetName(id), 40);
+            return true;
+        }
+
+        /// <summary>
+        /// A business plan picked: its price is paid and it runs from INVEST_COUNT_START
+        /// (GameForm.DoInvestDevelop moves it on each business hour until it is done).
+        /// </summary>
+        bool StartInvest(int id) {
+            int price = Invest.GetPrice(id);
+            if (apdat_.GetNowMoney() < price) {
+                apdat_.AddPopup(LT("お金が足りません"), 40);
+                return false;
+            }
+            apdat_.SubMoney(price);
+            apdat_.AddThisMonthInvestCost(price);
+            GameForm.investAvailable_[id] = GameForm.INVEST_COUNT_START;
+            GameForm.DeleteNewInvest(id);
+            GameForm.SetAutoSave();
+            apdat_.AddPopup(LT(Invest.GetName(id)), 40);
             return true;
         }
 
@@ -765,10 +819,7 @@ namespace form {
                 rows.Add(GameForm.MAIN_MENU_SHOP_GATYA + " " + (GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] ? LT("満足ﾒﾀﾞﾙ") + GATYA_COST : "0"));
                 ids.Add(0);
                 break;
-            case 28:
-            case 29:
-            case TYPE_ITEM_USE_CLERK:
-            case 75: {
+            case 28: {
                 var seen = new System.Collections.Generic.Dictionary<int, int>();
                 for (int i = 0; i < GameForm.haveItem_.Size(); i++) {
                     int id = ((ItemData)GameForm.haveItem_.ElementAt(i)).id_;
@@ -784,7 +835,12 @@ namespace form {
                 }
                 break;
             }
+            case 29:
+            case TYPE_ITEM_USE_CLERK:
+            case 75:
             case TYPE_SELECT_EQUIP:
+                // The peddling items held (the lists MakeItemUseForm and MakeItemUseClerkForm
+                // build from haveEquipItemAll_).
                 for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {
                     if (GameForm.haveEquipItemAll_[i] > 0) {
                         rows.Add(MoveItem.GetName(i) + " ×" + GameForm.haveEquipItemAll_[i]);
@@ -847,7 +903,7 @@ namespace form {
             }
             case 46:
                 for (int i = 0; i < GameForm.nowInvestAmount_; i++) {
-                    rows.Add(Invest.GetName(GameForm.nowInvestIdOrder_[i]));
+                    rows.Add(Invest.GetName(GameForm.nowInvestIdOrder_[i]) + " " + AppData.CommaSeparate(Invest.GetPrice(GameForm.nowInvestIdOrder_[i])) + apdat_.GetCurrncy());
                     ids.Add(GameForm.nowInvestIdOrder_[i]);
                 }
                 break;
@@ -1025,7 +1081,6 @@ namespace form {
             }
             default:
                 return new string[] {
-                    MENU_STR[29],
                     AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
                     LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                     MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
@@ -1067,7 +1122,7 @@ namespace form {
         }
 
         public void DrawCompositionInfoWindow(Graphics g) {
-            DrawInfo(g, GameForm.GetName(compInfoItemId_), new string[] { GameForm.GetItemExplain(compInfoItemId_) });
+            DrawInfo(g, MoveItem.GetName(compInfoItemId_), new string[] { MoveItem.GetName(compInfoItemId_) + " ×" + GameForm.haveEquipItemAll_[compInfoItemId_] });
         }
 
         public void DrawSelectCompositionWindow(Graphics g) {
