@@ -109,6 +109,7 @@ namespace Game.Tests
             // Paid at the register: 200 each, into the month's and the year's books.
             int paid = p.Data.GetThisMonthSellAmount();
             Assert.True(paid >= 3, "paid for " + paid);
+            Assert.True(p.Data.GetThisMonthComeAmount() > 0);
             Assert.Equal(paid * 200, p.Data.GetThisMonthSales());
             Assert.True(p.Data.GetThisYearSales() >= p.Data.GetThisMonthSales());
             Assert.True(recipe.totalSellAmount_ >= paid);
@@ -188,6 +189,9 @@ namespace Game.Tests
         public void AnEmptyShelfWithNoFreeRecipeAsksForANewSweet()
         {
             Player p = NewShop();
+            // Before 09:00 the shelves cannot be picked yet.
+            p.Tap(SHELF_POINT[4][0], SHELF_POINT[4][1]);
+            Assert.False(GameForm.selectChelfFlag_);
             WaitHour(p, 9);
             TapShelf(p, 4);
             p.Key(Key.SELECT);
