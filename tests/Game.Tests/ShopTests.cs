@@ -142,6 +142,10 @@ namespace Game.Tests
             Enumerable.Range(0, people.Size()).Select(i => (game.Human)people.ElementAt(i))
                 .Where(h => h.exist_ && h.x_ > 20 && h.x_ < 220).ToArray();
 
+        /// <summary>Nobody of others stands close enough to h to take the tap.</summary>
+        static bool Alone(game.Human h, game.Human[] others) =>
+            others.All(o => o == h || System.Math.Abs(o.x_ - h.x_) > 30 || System.Math.Abs(o.y_ - h.y_) > 40);
+
         [Fact]
         public void TappingACustomerOrAClerkOpensTheirWindow()
         {
@@ -149,6 +153,10 @@ namespace Game.Tests
             HireClerk(p);
             WaitHour(p, 9);
             game.Human clerk = OnScreen(GameForm.clerk_).First();
+            for (int i = 0; i < 300 && !Alone(clerk, OnScreen(GameForm.humans_)); i++)
+            {
+                p.Wait(1);
+            }
             TapPerson(p, clerk);
             Assert.True(p.Shows(clerk.name_), clerk.name_);
             Assert.Equal(clerk.id_, SubForm.humanId_);
@@ -160,7 +168,7 @@ namespace Game.Tests
             for (int i = 0; i < 300 && customer == null; i++)
             {
                 p.Wait(1);
-                customer = OnScreen(GameForm.humans_).FirstOrDefault(h => h.y_ > 190 && OnScreen(GameForm.clerk_).All(c => System.Math.Abs(c.x_ - h.x_) > 30 || System.Math.Abs(c.y_ - h.y_) > 40));
+                customer = OnScreen(GameForm.humans_).FirstOrDefault(h => h.y_ > 190 && Alone(h, OnScreen(GameForm.clerk_)));
             }
             Assert.NotNull(customer);
             TapPerson(p, customer);
