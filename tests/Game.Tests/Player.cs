@@ -23,8 +23,6 @@ namespace Game.Tests
             DataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("GAME_DATA_DIR", DataDir);
-            // The last test's forms leave the stack first, as they would with the process.
-            FormManager.GetInstance().RemoveAllForms();
             Game.Start();
             // One seed a run, so what the game draws by chance is the same every time.
             main.AppData.SetRandomSeed(1);
