@@ -350,6 +350,7 @@ namespace form
 			shelfReserve_[selectShelf_] = 0;
 			shelf.CulcTrendBoost();
 			shelf.UpdateOkashiPrice();
+			setSweetsNow_ = false;
 		}
 
 		//--------------------------------------------------------------------------

@@ -133,6 +133,19 @@ namespace form
 				}
 			}
 			GameForm.SetAutoSave();
+			// An open shelf that holds nothing yet gets the new sweet: back in the shop the player
+			// places it there with SELECT (GameForm's set-sweets step).
+			for (int i = 0; i < 7; i++)
+			{
+				data.Shelf shelf = (data.Shelf)GameForm.shelf_.ElementAt(i);
+				if (shelf.available_ && shelf.goods_.haveMaterial_.Size() == 0)
+				{
+					((data.Sweets)GameForm.allRecipe_.ElementAt(0)).CopySweets(data.Sweets.GetInstance());
+					GameForm.selectShelf_ = i;
+					GameForm.setSweetsNow_ = true;
+					break;
+				}
+			}
 
 			made_ = sweets;
 			message_ = "ﾚｼﾋﾟBOXに入りました";

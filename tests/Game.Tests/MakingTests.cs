@@ -54,6 +54,14 @@ namespace Game.Tests
             Assert.True(made.sellPrice_ > 0);
             Assert.Equal(10 - data.Material.GetDishMakePoint(3), GameForm.GetMakePointNow());
             Assert.True(GameForm.productionNeedExpVolume_[0] > 0);
+
+            // Back in the shop the new sweet waits to be placed: SELECT puts it on the empty first shelf.
+            Assert.True(GameForm.setSweetsNow_);
+            p.Key(Key.SELECT);
+            data.Shelf shelf = (data.Shelf)GameForm.shelf_.ElementAt(0);
+            Assert.False(GameForm.setSweetsNow_);
+            Assert.Equal(made.name_, shelf.goods_.name_);
+            Assert.True(made.sellingNow_);
         }
 
         [Fact]
