@@ -226,8 +226,14 @@ namespace form {
             case TYPE_GET_CONCOUR_TRESURE_RESULT:
                 if (Pulse(KEY_SELECT | KEY_TALK) || BackPushed()) {
                     if (type_ == TYPE_SHOP_RANKING) {
-                        // The entry made at the invitation has had its result.
+                        // The entry made at the invitation has had its result and its prize.
+                        int medal = GameForm.GiveAwardPrize(apdat_.save_.ints[0x66]);
                         apdat_.save_.ints[0x66] = 0;
+                        Close(0);
+                        if (medal > 0) {
+                            apdat_.frmGame_.Push(MakeTalkForm(LT("満足ﾒﾀﾞﾙを<co=0066cc><0>枚</co>もらいました", "" + medal)));
+                        }
+                        return;
                     } else if (type_ == 41) {
                         // The sampling is over: the judges give their result.
                         Close(0);
@@ -436,8 +442,9 @@ namespace form {
             case TYPE_SHOP_RANKING_INVITATION:
                 // The award entered; its result comes with the ranking window (CheckEntryAward).
                 rankingSelect_ = id;
-                // The rows are clerk, satisfaction, material; the entry is saved as AppData's ENTRY_AWARD_ value.
-                apdat_.save_.ints[0x66] = new int[] { AppData.ENTRY_AWARD_CLERK_1, AppData.ENTRY_AWARD_SATISFACTION_1, AppData.ENTRY_AWARD_MATERIAL_1 }[id];
+                // The rows are clerk, satisfaction, material, each at its tier; the entry is saved as
+                // AppData's ENTRY_AWARD_ value (nothing for a kind whose four tiers are all won).
+                apdat_.save_.ints[0x66] = GameForm.GetAwardEntry(new int[] { 0, 2, 1 }[id]);
                 break;
             case TYPE_SELECT_OSUSUME_MENU: {
                 // The shop's recommended sweet, shown to friends.
@@ -812,9 +819,9 @@ namespace form {
                 ids.Add(1);
                 break;
             case TYPE_SHOP_RANKING_INVITATION:
-                rows.Add(AWARD_NAME_CLERK_1);
-                rows.Add(AWARD_NAME_SATIS_1);
-                rows.Add(AWARD_NAME_MATERIAL_1);
+                rows.Add(new string[] { AWARD_NAME_CLERK_1, AWARD_NAME_CLERK_2, AWARD_NAME_CLERK_3, AWARD_NAME_CLERK_4, AWARD_NAME_CLERK_5 }[GameForm.GetAwardTier(0) - 1]);
+                rows.Add(new string[] { AWARD_NAME_SATIS_1, AWARD_NAME_SATIS_2, AWARD_NAME_SATIS_3, AWARD_NAME_SATIS_4, AWARD_NAME_SATIS_5 }[GameForm.GetAwardTier(2) - 1]);
+                rows.Add(new string[] { AWARD_NAME_MATERIAL_1, AWARD_NAME_MATERIAL_2, AWARD_NAME_MATERIAL_3, AWARD_NAME_MATERIAL_4, AWARD_NAME_MATERIAL_5 }[GameForm.GetAwardTier(1) - 1]);
                 ids.Add(0);
                 ids.Add(1);
                 ids.Add(2);

@@ -1,0 +1,137 @@
+using main;
+
+namespace form
+{
+	// The shop award: the tier each kind is at, the December rank that follows from the shop's
+	// figures for the kind entered, and the prize that rank brings.
+	public partial class GameForm : MyFormBase
+	{
+		// Per kind (clerk, material, satisfaction) and tier 1-4: the figure a first place needs.
+		static readonly int[][] AWARD_NEED = {
+			new int[] { 2, 4, 7, 10 },
+			new int[] { 20, 50, 90, 130 },
+			new int[] { 20, 60, 150, 300 },
+		};
+		// First tier-won slot of each kind; the slots run clerk, satisfaction, material, 4 a kind.
+		static readonly int[] AWARD_WON_SLOT = {
+			AppData.SAVEI_GET_P_AWARD_CLE_1, AppData.SAVEI_GET_P_AWARD_MAT_1, AppData.SAVEI_GET_P_AWARD_SAT_1
+		};
+
+		/// <summary>The tier (1-4) a kind (0 clerk, 1 material, 2 satisfaction) is offered at: one past the
+		/// last tier it won; 5 once all four are won (no more entry).</summary>
+		public static int GetAwardTier(int kind)
+		{
+			int tier = 1;
+			while (tier <= 4 && apdat_.save_.ints[AWARD_WON_SLOT[kind] + tier - 1] != 0)
+			{
+				tier++;
+			}
+			return tier;
+		}
+
+		/// <summary>The ENTRY_AWARD_ value of a kind at its tier, ENTRY_AWARD_NOTHING when all are won.</summary>
+		public static int GetAwardEntry(int kind)
+		{
+			int tier = GetAwardTier(kind);
+			return tier > 4 ? AppData.ENTRY_AWARD_NOTHING : 3 * (tier - 1) + kind + 1;
+		}
+
+		/// <summary>The shop's figure an award kind is judged on: hired clerks, ingredients found, or
+		/// the satisfaction of the regular customers.</summary>
+		public static int GetAwardScore(int kind)
+		{
+			int score = 0;
+			if (kind == 0)
+			{
+				for (int i = 0; i < clerk_.Size(); i++)
+				{
+					if (((game.Human)clerk_.ElementAt(i)).exist_)
+					{
+						score++;
+					}
+				}
+			}
+			else if (kind == 1)
+			{
+				for (int i = 0; i < availList_.Length; i++)
+				{
+					if (availList_[i])
+					{
+						score++;
+					}
+				}
+			}
+			else
+			{
+				int[] list = GetAvailableCustomerList();
+				for (int i = 0; i < list.Length && list[i] != -1; i++)
+				{
+					game.Human h = GetHumanFromId(list[i]);
+					if (h != null)
+					{
+						score += h.money_lv_;
+					}
+				}
+			}
+			return score;
+		}
+
+		static game.Human GetHumanFromId(int id)
+		{
+			for (int i = 0; i < humans_.Size(); i++)
+			{
+				game.Human h = (game.Human)humans_.ElementAt(i);
+				if (h.id_ == id)
+				{
+					return h;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Works out the rank of the entry (an ENTRY_AWARD_ value) into rankingNow_ and keeps it
+		/// with its score in this year's award result. A figure at the tier's need is first; below it
+		/// the rank falls evenly to 100.</summary>
+		public static int CulcAwardRank(int entry)
+		{
+			if (entry <= AppData.ENTRY_AWARD_NOTHING || entry >= AppData.ENTRY_AWARD_ALL)
+			{
+				rankingNow_ = 1000;
+				return rankingNow_;
+			}
+			int kind = (entry - 1) % 3;
+			int tier = (entry - 1) / 3 + 1;
+			int need = AWARD_NEED[kind][tier - 1];
+			int score = GetAwardScore(kind);
+			rankingNow_ = score >= need ? 1 : 1 + (need - score) * 99 / need;
+			int year = apdat_.save_.ints[AppData.SAVEI_YEAR];
+			if (year >= 0 && year < apdat_.allAwardResult_.Length)
+			{
+				apdat_.allAwardResult_[year] = rankingNow_;
+				apdat_.allAwardResultScore_[year] = score;
+			}
+			return rankingNow_;
+		}
+
+		/// <summary>The prize of the rank: satisfaction medals by tier for the top ten; first place also
+		/// wins the tier (the next invitation offers the one above) and a premium ticket. Returns the
+		/// medals given.</summary>
+		public static int GiveAwardPrize(int entry)
+		{
+			if (entry <= AppData.ENTRY_AWARD_NOTHING || entry >= AppData.ENTRY_AWARD_ALL)
+			{
+				return 0;
+			}
+			int kind = (entry - 1) % 3;
+			int tier = (entry - 1) / 3 + 1;
+			int medal = rankingNow_ == 1 ? 30 * tier : rankingNow_ <= 3 ? 10 * tier : rankingNow_ <= 10 ? 3 * tier : 0;
+			if (rankingNow_ == 1)
+			{
+				apdat_.save_.ints[AWARD_WON_SLOT[kind] + tier - 1] = 1;
+				apdat_.AddPlatinumMedal(1);
+			}
+			apdat_.AddMedal(medal);
+			return medal;
+		}
+	}
+}

@@ -1,0 +1,114 @@
+using System.Linq;
+using form;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>What the events jobs left unfinished: the award's rank and prize (21), the exam and
+    /// live contest (20), the failed peddling trip (24), recipe-rank grants (32), clear points (35).</summary>
+    public class EventsMoreTests
+    {
+        static bool Says(Player p, string text)
+        {
+            p.Wait(2);
+            return string.Concat(p.Screen.Select(s => s.Text)).Contains(text);
+        }
+
+        /// <summary>Taps talks away until the top form is the shop or other than a talk.</summary>
+        static void PageTalks(Player p)
+        {
+            p.Wait(3);
+            for (int i = 0; i < 40 && p.Shows("会話ウィンドウ"); i++)
+            {
+                p.Tap(120, 150);
+                p.Wait(3);
+            }
+        }
+
+        /// <summary>Sets the clock a minute before hour in month and runs until the hour, answering the
+        /// windows on the way with SELECT.</summary>
+        static void RunTo(Player p, int month, int hour)
+        {
+            p.Data.save_.ints[2] = month;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = hour * 3600 - 60;
+            for (int i = 0; i < 600 && p.Data.GetTime() < hour * 3600; i++)
+            {
+                if (FormManager.GetInstance().GetTopForm() != p.Data.frmGame_)
+                {
+                    p.Key(Key.SELECT);
+                }
+                p.Wait(1);
+            }
+        }
+
+        /// <summary>October's invitation: enters the row, then December's ranking comes.</summary>
+        static void EnterAndRank(Player p, string row, System.Action before = null)
+        {
+            RunTo(p, 9, 12);
+            PageTalks(p);
+            p.TapText(row);
+            before?.Invoke();
+            RunTo(p, 11, 18);
+            // Other windows of the hour are answered until the ranking shows.
+            for (int i = 0; i < 20 && !(FormManager.GetInstance().GetTopForm() is SubForm f && f.type_ == SubForm.TYPE_SHOP_RANKING); i++)
+            {
+                p.Key(Key.SELECT);
+                p.Wait(2);
+            }
+        }
+
+        // ---- 21 shop award
+
+        [Fact]
+        public void SatisfiedRegularsWinTheAwardAndItsNextTier()
+        {
+            Player p = SystemTests.NewGame();
+            int medal = p.Data.GetMedal();
+            // Each regular's satisfaction is high, after the entry.
+            EnterAndRank(p, "地方満足ｱﾜｰﾄﾞ", () =>
+            {
+                for (int i = 0; i < GameForm.humans_.Size(); i++)
+                {
+                    game.Human h = (game.Human)GameForm.humans_.ElementAt(i);
+                    h.money_lv_ = 20;
+                    // Their requests are met already, so none comes between.
+                    h.requestDoneA_ = h.requestDoneB_ = h.requestDoneC_ = h.requestDoneD_ = true;
+                }
+            });
+            Assert.True(p.Shows("1位"));
+            p.Key(Key.SELECT);
+            bool told = false;
+            for (int i = 0; i < 10 && !(told = Says(p, "30枚")); i++)
+            {
+                p.Tap(120, 150);
+            }
+            Assert.True(told);
+            Assert.True(told);
+            Assert.Equal(medal + 30, p.Data.GetMedal());
+            Assert.Equal(1, p.Data.allAwardResult_[p.Data.save_.ints[main.AppData.SAVEI_YEAR]]);
+            PageTalks(p);
+            RunTo(p, 9, 12);
+            PageTalks(p);
+            Assert.True(p.Shows("全国満足ｱﾜｰﾄﾞ"));
+            Assert.True(p.Shows("地方店員ｱﾜｰﾄﾞ"));
+        }
+
+        [Fact]
+        public void AwardRankFallsWithTheFigureAndLowRanksGetNothing()
+        {
+            Player p = SystemTests.NewGame();
+            int medal = p.Data.GetMedal();
+            EnterAndRank(p, "地方食材ｱﾜｰﾄﾞ");
+            int found = GameForm.availList_.Count(a => a);
+            Assert.Equal(1 + (20 - found) * 99 / 20, GameForm.rankingNow_);
+            Assert.True(GameForm.rankingNow_ > 10);
+            p.Key(Key.SELECT);
+            p.Wait(3);
+            Assert.Equal(medal, p.Data.GetMedal());
+            Assert.Equal(0, p.Data.save_.ints[main.AppData.SAVEI_GET_P_AWARD_MAT_1]);
+            Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
+        }
+    }
+}
