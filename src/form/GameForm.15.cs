@@ -470,6 +470,7 @@ namespace form
 			if (apdat_.save_.ints[0x66] != 0)
 			{
 				base.Push(SubForm.MakeTalkForm("先日登録したお菓子アワードの結果が発表されるそうです…<br>はたして何位でしょうか!!"));
+				CulcAwardRank(apdat_.save_.ints[0x66]);
 				return base.Push(SubForm.MakeShopRankingForm());
 			}
 			return true;
