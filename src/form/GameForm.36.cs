@@ -133,5 +133,40 @@ namespace form
 			apdat_.AddMedal(medal);
 			return medal;
 		}
+
+		// A recipe's overall rank (D, C, B, A, AA, AAA, S, SS, SSS) by its appearance, taste and
+		// flavour together: the least total of each rank.
+		static readonly int[] RECIPE_RANK_NEED = { 0, 150, 250, 400, 600, 900, 1300, 2000, 3000 };
+		// The ranks the patissiers' association writes for (C, A, AAA, S, SSS), with their timer and flag.
+		static readonly int[] GRANT_RANK = { 1, 3, 5, 6, 8 };
+
+		public static int GetRecipeRank(data.Sweets s)
+		{
+			int total = s.finalAppearance_ + s.finalTaste_ + s.finalFlavor_;
+			int rank = 0;
+			while (rank + 1 < RECIPE_RANK_NEED.Length && total >= RECIPE_RANK_NEED[rank + 1])
+			{
+				rank++;
+			}
+			return rank;
+		}
+
+		/// <summary>The first recipe of the shop's own at rank C, A, AAA, S or SSS arms that rank's
+		/// letter (delay_time_list[DELAY_MAKE_C..SSS]), once each (flag_list[FLAG_MAKE_C..SSS]);
+		/// several reached at once come one after another.</summary>
+		public static void CheckRecipeRankGrant(data.Sweets s)
+		{
+			int rank = GetRecipeRank(s);
+			int wait = 0;
+			for (int i = 0; i < GRANT_RANK.Length; i++)
+			{
+				if (rank >= GRANT_RANK[i] && !flag_list[FLAG_MAKE_C + i])
+				{
+					flag_list[FLAG_MAKE_C + i] = true;
+					wait += 100;
+					delay_time_list[DELAY_MAKE_C + i] = (short)wait;
+				}
+			}
+		}
 	}
 }

@@ -116,6 +116,8 @@ namespace form
 				return;
 			}
 			GameForm.AddNewRecipe(sweets, false);
+			// A first sweet of a high rank brings the patissiers' letter a little later.
+			GameForm.CheckRecipeRankGrant(sweets);
 
 			// The making's experience goes to the production area in use.
 			int place = apdat_.save_.ints[38];

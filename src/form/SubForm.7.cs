@@ -664,6 +664,7 @@ namespace form {
                 s.finalAppearance_ += kyoukaUpVolume * System.Math.Max(1, s.finalAppearance_ / 10);
                 s.finalTaste_ += kyoukaUpTaste * System.Math.Max(1, s.finalTaste_ / 10);
                 s.finalFlavor_ += kyoukaUpFlavor * System.Math.Max(1, s.finalFlavor_ / 10);
+                GameForm.CheckRecipeRankGrant(s);
             }
             Close(0);
             InitKyoukaSweets();

@@ -110,5 +110,58 @@ namespace Game.Tests
             Assert.Equal(0, p.Data.save_.ints[main.AppData.SAVEI_GET_P_AWARD_MAT_1]);
             Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
         }
+            // ---- 32 recipe-rank grants
+
+        /// <summary>Makes the first ingredients' cake from the menu, in production area place.</summary>
+        static data.Sweets MakeShortcake(Player p, int place)
+        {
+            p.Data.save_.ints[38] = place;
+            p.Tap(30, 380);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_OKASHI_MAKE);
+            SystemTests.RunUntil(p, () => FormManager.GetInstance().GetTopForm() == p.Data.frmMaking_, 20);
+            p.TapText("白い小皿");
+            p.TapText("プレーン生地");
+            p.TapText("なし");
+            p.TapText("いちご");
+            p.WaitFor("できあがり!!");
+            p.Key(Key.SELECT);
+            p.Key(Key.SELECT);
+            return (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+        }
+
+        /// <summary>Runs frames, paging talks, until text shows; false if it never does.</summary>
+        static bool Comes(Player p, string text, int max)
+        {
+            for (int i = 0; i < max; i++)
+            {
+                if (Says(p, text))
+                {
+                    return true;
+                }
+                if (p.Shows("会話ウィンドウ") || p.Shows("お知らせ"))
+                {
+                    p.Tap(120, 150);
+                }
+            }
+            return false;
+        }
+
+        [Fact]
+        public void AFirstSweetOfRankCBringsTheAssociationsGrant()
+        {
+            Player p = SystemTests.NewGame();
+            // The first cake, from a rich production area, reaches rank C but not A.
+            data.Sweets made = MakeShortcake(p, 7);
+            Assert.InRange(made.finalAppearance_ + made.finalTaste_ + made.finalFlavor_, 150, 399);
+            long money = p.Data.GetNowMoney();
+            Assert.True(Comes(p, "Ｃランク以上", 150));
+            Assert.True(Comes(p, "奨励金", 20));
+            p.Tap(120, 150);
+            p.Wait(3);
+            Assert.Equal(money + 10000, p.Data.GetNowMoney());
+            Assert.True(GameForm.flag_list[GameForm.FLAG_MAKE_C]);
+            Assert.False(GameForm.flag_list[GameForm.FLAG_MAKE_A]);
+        }
     }
 }
