@@ -411,6 +411,9 @@ namespace form {
                 selected_ = index;
                 Push(MakeItemUseForm(string.Empty, index));
                 return;
+            case 29:
+                UseItemOnMaterial(id);
+                return;
             case TYPE_CLERK_USE_ITEM_LIST:
                 Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
@@ -487,6 +490,37 @@ namespace form {
                 break;
             }
             Close(index);
+        }
+
+        /// <summary>
+        /// An item used on the ingredient picked before (mateList[selected_]), to grow it: the
+        /// nowUseItemAmount_ items leave the stock and the ingredient gains a level for each
+        /// rarity point of each one (the rarity is an item's only figure), up to 99. The level is
+        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup.
+        /// An ingredient already at 99 takes no item. The window stays open for more.
+        /// </summary>
+        void UseItemOnMaterial(int itemId) {
+            Material m = (Material)mateList.ElementAt(selected_);
+            int n = Clamp(nowUseItemAmount_, 1, GameForm.haveEquipItemAll_[itemId]);
+            sbyte[] lv = apdat_.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV];
+            if (lv == null || lv.Length < Material.MATERIAL_MAX) {
+                sbyte[] all = new sbyte[Material.MATERIAL_MAX];
+                if (lv != null) {
+                    System.Array.Copy(lv, all, lv.Length);
+                }
+                lv = all;
+                apdat_.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV] = lv;
+            }
+            int before = lv[m.id_];
+            int after = System.Math.Min(99, before + MoveItem.GetRare(itemId) * n);
+            if (after == before) {
+                return;
+            }
+            GameForm.SubNewMoveItem(itemId, n);
+            lv[m.id_] = (sbyte)after;
+            itemUseNowLevelUpSum = after - before;
+            apdat_.AddPopupMaterialLv(m.name_ + " Lv" + after, 40, m);
+            GameForm.SetAutoSave();
         }
 
         /// <summary>Save, settings, high scores, the shop's info, back to the title.</summary>

@@ -1,0 +1,88 @@
+using form;
+using kairo.unity.ui;
+using kairo.unity.ui.input;
+using main;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Items (job 25): a peddling item used on an ingredient grows its level.</summary>
+    public class ItemTests : System.IDisposable
+    {
+        public void Dispose()
+        {
+            GameForm.addNewMoveItem_ = false;
+        }
+
+        static bool OnShop(Player p) => FormManager.GetInstance().GetTopForm() == p.Data.frmGame_;
+
+        /// <summary>A new game with item use open, the ingredient levels of the process cleared.</summary>
+        static Player NewGame()
+        {
+            Player p = SystemTests.NewGame();
+            p.Data.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV] = new sbyte[0];
+            p.Data.frmGame_.EnableUseItemMenu();
+            SystemTests.RunUntil(p, () => OnShop(p), 100);
+            return p;
+        }
+
+        static data.Material Material0 => (data.Material)GameForm.materialAll_.ElementAt(0);
+
+        static int Level(Player p, int id)
+        {
+            sbyte[] lv = p.Data.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV];
+            return id < lv.Length ? lv[id] : 0;
+        }
+
+        /// <summary>Tab 3, "食材強化", the first ingredient: the list of items held.</summary>
+        static void OpenItemsFor(Player p, string material)
+        {
+            p.Tap(3 * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(GameForm.MAIN_MENU_ITEM_TO_MATERIAL);
+            p.WaitFor(material);
+            p.TapText(material);
+            p.Wait(1);
+        }
+
+        [Fact]
+        public void AnItemUsedOnAnIngredientGrowsItsLevel()
+        {
+            Player p = NewGame();
+            int straw = GameForm.haveEquipItemAll_[0];
+            OpenItemsFor(p, Material0.name_);
+            p.WaitFor("麦わら帽子 ×" + straw);
+            p.TapText("麦わら帽子 ×" + straw);
+            Assert.Equal(straw - 1, GameForm.haveEquipItemAll_[0]);
+            Assert.Equal(1, Level(p, Material0.id_));
+            // The window stays for more; back leaves it. The new level is told in a popup.
+            p.Key(Key.SOFT2);
+            p.Key(Key.SOFT2);
+            Assert.True(OnShop(p));
+            AppData.Popup popup = (AppData.Popup)p.Data.popupBuffer_.LastElement();
+            Assert.Equal(Material0.name_ + " Lv1", popup.text_);
+        }
+
+        [Fact]
+        public void AnIngredientGrowsByTheItemsRarityUpTo99()
+        {
+            Player p = NewGame();
+            GameForm.AddNewMoveItem(45, 2);
+            Assert.Equal(3, data.MoveItem.GetRare(45));
+            OpenItemsFor(p, Material0.name_);
+            p.TapText("ルビーの指輪 ×2");
+            Assert.Equal(3, Level(p, Material0.id_));
+            Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
+
+            // Near the top the level stops at 99, and at 99 no item is taken.
+            p.Data.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV][Material0.id_] = 98;
+            p.TapText("ルビーの指輪 ×1");
+            Assert.Equal(99, Level(p, Material0.id_));
+            Assert.Equal(0, GameForm.haveEquipItemAll_[45]);
+            int straw = GameForm.haveEquipItemAll_[0];
+            p.TapText("麦わら帽子 ×" + straw);
+            Assert.Equal(99, Level(p, Material0.id_));
+            Assert.Equal(straw, GameForm.haveEquipItemAll_[0]);
+        }
+    }
+}
