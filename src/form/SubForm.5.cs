@@ -178,7 +178,7 @@ namespace form {
                 planNow_[i] = i == 0 ? 0 : -1;
             }
             for (int i = 0; i < equipItemNow_.Length; i++) {
-                equipItemNow_[i] = 0;
+                equipItemNow_[i] = -1;
             }
             tempReserveSelectGenkan_ = -1;
             tempReserveSelectHashira_ = -1;

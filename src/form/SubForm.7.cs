@@ -239,6 +239,7 @@ namespace form {
                         GameForm.SaveLogToPastLog();
                         GameForm.GetMoveSalesMoney();
                         GameForm.allMoveSellOccurenece_.RemoveAllElements();
+                        ReturnEquip();
                         GameForm.SetAutoSave();
                     }
                     Close(0);
@@ -277,6 +278,10 @@ namespace form {
             if ((touched || Pulse(KEY_SELECT)) && count > 0) {
                 Decide(select_, rowIds_[select_]);
             } else if (BackPushed()) {
+                if (type_ == TYPE_SELECT_EQUIP) {
+                    // The order is called off: what was taken along goes back.
+                    ReturnEquip();
+                }
                 Close(-1);
             }
         }
@@ -459,8 +464,19 @@ namespace form {
                 thisPlanTime_ = planTimeAll[id];
                 break;
             case TYPE_SELECT_EQUIP:
-                equipItemNow_[equipItemSelect_ % equipItemNow_.Length] = id;
-                break;
+                // An item picked fills the next slot and leaves the stock while it travels;
+                // the first row, or the last slot filled, sends the truck off.
+                if (id >= 0) {
+                    equipItemNow_[equipItemSelect_] = id;
+                    GameForm.SubNewMoveItem(id);
+                    equipItemSelect_++;
+                    if (equipItemSelect_ < GameForm.GetNowItemSlotAmount() && HoldsMoveItem()) {
+                        return;
+                    }
+                }
+                Close(index);
+                Depart();
+                return;
             case TYPE_INTERIOR_SELECT_GENKAN:
                 tempReserveSelectGenkan_ = id;
                 break;
@@ -585,17 +601,45 @@ namespace form {
                     planNow_[i] = -1;
                 }
                 Close(0);
-                // A new trip: the last one's log and figures go, the trip is worked out ahead,
-                // it ends after the plan's length and the truck drives off.
-                GameForm.InitAllMovaSalesParam();
-                GameForm.CulcMoveSaleAll();
-                GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
-                GameForm.nowMoveStartFrame_ = 0;
-                GameForm.SetAutoSave();
+                // With peddling items held, the truck takes some along first (the equip window
+                // paints over the order, _draw2).
+                for (int i = 0; i < equipItemNow_.Length; i++) {
+                    equipItemNow_[i] = -1;
+                }
+                equipItemSelect_ = 0;
+                if (HoldsMoveItem()) {
+                    formMan_.Push(NewForm(TYPE_SELECT_EQUIP));
+                    return;
+                }
+                Depart();
                 return;
             }
             orderStep_++;
             select_ = 0;
+        }
+
+        /// <summary>A new trip: the last one's log and figures go, the trip is worked out ahead,
+        /// it ends after the plan's length and the truck drives off.</summary>
+        void Depart() {
+            GameForm.InitAllMovaSalesParam();
+            GameForm.CulcMoveSaleAll();
+            GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
+            GameForm.nowMoveStartFrame_ = 0;
+            GameForm.SetAutoSave();
+        }
+
+        static bool HoldsMoveItem() {
+            return System.Array.Exists(GameForm.haveEquipItemAll_, n => n > 0);
+        }
+
+        /// <summary>
+        /// The items taken along go back to the stock (GetBackEquipItem) and the slots empty.
+        /// </summary>
+        static void ReturnEquip() {
+            GameForm.GetBackEquipItem();
+            for (int i = 0; i < equipItemNow_.Length; i++) {
+                equipItemNow_[i] = -1;
+            }
         }
 
         /// <summary>Medals one lot costs; the first lot is free.</summary>
@@ -881,10 +925,13 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_SELECT_EQUIP:
+                rows.Add(LT("出発"));
+                ids.Add(-1);
+                goto case 29;
             case 29:
             case TYPE_ITEM_USE_CLERK:
             case 75:
-            case TYPE_SELECT_EQUIP:
                 // The peddling items held (the lists MakeItemUseForm and MakeItemUseClerkForm
                 // build from haveEquipItemAll_).
                 for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {

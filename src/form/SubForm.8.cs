@@ -69,7 +69,7 @@ namespace form {
         static int CountEquipped() {
             int n = 0;
             for (int i = 0; i < equipItemNow_.Length; i++) {
-                if (equipItemNow_[i] > 0) {
+                if (equipItemNow_[i] >= 0) {
                     n++;
                 }
             }

@@ -84,5 +84,75 @@ namespace Game.Tests
             Assert.Equal(99, Level(p, Material0.id_));
             Assert.Equal(straw, GameForm.haveEquipItemAll_[0]);
         }
+        /// <summary>Three recipes and the truck's order run to its end: three sweets, place, 30 minutes.</summary>
+        static void OrderTrip(Player p)
+        {
+            GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
+            foreach (string name in new[] { "ａ", "ｂ", "ｃ" })
+            {
+                data.Sweets s = new data.Sweets();
+                s.name_ = name;
+                s.finalAppearance_ = s.finalTaste_ = s.finalFlavor_ = 100;
+                s.sellPrice_ = 300;
+                GameForm.AddNewRecipe(s, false);
+            }
+            p.Wait(2);
+            p.Tap(120, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_MOVE_ORDER);
+            for (int i = 0; i < 5; i++)
+            {
+                p.Key(Key.SELECT);
+            }
+        }
+
+        [Fact]
+        public void ItemsHeldGoOnTheTripAndComeBackAfterIt()
+        {
+            Player p = NewGame();
+            OrderTrip(p);
+            p.TapText("ベル ×1");
+            Assert.Equal(0, GameForm.haveEquipItemAll_[5]);
+            Assert.False(GameForm.CheckMoveSalesNow());
+            p.TapText("出発");
+            Assert.True(GameForm.CheckMoveSalesNow());
+            Assert.True(GameForm.CheckEquipItemId(5));
+            Assert.False(GameForm.CheckEquipItemId(0));
+
+            p.Data.appliUnixTime_ += 31 * 60;
+            p.WaitFor("無事に成功したみたいです");
+            SystemTests.RunUntil(p, () => OnShop(p), 100);
+            Assert.Equal(1, GameForm.haveEquipItemAll_[5]);
+            Assert.False(GameForm.CheckEquipItemId(5));
+        }
+
+        [Fact]
+        public void FullSlotsSendTheTruckAndBackCallsTheOrderOff()
+        {
+            Player p = NewGame();
+            OrderTrip(p);
+            p.TapText("ベル ×1");
+            p.Key(Key.SOFT2);
+            Assert.True(OnShop(p));
+            Assert.False(GameForm.CheckMoveSalesNow());
+            Assert.Equal(1, GameForm.haveEquipItemAll_[5]);
+            Assert.False(GameForm.CheckEquipItemId(5));
+
+            // Three slots at the first level: the third item picked sends the truck.
+            GameForm.AddNewMoveItem(45);
+            p.Tap(120, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_MOVE_ORDER);
+            for (int i = 0; i < 5; i++)
+            {
+                p.Key(Key.SELECT);
+            }
+            p.TapText("ベル ×1");
+            p.TapText("ルビーの指輪 ×1");
+            p.TapText("麦わら帽子 ×1");
+            Assert.True(GameForm.CheckMoveSalesNow());
+            Assert.Equal(1, GameForm.haveEquipItemAll_[10]);
+            Assert.True(GameForm.CheckEquipItemId(0) && GameForm.CheckEquipItemId(5) && GameForm.CheckEquipItemId(45));
+        }
     }
 }
