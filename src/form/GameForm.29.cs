@@ -314,9 +314,13 @@ namespace form
 			}
 		}
 
-		/// <summary>Medals won fly right along the street and are gone past their limit.</summary>
+		/// <summary>
+		/// Medals won fly right along the street and are gone past their limit; the hall of
+		/// fame's medals are paid one a frame (DoDendouMedal).
+		/// </summary>
 		public void UpdateBurstMedal()
 		{
+			DoDendouMedal();
 			for (int i = effectBurstMedal_.Size() - 1; i >= 0; i--)
 			{
 				Effect e = (Effect)effectBurstMedal_.ElementAt(i);

@@ -264,6 +264,11 @@ namespace form
 					}
 					else
 					{
+						// A challenge left before its making gives back what it cost.
+						if (makingMode_ == MODE_DENDOU)
+						{
+							GameForm.AddMakePoint(cost_);
+						}
 						ReturnToShop();
 					}
 					break;

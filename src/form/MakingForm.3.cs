@@ -44,6 +44,10 @@ namespace form
 
 			g.DrawString(STEP_CAPTION[step_], 8f, 44f);
 			DrawRows(g);
+			if (makingMode_ == MODE_DENDOU)
+			{
+				g.DrawString(DendouLikes(), 8f, 306f);
+			}
 
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 			g.DrawString("皿:" + NameOf(dish_) + " 主:" + NameOf(main_), 8f, 322f);

@@ -105,6 +105,13 @@ namespace form
 			sweets.finalTaste_ = finalTaste;
 			sweets.finalFlavor_ = finalFlavor;
 
+			if (makingMode_ == MODE_DENDOU)
+			{
+				made_ = sweets;
+				message_ = JudgeDendou();
+				SetStep(STEP_RESULT);
+				return;
+			}
 			if (GameForm.GetHaveRecipeAmount() >= GameForm.GetNowStockRecipeLimit())
 			{
 				// The shop refuses to start a making with a full box; this only guards the store,

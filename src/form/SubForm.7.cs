@@ -422,8 +422,13 @@ namespace form {
                 DrawLot();
                 return;
             case TYPE_LIST_DENDOU:
+                // The challenge opens the making screen; with too few points a talk says so.
                 nowDendouSelect_ = id;
-                break;
+                Close(index);
+                if (!MakingForm.StartDendou(id)) {
+                    formMan_.Push(MakeTalkForm("創作ﾎﾟｲﾝﾄが足りません。"));
+                }
+                return;
             case TYPE_CHARA_MAKE_UPPER:
                 // The manager's figure as friends see it takes the look of the one picked.
                 if (id >= 0 && id < GameForm.charas_.Size()) {
