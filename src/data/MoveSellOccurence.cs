@@ -406,6 +406,12 @@ namespace data
 			GameForm.SetMoveSalesCharm(nowCharm_);
 			GameForm.SetMoveSalesKutikomi(nowKutikomi_);
 			GameForm.SetMoveSalesUriageSum(nowMoney_);
+			// The end task of a trip cut short by stamina (GameForm.EndMoveSales, state 1) settles
+			// with no stamina left: the trip has failed (state 2, GameForm.UpdateMoveSaleAll).
+			if (kind_ == GameForm.DISCOVER_PROG_BAUMU && nowStamina_ <= 0 && GameForm.moveSalesFailedBefore_ == 1)
+			{
+				GameForm.moveSalesFailedBefore_ = 2;
+			}
 			bool customer = kind_ >= 26 && kind_ <= 30;
 			if (customer && comeCustomerId_ >= 0 && comeCustomerId_ < GameForm.moveSellDiscoverCustomer_.Length)
 			{

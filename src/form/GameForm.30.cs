@@ -43,6 +43,7 @@ namespace form
 					break;
 				}
 			}
+			AskMoveSalesTow();
 			if(autoSave_) {
 				autoSave_ = false;
 				try {

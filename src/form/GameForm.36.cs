@@ -168,5 +168,23 @@ namespace form
 				}
 			}
 		}
+
+		/// <summary>A peddling trip has failed (moveSalesFailed_, the truck stuck with no stamina):
+		/// the shop is asked whether a premium ticket calls the tow truck; UpdateDialog takes the
+		/// answer.</summary>
+		void AskMoveSalesTow()
+		{
+			if (!moveSalesFailed_ || dialog_ != null || dialogNow_ || formMan_.GetTopForm() != this)
+			{
+				return;
+			}
+			string sentence = LT("販売員の体力が尽きて動けなくなりました…<br><co=0000ff>ﾌﾟﾚﾐｱﾁｹｯﾄ</co>を１枚使ってﾚｯｶｰ車で回収しますか？");
+			if (!Jp())
+			{
+				sentence = AppData.ReplaceRate(sentence, 1);
+			}
+			dialog_ = SubForm.MakeDialog(sentence, "はい\tいいえ");
+			Push(dialog_);
+		}
 	}
 }

@@ -163,5 +163,80 @@ namespace Game.Tests
             Assert.True(GameForm.flag_list[GameForm.FLAG_MAKE_C]);
             Assert.False(GameForm.flag_list[GameForm.FLAG_MAKE_A]);
         }
+
+        // ---- 24 peddling
+
+        /// <summary>Sends the truck with three sweets; from its fourth log entry on, the salesman has no
+        /// stamina left.</summary>
+        static void SendTruckThatTires(Player p)
+        {
+            GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
+            foreach (string n in new[] { "ａ", "ｂ", "ｃ" })
+            {
+                data.Sweets s = new data.Sweets();
+                s.name_ = n;
+                s.finalAppearance_ = s.finalTaste_ = s.finalFlavor_ = 100;
+                s.sellPrice_ = 300;
+                GameForm.AddNewRecipe(s, false);
+            }
+            p.Wait(2);
+            p.Tap(120, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_MOVE_ORDER);
+            p.Wait(2);
+            for (int i = 0; i < 5; i++)
+            {
+                p.Key(Key.SELECT);
+            }
+            for (int i = 3; i < GameForm.allMoveSellOccurenece_.Size(); i++)
+            {
+                ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i)).nowStamina_ = 0;
+            }
+        }
+
+        /// <summary>Runs the trip's clock a minute at a time until text shows.</summary>
+        static bool TripSays(Player p, string text)
+        {
+            for (int k = 0; k < 100; k++)
+            {
+                if (Says(p, text))
+                {
+                    return true;
+                }
+                p.Data.appliUnixTime_ += 60;
+                p.Wait(3);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void TiredSalesmanIsTowedHomeForATicket()
+        {
+            Player p = SystemTests.NewGame();
+            p.Data.AddPlatinumMedal(1);
+            int tickets = p.Data.GetPlatinumMedal();
+            SendTruckThatTires(p);
+            Assert.True(TripSays(p, "ﾚｯｶｰ車で回収しますか"));
+            p.TapText("はい");
+            Assert.True(Says(p, "レッカー車で回収します"));
+            Assert.Equal(tickets - 1, p.Data.GetPlatinumMedal());
+            PageTalks(p);
+            // The truck comes home and the trip ends as done.
+            Assert.True(TripSays(p, "無事に成功したみたいです"));
+        }
+
+        [Fact]
+        public void TiredSalesmanLeftBehindLosesTheTrip()
+        {
+            Player p = SystemTests.NewGame();
+            SendTruckThatTires(p);
+            Assert.True(TripSays(p, "ﾚｯｶｰ車で回収しますか"));
+            p.TapText("いいえ");
+            Assert.True(Says(p, "諦めて販売員を帰宅させます"));
+            Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
+            Assert.False(GameForm.moveSalesFailed_);
+            PageTalks(p);
+            Assert.False(TripSays(p, "成功したみたいです"));
+        }
     }
 }
