@@ -35,6 +35,9 @@ namespace form
 		public override bool Update()
 		{
 			bool ret = false;
+			// The layout was drawn for a 240-pixel-high view; on a taller one the popups and the
+			// bottom band move down by the difference.
+			android_zureY = view_.GetGameHeight() - 240;
 			CheckLogin();
 			int steps = frameSkipNow_ ? DEBUG_FRAME_SKIP : 1;
 			for(int i = 0; i < steps; i++) {

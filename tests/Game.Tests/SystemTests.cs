@@ -141,6 +141,8 @@ namespace Game.Tests
             Player p = NewGame();
             main.AppData d = p.Data;
             long money = d.GetNowMoney();
+            RunUntil(p, () => d.GetTime() >= 8 * 3600, 2000);
+            p.WaitFor("が引かれました", 60);
             RunUntil(p, () => d.GetTime() >= 8 * 3600 + 600, 2000);
             long cost = GameForm.CulcAllShelfUpkeepCost() + d.GetRunningCostHuman() + GameForm.GetProductionContract(d.save_.ints[38]);
             Assert.True(cost > 0);
