@@ -339,6 +339,8 @@ namespace form
 			// 時間の分岐、次の１時間への始めの時
 			if(hour != nowNowTime){
 
+				SetUpdateNewFlag();
+
 				CheckMoveLvAndGetInterior();
 
 				CheckAddShopMochiMochi();
