@@ -489,7 +489,7 @@ namespace form {
             Close(index);
         }
 
-        /// <summary>Save, settings, high scores, the shop's info, back to the title.</summary>
+        /// <summary>Save, settings, high scores, the shop's info, the customers, back to the title.</summary>
         void DecideSystemMenu(int index) {
             switch (index) {
             case 0:
@@ -511,8 +511,13 @@ namespace form {
                 Close(3);
                 formMan_.Push(MakeShopInfoForm());
                 break;
-            default:
+            case 4:
+                // Every customer who comes; picking one shows that customer.
                 Close(4);
+                formMan_.Push(MakeCustomerDataForm());
+                break;
+            default:
+                Close(5);
                 AppData.RemoveAllSubForms();
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
