@@ -69,6 +69,11 @@ namespace Game.Tests
             Assert.Equal(at, GameForm.command_select);
             p.Key(Key.LEFT);
             Assert.Equal((at + 3) % 4, GameForm.command_select);
+            // SELECT runs the picked command: 0, rare dough, costs a medal.
+            p.Key(Key.RIGHT);
+            Assert.Equal(0, GameForm.command_select);
+            p.Key(Key.SELECT);
+            Assert.Equal(4, p.Data.GetMedal());
             p.Key(Key.DOWN);
             Assert.False(GameForm.bottom_command_show);
         }
