@@ -239,6 +239,7 @@ namespace form {
                         GameForm.SaveLogToPastLog();
                         GameForm.GetMoveSalesMoney();
                         GameForm.allMoveSellOccurenece_.RemoveAllElements();
+                        ReturnEquip();
                         GameForm.SetAutoSave();
                     }
                     Close(0);
@@ -277,6 +278,10 @@ namespace form {
             if ((touched || Pulse(KEY_SELECT)) && count > 0) {
                 Decide(select_, rowIds_[select_]);
             } else if (BackPushed()) {
+                if (type_ == TYPE_SELECT_EQUIP) {
+                    // The order is called off: what was taken along goes back.
+                    ReturnEquip();
+                }
                 Close(-1);
             }
         }
@@ -411,6 +416,9 @@ namespace form {
                 selected_ = index;
                 Push(MakeItemUseForm(string.Empty, index));
                 return;
+            case 29:
+                UseItemOnMaterial(id);
+                return;
             case TYPE_CLERK_USE_ITEM_LIST:
                 Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
@@ -461,8 +469,19 @@ namespace form {
                 thisPlanTime_ = planTimeAll[id];
                 break;
             case TYPE_SELECT_EQUIP:
-                equipItemNow_[equipItemSelect_ % equipItemNow_.Length] = id;
-                break;
+                // An item picked fills the next slot and leaves the stock while it travels;
+                // the first row, or the last slot filled, sends the truck off.
+                if (id >= 0) {
+                    equipItemNow_[equipItemSelect_] = id;
+                    GameForm.SubNewMoveItem(id);
+                    equipItemSelect_++;
+                    if (equipItemSelect_ < GameForm.GetNowItemSlotAmount() && HoldsMoveItem()) {
+                        return;
+                    }
+                }
+                Close(index);
+                Depart();
+                return;
             case TYPE_INTERIOR_SELECT_GENKAN:
                 tempReserveSelectGenkan_ = id;
                 break;
@@ -492,6 +511,37 @@ namespace form {
                 break;
             }
             Close(index);
+        }
+
+        /// <summary>
+        /// An item used on the ingredient picked before (mateList[selected_]), to grow it: the
+        /// nowUseItemAmount_ items leave the stock and the ingredient gains a level for each
+        /// rarity point of each one (the rarity is an item's only figure), up to 99. The level is
+        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup.
+        /// An ingredient already at 99 takes no item. The window stays open for more.
+        /// </summary>
+        void UseItemOnMaterial(int itemId) {
+            Material m = (Material)mateList.ElementAt(selected_);
+            int n = Clamp(nowUseItemAmount_, 1, GameForm.haveEquipItemAll_[itemId]);
+            sbyte[] lv = apdat_.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV];
+            if (lv == null || lv.Length < Material.MATERIAL_MAX) {
+                sbyte[] all = new sbyte[Material.MATERIAL_MAX];
+                if (lv != null) {
+                    System.Array.Copy(lv, all, lv.Length);
+                }
+                lv = all;
+                apdat_.sys_.bins[AppData.SYSSAVEB_MATERIAL_LV] = lv;
+            }
+            int before = lv[m.id_];
+            int after = System.Math.Min(99, before + MoveItem.GetRare(itemId) * n);
+            if (after == before) {
+                return;
+            }
+            GameForm.SubNewMoveItem(itemId, n);
+            lv[m.id_] = (sbyte)after;
+            itemUseNowLevelUpSum = after - before;
+            apdat_.AddPopupMaterialLv(m.name_ + " Lv" + after, 40, m);
+            GameForm.SetAutoSave();
         }
 
         /// <summary>Save, settings, high scores, the shop's info, the customers, back to the title.</summary>
@@ -561,17 +611,45 @@ namespace form {
                     planNow_[i] = -1;
                 }
                 Close(0);
-                // A new trip: the last one's log and figures go, the trip is worked out ahead,
-                // it ends after the plan's length and the truck drives off.
-                GameForm.InitAllMovaSalesParam();
-                GameForm.CulcMoveSaleAll();
-                GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
-                GameForm.nowMoveStartFrame_ = 0;
-                GameForm.SetAutoSave();
+                // With peddling items held, the truck takes some along first (the equip window
+                // paints over the order, _draw2).
+                for (int i = 0; i < equipItemNow_.Length; i++) {
+                    equipItemNow_[i] = -1;
+                }
+                equipItemSelect_ = 0;
+                if (HoldsMoveItem()) {
+                    formMan_.Push(NewForm(TYPE_SELECT_EQUIP));
+                    return;
+                }
+                Depart();
                 return;
             }
             orderStep_++;
             select_ = 0;
+        }
+
+        /// <summary>A new trip: the last one's log and figures go, the trip is worked out ahead,
+        /// it ends after the plan's length and the truck drives off.</summary>
+        void Depart() {
+            GameForm.InitAllMovaSalesParam();
+            GameForm.CulcMoveSaleAll();
+            GameForm.SetMoveSalesEndTime(apdat_.GetAppliTime() + (long)GetPlanNeedTime(0) * (GameForm.event_minute_to_second ? 1 : 60));
+            GameForm.nowMoveStartFrame_ = 0;
+            GameForm.SetAutoSave();
+        }
+
+        static bool HoldsMoveItem() {
+            return System.Array.Exists(GameForm.haveEquipItemAll_, n => n > 0);
+        }
+
+        /// <summary>
+        /// The items taken along go back to the stock (GetBackEquipItem) and the slots empty.
+        /// </summary>
+        static void ReturnEquip() {
+            GameForm.GetBackEquipItem();
+            for (int i = 0; i < equipItemNow_.Length; i++) {
+                equipItemNow_[i] = -1;
+            }
         }
 
         /// <summary>Medals one lot costs; the first lot is free.</summary>
@@ -857,10 +935,13 @@ namespace form {
                 }
                 break;
             }
+            case TYPE_SELECT_EQUIP:
+                rows.Add(LT("出発"));
+                ids.Add(-1);
+                goto case 29;
             case 29:
             case TYPE_ITEM_USE_CLERK:
             case 75:
-            case TYPE_SELECT_EQUIP:
                 // The peddling items held (the lists MakeItemUseForm and MakeItemUseClerkForm
                 // build from haveEquipItemAll_).
                 for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++) {
