@@ -47,6 +47,7 @@ namespace form
 				}
 			}
 			AskMoveSalesTow();
+			CheckEnding();
 			if(autoSave_) {
 				autoSave_ = false;
 				try {

@@ -186,5 +186,25 @@ namespace form
 			dialog_ = SubForm.MakeDialog(sentence, "はい\tいいえ");
 			Push(dialog_);
 		}
+	
+		/// <summary>The ending: in month ENDING_MONTH of year ENDING_YEAR (15 years from the April the
+		/// shop opened) the game is cleared once (SAVEI_ENDING, which also stops the money high
+		/// score) and the clear points, the shop's figures at that moment, are shown.</summary>
+		void CheckEnding()
+		{
+			if (apdat_.save_.ints[AppData.SAVEI_ENDING] != 0 || formMan_.GetTopForm() != this)
+			{
+				return;
+			}
+			int year = apdat_.save_.ints[AppData.SAVEI_YEAR];
+			if (year < AppData.ENDING_YEAR || (year == AppData.ENDING_YEAR && apdat_.save_.ints[AppData.SAVEI_MONTH] + 1 < AppData.ENDING_MONTH))
+			{
+				return;
+			}
+			apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
+			Push(SubForm.MakeTalkForm("開店から<co=0066cc>15年</co>が経ちました。ここまでのお店の成果を見てみましょう!!"));
+			Push(SubForm.MakeClearPointForm());
+			SetAutoSave();
+		}
 	}
 }

@@ -238,5 +238,31 @@ namespace Game.Tests
             PageTalks(p);
             Assert.False(TripSays(p, "成功したみたいです"));
         }
+
+        // ---- 35 clear points
+
+        [Fact]
+        public void FifteenYearsOnTheClearPointsShowOnceAndTheHighScoreStops()
+        {
+            Player p = SystemTests.NewGame();
+            // The last day of March in year 15: nothing yet.
+            p.Data.save_.ints[main.AppData.SAVEI_YEAR] = 15;
+            p.Data.save_.ints[2] = 2;
+            p.Data.save_.ints[3] = 3;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 120;
+            p.Wait(3);
+            Assert.Equal(0, p.Data.save_.ints[main.AppData.SAVEI_ENDING]);
+            // April comes: the month's own windows are answered, then the clear points show.
+            SystemTests.RunUntil(p, () => p.Data.save_.ints[main.AppData.SAVEI_ENDING] == 1, 600);
+            Assert.Equal(3, p.Data.save_.ints[2]);
+            Assert.True(Comes(p, "店舗情報", 10));
+            Assert.True(p.Shows(main.AppData.CommaSeparate(p.Data.GetNowMoney())));
+            p.Key(Key.SELECT);
+            p.Wait(3);
+            Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
+            long high = p.Data.GetMoneyHighScore();
+            p.Data.AddMoney(1000000);
+            Assert.Equal(high, p.Data.GetMoneyHighScore());
+        }
     }
 }
