@@ -389,6 +389,9 @@ namespace form {
                 textLay_.SetText(textAry_[textIdx_]);
                 return;
             }
+            if (contestLive_) {
+                GameForm.ExamNow_ = true;
+            }
             Close(0);
         }
 

@@ -243,12 +243,22 @@ namespace form {
         //--------------------------------------------------------------------
         // Concours and award
 
+        /// <summary>The concours menu (the concours, then the sweet to enter); while a contest is on
+        /// (GameForm.contestNow_ with contestTalkFlag_) the live contest instead.</summary>
         public static SubForm MakeContestForm() {
+            if (GameForm.contestNow_ && contestTalkFlag_) {
+                GameForm.contestNow_ = false;
+                contestTalkFlag_ = false;
+                return MakeLiveContest();
+            }
             return NewList(TYPE_CONTEST, MENU_STR[13]);
         }
 
+        /// <summary>The judges' verdict after the live contest (GameForm.ExamNow_): the entry wins
+        /// with more points than both rivals.</summary>
         public static SubForm MakeExamForm() {
-            return NewList(TYPE_EXAM, MENU_STR[13]);
+            GameForm.ExamNow_ = false;
+            return MakeTalkForm(JudgeContest());
         }
 
         /// <summary>The judges taste the sweet picked for the concours.</summary>

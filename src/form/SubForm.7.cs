@@ -29,6 +29,9 @@ namespace form {
         internal const int TYPE_EXAM = 164;
         internal const int TYPE_MOVE_SALES_LOG = 165;
 
+        // The talk of the live contest: closing it brings the judges' verdict.
+        internal bool contestLive_;
+
         const int ROWS_PER_PAGE = 8;
         const int ROW_H = 18;
 
@@ -235,10 +238,8 @@ namespace form {
                         }
                         return;
                     } else if (type_ == 41) {
-                        // The sampling is over: the judges give their result.
-                        Close(0);
-                        RunContest();
-                        return;
+                        // The sampling is over: the live contest follows (GameForm.contestNow_).
+                        GameForm.contestNow_ = true;
                     } else if (type_ == TYPE_MOVE_SALES_RESULT) {
                         // The trip is over: its log goes to the past logs, the takings are paid
                         // (half when it was cut short) and the log is emptied for the next one.
@@ -1141,20 +1142,11 @@ namespace form {
         /// sum of appearance, taste and flavour must beat both. A win raises the concours'
         /// level (4 when all three are won); the first win at level 3 wins over the rivals' clerks.
         /// </summary>
-        void RunContest() {
+        static string JudgeContest() {
             int concour = GameForm.nowConcourId_;
             int lv = GameForm.nowConcourLv_;
-            Sweets mine = samplingSweets_;
-            long score = mine.finalAppearance_ + mine.finalTaste_ + mine.finalFlavor_;
-            bool win = true;
-            for (int r = 1; r <= 2; r++) {
-                Sweets rival = Concours.GetRivalSweets(concour, lv, r);
-                if (rival.finalAppearance_ + rival.finalTaste_ + rival.finalFlavor_ >= score) {
-                    win = false;
-                }
-            }
             string name = Concours.GetName(concour);
-            if (win) {
+            if (com_my_end > com_rival_1_end && com_my_end > com_rival_2_end) {
                 if (GameForm.availConcours_[concour] < 4) {
                     GameForm.availConcours_[concour]++;
                 }
@@ -1163,10 +1155,31 @@ namespace form {
                 if (lv == 3 && !apdat_.CheckRivalEmployable() && GameForm.delay_time_list[11] == 0) {
                     GameForm.delay_time_list[11] = 100;
                 }
-                formMan_.Push(MakeTalkForm(LT("<0>で優勝しました!!", name)));
-            } else {
-                formMan_.Push(MakeTalkForm(LT("<0>で優勝できませんでした…", name)));
+                return LT("<0>で優勝しました!!", name);
             }
+            return LT("<0>で優勝できませんでした…", name);
+        }
+
+        /// <summary>
+        /// The live contest (GameForm.contestNow_, once the sampling is over): the judges taste
+        /// the two rivals' sweets and the entry, one page each with its points (com_*_end,
+        /// rivalSweets_1/2). When it closes the judges' verdict follows (GameForm.ExamNow_).
+        /// </summary>
+        static SubForm MakeLiveContest() {
+            int concour = GameForm.nowConcourId_;
+            int lv = GameForm.nowConcourLv_;
+            rivalSweets_1 = Concours.GetRivalSweets(concour, lv, 1);
+            rivalSweets_2 = Concours.GetRivalSweets(concour, lv, 2);
+            com_rival_1_end = rivalSweets_1.finalAppearance_ + rivalSweets_1.finalTaste_ + rivalSweets_1.finalFlavor_;
+            com_rival_2_end = rivalSweets_2.finalAppearance_ + rivalSweets_2.finalTaste_ + rivalSweets_2.finalFlavor_;
+            com_my_end = samplingSweets_.finalAppearance_ + samplingSweets_.finalTaste_ + samplingSweets_.finalFlavor_;
+            string page = "審査員が<0>を試食します…<br><co=0066cc><1>点</co>";
+            SubForm subForm = MakeTalkForm(LT("<0>が始まりました!!", Concours.GetName(concour))
+                + "\t" + StringUtil.Replace(LT(page, rivalSweets_1.name_), "<1>", "" + com_rival_1_end)
+                + "\t" + StringUtil.Replace(LT(page, rivalSweets_2.name_), "<1>", "" + com_rival_2_end)
+                + "\t" + StringUtil.Replace(LT(page, samplingSweets_.name_), "<1>", "" + com_my_end));
+            subForm.contestLive_ = true;
+            return subForm;
         }
 
         /// <summary>The customer or clerk with that character id, or null.</summary>

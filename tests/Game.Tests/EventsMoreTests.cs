@@ -59,6 +59,94 @@ namespace Game.Tests
             }
         }
 
+        // ---- 20 concours
+
+        /// <summary>Enters recipe ａ for the newest concours (the menu's last row), runs to 14:00 when it
+        /// is held and ends the sampling: the live contest is up.</summary>
+        static void HoldLastConcours(Player p)
+        {
+            p.Tap(30, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_CONCOUR);
+            p.Wait(2);
+            p.Key(Key.UP);
+            p.Wait(1);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+            p.TapText("ａ");
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 14);
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+        }
+
+        /// <summary>A new game whose recipe ａ beats every rival, with every concours up to last won
+        /// three times but last itself, won twice.</summary>
+        static Player AllConcoursButOne(int last)
+        {
+            Player p = SystemTests.NewGame();
+            data.Sweets s = new data.Sweets();
+            s.name_ = "ａ";
+            s.finalAppearance_ = s.finalTaste_ = s.finalFlavor_ = 1000000;
+            s.sellPrice_ = 300;
+            GameForm.AddNewRecipe(s, false);
+            for (int i = 0; i <= last; i++)
+            {
+                p.Data.frmGame_.AddAvailConcour(i);
+                GameForm.availConcours_[i] = i == last ? 3 : 4;
+            }
+            p.Wait(2);
+            return p;
+        }
+
+        [Fact]
+        public void LiveContestShowsThePointsThenTheVerdictOpensTheFinalConcours()
+        {
+            Player p = AllConcoursButOne(21);
+            HoldLastConcours(p);
+            Assert.True(Says(p, data.Concours.GetName(21) + "が始まりました"));
+            p.Key(Key.SELECT);
+            Assert.True(Says(p, GameForm.nowConcourId_ == 21 ? data.Concours.GetRivalSweets(21, 3, 1).name_ : "-"));
+            Assert.True(Says(p, SubForm.com_rival_1_end + "点"));
+            p.Key(Key.SELECT);
+            Assert.True(Says(p, SubForm.com_rival_2_end + "点"));
+            p.Key(Key.SELECT);
+            Assert.True(Says(p, "3000000点"));
+            Assert.Equal(3, GameForm.availConcours_[21]);
+            p.Key(Key.SELECT);
+            Assert.True(Says(p, "優勝しました"));
+            Assert.Equal(4, GameForm.availConcours_[21]);
+            PageTalks(p);
+            // The next day the last concours of all opens.
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 30;
+            for (int i = 0; i < 600 && p.Data.GetTime() > 3600; i++)
+            {
+                p.Wait(1);
+            }
+            Assert.True(Comes(p, "モチポン博士", 10));
+            Assert.Equal(1, GameForm.availConcours_[22]);
+        }
+
+        [Fact]
+        public void FinalConcoursWonMakesTheChampionAndBringsTheLastRival()
+        {
+            Player p = AllConcoursButOne(22);
+            HoldLastConcours(p);
+            for (int i = 0; i < 4; i++)
+            {
+                p.Key(Key.SELECT);
+                p.Wait(2);
+            }
+            Assert.True(Says(p, "優勝しました"));
+            Assert.Equal(4, GameForm.availConcours_[22]);
+            PageTalks(p);
+            RunTo(p, p.Data.save_.ints[2], 15);
+            Assert.True(GameForm.flag_list[GameForm.FLAG_LAST_CONCOUR_FLAG]);
+            Assert.True(Comes(p, "キングデビルカイロ", 1200));
+            Assert.Equal(1, GameForm.availConcours_[23]);
+        }
+
         // ---- 21 shop award
 
         [Fact]
@@ -130,7 +218,7 @@ namespace Game.Tests
             return (data.Sweets)GameForm.allRecipe_.ElementAt(0);
         }
 
-        /// <summary>Runs frames, paging talks, until text shows; false if it never does.</summary>
+        /// <summary>Runs frames, answering windows with SELECT, until text shows; false if it never does.</summary>
         static bool Comes(Player p, string text, int max)
         {
             for (int i = 0; i < max; i++)
@@ -139,9 +227,9 @@ namespace Game.Tests
                 {
                     return true;
                 }
-                if (p.Shows("会話ウィンドウ") || p.Shows("お知らせ"))
+                if (FormManager.GetInstance().GetTopForm() != p.Data.frmGame_)
                 {
-                    p.Tap(120, 150);
+                    p.Key(Key.SELECT);
                 }
             }
             return false;

@@ -85,6 +85,17 @@ namespace Game.Tests
             PageTalks(p);
             p.Key(Key.SELECT);
             p.Wait(2);
+            LiveContest(p);
+        }
+
+        /// <summary>Pages the live contest: its start, then the two rivals and the entry with their points.</summary>
+        static void LiveContest(Player p)
+        {
+            for (int i = 0; i < 4; i++)
+            {
+                p.Key(Key.SELECT);
+                p.Wait(2);
+            }
         }
 
         // ---- 18 clerks
@@ -210,6 +221,8 @@ namespace Game.Tests
             PageTalks(p);
             Assert.Equal(1, form.GameForm.availConcours_[1]);
             p.Key(Key.SELECT);
+            Assert.True(Says(p, "が始まりました"));
+            LiveContest(p);
             Assert.True(Says(p, "優勝しました"));
             Assert.Equal(2, form.GameForm.availConcours_[1]);
             Assert.False(form.GameForm.flag_list[form.GameForm.CONCOUR_REGIST]);
