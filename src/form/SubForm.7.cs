@@ -26,7 +26,6 @@ namespace form {
         internal const int TYPE_LIST_MAIL_ORDER = 161;
         internal const int TYPE_MAIL_ORDER_RESULT = 162;
         internal const int TYPE_CONTEST = 163;
-        internal const int TYPE_EXAM = 164;
         internal const int TYPE_MOVE_SALES_LOG = 165;
 
         // The talk of the live contest: closing it brings the judges' verdict.
@@ -375,7 +374,6 @@ namespace form {
                 DecideKyouka(id);
                 return;
             case TYPE_CONTEST:
-            case TYPE_EXAM:
                 if (contestConcour_ < 0) {
                     // First the concours, then the sweet to enter.
                     contestConcour_ = id;
@@ -852,7 +850,6 @@ namespace form {
                 break;
             }
             case TYPE_CONTEST:
-            case TYPE_EXAM:
                 if (contestConcour_ < 0) {
                     for (int i = 0; i < GameForm.availConcours_.Length; i++) {
                         if (GameForm.availConcours_[i] > 0) {
