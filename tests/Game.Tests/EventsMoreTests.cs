@@ -16,7 +16,7 @@ namespace Game.Tests
             return string.Concat(p.Screen.Select(s => s.Text)).Contains(text);
         }
 
-        /// <summary>Taps talks away until the top form is the shop or other than a talk.</summary>
+        /// <summary>Taps talks away until none shows.</summary>
         static void PageTalks(Player p)
         {
             p.Wait(3);
@@ -107,7 +107,7 @@ namespace Game.Tests
             HoldLastConcours(p);
             Assert.True(Says(p, data.Concours.GetName(21) + "が始まりました"));
             p.Key(Key.SELECT);
-            Assert.True(Says(p, GameForm.nowConcourId_ == 21 ? data.Concours.GetRivalSweets(21, 3, 1).name_ : "-"));
+            Assert.True(Says(p, data.Concours.GetRivalSweets(21, 3, 1).name_));
             Assert.True(Says(p, SubForm.com_rival_1_end + "点"));
             p.Key(Key.SELECT);
             Assert.True(Says(p, SubForm.com_rival_2_end + "点"));
@@ -154,6 +154,7 @@ namespace Game.Tests
         {
             Player p = SystemTests.NewGame();
             int medal = p.Data.GetMedal();
+            int tickets = p.Data.GetPlatinumMedal();
             // Each regular's satisfaction is high, after the entry.
             EnterAndRank(p, "地方満足ｱﾜｰﾄﾞ", () =>
             {
@@ -173,8 +174,8 @@ namespace Game.Tests
                 p.Tap(120, 150);
             }
             Assert.True(told);
-            Assert.True(told);
             Assert.Equal(medal + 30, p.Data.GetMedal());
+            Assert.Equal(tickets + 1, p.Data.GetPlatinumMedal());
             Assert.Equal(1, p.Data.allAwardResult_[p.Data.save_.ints[main.AppData.SAVEI_YEAR]]);
             PageTalks(p);
             RunTo(p, 9, 12);
