@@ -155,7 +155,10 @@ namespace kairo.unity.ui
             }
         }
 
-        /// <summary>Draws every form on the stack, bottom first, collecting their touch areas.</summary>
+        /// <summary>
+        /// Draws every form on the stack, bottom first, collecting their touch areas. A form with an
+        /// offscreen game screen first renders its scene into it.
+        /// </summary>
         public void Draw(Graphics g)
         {
             global::surface.GameView view = global::surface.GameView.GetInstance();
@@ -163,6 +166,12 @@ namespace kairo.unity.ui
             foreach (FormBase form in forms_.ToArray())
             {
                 view.SetPainter(form);
+                global::kairo.unity.graphics.IGameScreen screen = form as global::kairo.unity.graphics.IGameScreen;
+                global::kairo.unity.graphics.Offscreen offscreen = screen != null ? screen.GetGameScreen() : null;
+                if (offscreen != null)
+                {
+                    screen.RenderGameScreen(offscreen.GetGraphics(), offscreen);
+                }
                 form.Draw(g);
             }
             view.SetPainter(null);
