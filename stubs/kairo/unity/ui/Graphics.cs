@@ -179,14 +179,14 @@ namespace kairo.unity.ui
             AddScreen(text, x + originX_, y + originY_, Font.Width(text), font_.GetHeight(), color);
         }
 
-        void AddScreen(string text, int sx, int sy, int w, int h, int color)
+        void AddScreen(string text, int sx, int sy, int w, int h, int color, bool digits = false)
         {
             if (!Visible(sx, sy, w, h)) return;
             foreach (DrawnString d in Strings)
             {
                 if (d.X == sx && d.Y == sy && d.Text == text) return;
             }
-            Strings.Add(new DrawnString(text, sx, sy, w, h, color));
+            Strings.Add(new DrawnString(text, sx, sy, w, h, color) { Digits = digits });
         }
 
         public void DrawString(string str, float x, float y) { DrawString(str, x, y, 0); }
@@ -262,7 +262,7 @@ namespace kairo.unity.ui
                 if (d.X < sx || d.Y < sy || d.X >= sx + sw || d.Y >= sy + sh) continue;
                 int nx = (int)dx + originX_ + (int)((d.X - sx) * dw / sw);
                 int ny = (int)dy + originY_ + (int)((d.Y - sy) * dh / sh);
-                AddScreen(d.Text, nx, ny, d.Width, d.Height, d.Color);
+                AddScreen(d.Text, nx, ny, d.Width, d.Height, d.Color, d.Digits);
             }
         }
     }
