@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using game;
 using data;
-using main;
 using kairo.unity.ui;
 using kairo.unity.graphics;
 
