@@ -259,24 +259,7 @@ namespace Game.Tests
         /// stamina left.</summary>
         static void SendTruckThatTires(Player p)
         {
-            GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
-            foreach (string n in new[] { "ａ", "ｂ", "ｃ" })
-            {
-                data.Sweets s = new data.Sweets();
-                s.name_ = n;
-                s.finalAppearance_ = s.finalTaste_ = s.finalFlavor_ = 100;
-                s.sellPrice_ = 300;
-                GameForm.AddNewRecipe(s, false);
-            }
-            p.Wait(2);
-            p.Tap(120, 370);
-            p.Wait(2);
-            p.TapText(GameForm.MAIN_MENU_MOVE_ORDER);
-            p.Wait(2);
-            for (int i = 0; i < 5; i++)
-            {
-                p.Key(Key.SELECT);
-            }
+            ItemTests.OrderTrip(p);
             for (int i = 3; i < GameForm.allMoveSellOccurenece_.Size(); i++)
             {
                 ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i)).nowStamina_ = 0;

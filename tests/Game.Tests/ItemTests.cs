@@ -85,7 +85,7 @@ namespace Game.Tests
             Assert.Equal(straw, GameForm.haveEquipItemAll_[0]);
         }
         /// <summary>Three recipes and the truck's order run to its end: three sweets, place, 30 minutes.</summary>
-        static void OrderTrip(Player p)
+        internal static void OrderTrip(Player p)
         {
             GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
             foreach (string name in new[] { "ａ", "ｂ", "ｃ" })
