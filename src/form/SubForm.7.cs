@@ -443,12 +443,13 @@ namespace form {
                 }
                 return;
             case TYPE_CHARA_MAKE_UPPER:
-                // The manager's figure as friends see it takes the look of the one picked.
+                // The manager's figure as friends see it takes the look of the one picked; the
+                // save keeps it (the load reads it back into GameForm.myself_*).
                 if (id >= 0 && id < GameForm.charas_.Size()) {
                     Character look = (Character)GameForm.charas_.ElementAt(id);
-                    tempMC.head_ = look.head_;
-                    tempMC.bodyUpper_ = look.bodyUpper_;
-                    tempMC.bodyLower_ = look.bodyLower_;
+                    apdat_.save_.ints[AppData.SAVEI_MYSELF_HEAD] = GameForm.myself_head = look.head_;
+                    apdat_.save_.ints[AppData.SAVEI_MYSELF_UPPER] = GameForm.myself_upper = look.bodyUpper_;
+                    apdat_.save_.ints[AppData.SAVEI_MYSELF_LOWER] = GameForm.myself_lower = look.bodyLower_;
                 }
                 break;
             case TYPE_SHOP_RANKING_INVITATION:
@@ -888,7 +889,9 @@ namespace form {
                     if (type_ == TYPE_SELECT_SHELF && s.sellingNow_) {
                         continue;
                     }
-                    rows.Add(s.name_);
+                    // The recommended sweet picked last is marked.
+                    bool osusume = type_ == TYPE_SELECT_OSUSUME_MENU && GameForm.myselfSweets.recipeAvailable_ && s.name_ == GameForm.myselfSweets.name_;
+                    rows.Add(osusume ? s.name_ + " " + LT("(ｵｽｽﾒ)") : s.name_);
                     ids.Add(i);
                 }
                 break;
@@ -1220,11 +1223,15 @@ namespace form {
                 return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ };
             }
             default:
-                return new string[] {
+                string[] lines = {
                     AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
                     LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                     MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
                 };
+                // The shop's info also names the manager's look picked for friends (デザイン): the
+                // clerk whose look it took, named by its head.
+                return type_ != 49 || GameForm.myself_head <= 0 ? lines
+                    : new string[] { lines[0], lines[1], lines[2], MENU_STR[36] + " " + CharaName(GameForm.myself_head) };
             }
         }
 

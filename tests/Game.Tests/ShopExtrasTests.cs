@@ -440,6 +440,53 @@ namespace Game.Tests
             Assert.Equal(5, SubForm.compInfoItemId_);
         }
 
+        /// <summary>The signboard held, the avatar talk and list answered with SELECT (the first clerk's look).</summary>
+        static void PickAvatar(Player p)
+        {
+            GameForm.AddHaveItem(40);
+            p.WaitFor("姿を決める時");
+            SystemTests.RunUntil(p, () => OnShop(p), 40);
+        }
+
+        [Fact]
+        public void ThePickedAvatarIsStillThereAfterARestart()
+        {
+            Player p = NewGame();
+            PickAvatar(p);
+            p.Key(Key.SOFT2);
+            p.TapText("セーブ");
+            p.Wait(2);
+
+            Player q = new Player(p.DataDir);
+            q.WaitFor("つづきから");
+            q.TapText("つづきから");
+            q.Wait(3);
+            TapAway(q);
+            Assert.Equal(1, GameForm.myself_head);
+            q.Key(Key.SOFT2);
+            q.TapText("店舗情報");
+            q.WaitFor("デザイン あかね");
+        }
+
+        [Fact]
+        public void TheRecommendedSweetListShowsTheCurrentPick()
+        {
+            Player p = NewGame();
+            PickAvatar(p);
+            foreach (string name in new[] { "いちごのショートケーキ", "プリン" })
+            {
+                data.Sweets sweets = new data.Sweets();
+                sweets.name_ = name;
+                GameForm.AddNewRecipe(sweets, false);
+            }
+            Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
+            Assert.False(p.Shows("(ｵｽｽﾒ)"));
+            p.TapText("プリン");
+            Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
+            Assert.True(p.Shows("プリン (ｵｽｽﾒ)"));
+            Assert.False(p.Shows("いちごのショートケーキ (ｵｽｽﾒ)"));
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();
