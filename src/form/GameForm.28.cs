@@ -279,6 +279,9 @@ namespace form
 			h.haveAmount_ = 0;
 			h.purchaseAmount_ = 0;
 			h.enterForced_ = forced ? 9 : 0;
+			// A friend's customer (75 to 84, slots 0 to 9) is sent by that friend while the
+			// game's server names them.
+			h.friendId_ = id >= 75 && id < FLAG_ACHIEVE_PARK_2 ? GetFriendIdIfExist(id - 75) : 0;
 			h.x_ = startX;
 			h.y_ = laneY;
 			if (h.speed_ <= 0)

@@ -127,7 +127,7 @@ namespace form {
         }
 
         static string[] SystemMenuRows() {
-            return new string[] { MENU_STR[1], MENU_STR[2], MENU_STR[4], MENU_STR[29], MENU_STR[28], MENU_STR[45] };
+            return new string[] { MENU_STR[1], MENU_STR[2], MENU_STR[4], MENU_STR[29], MENU_STR[28], MENU_STR[48], MENU_STR[45] };
         }
 
         /// <summary>The shop's version check on the friend server stand-in: the form goes on as it is.</summary>

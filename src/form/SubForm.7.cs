@@ -88,6 +88,9 @@ namespace form {
             case TYPE_CLERK_INFO:
                 DrawHuman(g, MENU_STR[14]);
                 break;
+            case TYPE_FRIEND_SHOP:
+                DrawFriendShop(g);
+                break;
             default:
                 DrawList(g);
                 break;
@@ -210,6 +213,9 @@ namespace form {
 
         void UpdateWindow(bool touched) {
             switch (type_) {
+            case TYPE_FRIEND_SHOP:
+                UpdateFriendShop(touched);
+                return;
             case 9:
             case 41:
             case 49:
@@ -327,6 +333,10 @@ namespace form {
             case TYPE_LIST_RECIPE:
                 selected_ = id;
                 Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
+                return;
+            case TYPE_LIST_FRIEND:
+                friendShopNow_ = id;
+                Push(NewForm(TYPE_FRIEND_SHOP));
                 return;
             case TYPE_MOVE_SALES_PAST_LOG: {
                 java.util.Vector[] logs = { GameForm.movePastLog1_, GameForm.movePastLog2_, GameForm.movePastLog3_, GameForm.movePastLog4_ };
@@ -578,8 +588,12 @@ namespace form {
                 Close(4);
                 formMan_.Push(MakeCustomerDataForm());
                 break;
-            default:
+            case 5:
                 Close(5);
+                formMan_.Push(MakeFriendListForm());
+                break;
+            default:
+                Close(6);
                 AppData.RemoveAllSubForms();
                 formMan_.ChangeCurrentForm(apdat_.frmTitle_, false);
                 break;
@@ -886,7 +900,8 @@ namespace form {
                     if (!s.recipeAvailable_) {
                         continue;
                     }
-                    if (type_ == TYPE_SELECT_SHELF && s.sellingNow_) {
+                    // A friend's sweet goes on a shelf only while a permit is free for it.
+                    if (type_ == TYPE_SELECT_SHELF && (s.sellingNow_ || s.CheckFriendSweets() && !GameForm.CheckSetFriendSetable())) {
                         continue;
                     }
                     // The recommended sweet picked last is marked.
@@ -995,6 +1010,9 @@ namespace form {
                         ids.Add(-cand);
                     }
                 }
+                break;
+            case TYPE_LIST_FRIEND:
+                AddFriendRows(rows, ids);
                 break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:

@@ -487,6 +487,62 @@ namespace Game.Tests
             Assert.False(p.Shows("いちごのショートケーキ (ｵｽｽﾒ)"));
         }
 
+        [Fact]
+        public void TheFriendsEntrySaysThereAreNoFriends()
+        {
+            Player p = NewGame();
+            p.Key(Key.SOFT2);
+            p.TapText("フレンド");
+            p.WaitFor("フレンドはまだいません。", 5);
+        }
+
+        /// <summary>A friend the server names (the stand-in names none: a test alone adds one), in slot 0.</summary>
+        static void AddFriend(int id)
+        {
+            java.util.Vector ids = (java.util.Vector)typeof(system.friend.ui.FriendData)
+                .GetField("friendIds_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(system.friend.ui.FriendData.GetInstance());
+            ids.AddElement(id);
+            GameForm.friend1_friendId = id;
+            GameForm.friend1_name = "ともだち";
+            GameForm.friend1_shopName = "ともだち堂";
+            GameForm.friendSweets_1.name_ = "ともだちのプリン";
+        }
+
+        [Fact]
+        public void FriendsCustomersShopsAndRecipesGoThroughTheServersFriends()
+        {
+            Player p = NewGame();
+            AddFriend(7);
+            Game(p).ComeShop(75, true);
+            Assert.Equal(7, ((game.Human)GameForm.humans_.ElementAt(75)).friendId_);
+
+            p.Key(Key.SOFT2);
+            p.TapText("フレンド");
+            p.TapText("ともだち堂");
+            p.WaitFor("他の店舗 ともだち堂", 5);
+            p.Key(Key.SELECT);
+            data.Sweets got = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            Assert.Equal("ともだちのプリン", got.name_);
+            Assert.True(got.CheckFriendSweets());
+            Assert.Equal("ともだち堂", got.friendShopName_);
+            int had = GameForm.GetHaveRecipeAmount();
+
+            // The server no longer names the friend: no recipe from their shop, and their customer
+            // comes as a plain one once the friends are looked at again.
+            p.TapText("ともだち堂");
+            system.friend.ui.FriendData.GetInstance().InitializeData();
+            p.Key(Key.SELECT);
+            p.WaitFor("もうフレンドではありません。", 5);
+            Assert.Equal(had, GameForm.GetHaveRecipeAmount());
+            p.Tap(120, 100);
+            p.Key(Key.SOFT2);
+            p.Key(Key.SOFT2);
+            p.TapText("フレンド");
+            p.WaitFor("フレンドはまだいません。", 5);
+            Assert.Equal(0, ((game.Human)GameForm.humans_.ElementAt(75)).friendId_);
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();

@@ -377,5 +377,23 @@ namespace Game.Tests
             p.Key(SOFT_R);
             Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
         }
+
+        [Fact]
+        public void AFriendsSweetIsOfferedForAShelfOnlyWithAFreePermit()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            recipe.friendSweets_ = true;
+            WaitHour(p, 9);
+            TapShelf(p, 4);
+            p.Key(Key.SELECT);
+            p.WaitFor("どの棚を置きましょうか。");
+            p.Tap(120, 120);
+            p.Wait(1);
+            Assert.False(p.Shows(recipe.name_));
+            GameForm.AddHaveItem(GameForm.FLAG_LAST_CONCOUR_FLAG);
+            p.Wait(1);
+            Assert.True(p.Shows(recipe.name_));
+        }
     }
 }
