@@ -1241,15 +1241,11 @@ namespace form {
                 return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ };
             }
             default:
-                string[] lines = {
+                return new string[] {
                     AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
                     LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                     MENU_STR[28] + " " + CountIds(nowAvailCustomerList_),
                 };
-                // The shop's info also names the manager's look picked for friends (デザイン): the
-                // clerk whose look it took, named by its head.
-                return type_ != 49 || GameForm.myself_head <= 0 ? lines
-                    : new string[] { lines[0], lines[1], lines[2], MENU_STR[36] + " " + CharaName(GameForm.myself_head) };
             }
         }
 

@@ -463,9 +463,6 @@ namespace Game.Tests
             q.Wait(3);
             TapAway(q);
             Assert.Equal(1, GameForm.myself_head);
-            q.Key(Key.SOFT2);
-            q.TapText("店舗情報");
-            q.WaitFor("デザイン あかね");
         }
 
         [Fact]
