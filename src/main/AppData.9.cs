@@ -103,7 +103,8 @@ namespace main
 		public int[] defSaveP_ = new int[SAVEP_END];
 		public int[] defSaveI_ = new int[SAVEI_END];
 		public long[] defSaveL_ = { -1L, 0L };
-		public string[] defSaveS_ = { "" };
+		//	店の名前(SAVES_NAME): 名前を入力する場面はないので、この版の決まった名前
+		public string[] defSaveS_ = { "スイーツ工房" };
 		public sbyte[][] defSaveB_ = new sbyte[SAVEB_END][];
 
 		public int[] defSysP_ = new int[SYSSAVEP_END];

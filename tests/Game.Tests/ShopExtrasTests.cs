@@ -283,6 +283,9 @@ namespace Game.Tests
             p.Key(Key.RIGHT);
             p.Wait(1);
             Assert.False(p.Shows("こんにちは、全国のお菓子"));
+            p.Key(Key.RIGHT);
+            p.Wait(1);
+            Assert.Contains("小紙はこれからのスイーツ工房に注目", string.Concat(p.Screen.Select(s => s.Text)));
             p.Key(Key.SELECT);
             p.Wait(1);
             Assert.True(OnShop(p));
