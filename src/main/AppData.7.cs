@@ -936,9 +936,9 @@ namespace main{
 			form.GameForm.CreateAllCharaData();
 			form.GameForm.CreateAllClerkData();
 			CreateGameObjects();
-			// The first ingredients: plain dough, shortcake, a small white plate and strawberries.
+			// The first ingredients: plain dough, a small white plate and strawberries (the jelly,
+			// ingredient 2, comes with the June event of year 1).
 			form.GameForm.AddAvailMaterial(0);
-			form.GameForm.AddAvailMaterial(2);
 			form.GameForm.AddAvailMaterial(3);
 			form.GameForm.AddAvailMaterial(4);
 			((data.Shelf)form.GameForm.shelf_.ElementAt(0)).available_ = true;

@@ -229,5 +229,18 @@ namespace Game.Tests
             Assert.Equal(30000L, p.Data.GetNowMoney());
             Assert.Equal(GameForm.INVEST_AVAILABLE, GameForm.investAvailable_[50]);
         }
+
+        [Fact]
+        public void TheJuneTalkBringsTheJellyTheShopDidNotHave()
+        {
+            Player p = SystemTests.NewGame();
+            Assert.False(GameForm.availList_[2]);
+            // June of the first year, a minute before 15:00.
+            p.Data.save_.ints[2] = 5;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 15 * 3600 - 60;
+            SystemTests.RunUntil(p, () => p.Shows("ゼリー系のお菓子がブーム"), 200);
+            SystemTests.RunUntil(p, () => p.Shows("ぷるるんゼリーを使えるように"), 20);
+            Assert.True(GameForm.availList_[2]);
+        }
     }
 }

@@ -37,14 +37,14 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A shortcake with strawberries on a small white plate (the first ingredients), stored
+        /// Plain dough with strawberries on a small white plate (the first ingredients), stored
         /// by the game's own AddNewRecipe, as a finished making does.
         /// </summary>
         static Sweets AddRecipe(int price)
         {
             Sweets s = new Sweets();
             s.haveMaterial_.AddElement(3);
-            s.haveMaterial_.AddElement(2);
+            s.haveMaterial_.AddElement(0);
             s.haveMaterial_.AddElement(4);
             s.SetName(false);
             s.sellPrice_ = price;

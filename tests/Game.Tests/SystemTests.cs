@@ -117,7 +117,7 @@ namespace Game.Tests
             Assert.Equal(10, d.secureMakePNow_.Get());
             Assert.Equal(10, d.secureMakePLimit_.Get());
             Assert.Equal(1, Enumerable.Range(0, 7).Count(i => ((data.Shelf)GameForm.shelf_.ElementAt(i)).available_));
-            Assert.True(GameForm.availList_[0] && GameForm.availList_[2]);
+            Assert.True(GameForm.availList_[0] && !GameForm.availList_[2]);
             Assert.Equal(0, d.save_.ints[main.AppData.SAVEI_YEAR]);
             Assert.Equal(3, d.save_.ints[main.AppData.SAVEI_MONTH]);
         }
