@@ -135,10 +135,21 @@ namespace main
 			defSysI_[SYSSAVEI_BGM_LEVEL] = 3;
 			defSysI_[SYSSAVEI_SE_LEVEL] = 3;
 			sys_ = new Property(defSysP_, defSysI_, defSysL_, defSysS_, defSysB_);
-			byte[] stored = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
-			if (stored != null && stored.Length > 0)
+			try
 			{
-				sys_.Load(stored);
+				byte[] stored = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
+				if (stored != null && stored.Length > 0)
+				{
+					sys_.Load(stored);
+				}
+			}
+			catch (Exception e)
+			{
+				// A cut-short store or a damaged system record: the settings start from the
+				// defaults, and the title offers to continue, so its load shows the error.
+				Log.Info(e);
+				sys_ = new Property(defSysP_, defSysI_, defSysL_, defSysS_, defSysB_);
+				sys_.ints[SYSSAVEI_SAVE_EXIST] = 1;
 			}
 			// サーバー時刻(機械の時計)を取得し、アプリ内時刻を合わせる
 			serverUnixTime_ = GetNowTime();

@@ -177,5 +177,19 @@ namespace Game.Tests
             p.Game.OnApplicationPause(true);
             Assert.NotNull(kairo.unity.io.RecordStore.ReadRecord(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SAVE1));
         }
+
+        [Fact]
+        public void ACutShortStoreShowsTheLoadErrorAndANewGameSavesAgain()
+        {
+            string dir = NewDir();
+            Play(dir, "wait 60\ntap 110 246\nwait 30\n" + INTRO_TAPS + "key SOFT2\nwait 5\ntap 40 49\nwait 5\n");
+            string file = Path.Combine(dir, "store0.dat");
+            File.WriteAllBytes(file, File.ReadAllBytes(file).Take(100).ToArray());
+
+            string output = Play(dir, "wait 60\ntap 110 276\nwait 2\nscreen\ntap 110 246\nwait 30\n" + INTRO_TAPS + "key SOFT2\nwait 5\ntap 40 49\nwait 5\nscreen\n");
+            Assert.Contains("セーブデータを読み込めませんでした", output);
+            Assert.Contains("エラー番号 1", output);
+            Assert.Contains("セーブしました", output);
+        }
     }
 }

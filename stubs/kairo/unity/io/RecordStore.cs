@@ -57,7 +57,16 @@ namespace kairo.unity.io
             {
                 throw new ArgumentNullException(nameof(data));
             }
-            SortedDictionary<int, byte[]> records = Load(path_);
+            SortedDictionary<int, byte[]> records;
+            try
+            {
+                records = Load(path_);
+            }
+            catch (EndOfStreamException)
+            {
+                // A cut-short file can't be read back (the title reports it): the store starts anew.
+                records = new SortedDictionary<int, byte[]>();
+            }
             records[recordId] = (byte[])data.Clone();
             Store(path_, records);
         }
