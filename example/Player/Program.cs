@@ -6,7 +6,8 @@
 //   wait N      N frames
 //   screen      prints the strings drawn in the last frame, "x,y text" one a line, and the soft
 //               labels
-//   quit        stops
+//   pause       the app is sent away and brought back (pause, then resume)
+//   quit        the app is sent away (pause), then stops
 using System;
 using kairo.unity.ui;
 using kairo.unity.ui.input;
@@ -31,7 +32,12 @@ namespace Player
                 switch (words[0])
                 {
                     case "quit":
+                        game.OnApplicationPause(true);
                         return 0;
+                    case "pause":
+                        game.OnApplicationPause(true);
+                        game.OnApplicationPause(false);
+                        break;
                     case "tap":
                         if (words.Length < 3 || !int.TryParse(words[1], out int x) || !int.TryParse(words[2], out int y))
                         {

@@ -191,5 +191,17 @@ namespace Game.Tests
             Assert.Contains("エラー番号 1", output);
             Assert.Contains("セーブしました", output);
         }
+
+        [Fact]
+        public void APauseThenQuitContinuesFromThePausedHour()
+        {
+            string dir = NewDir();
+            string first = Play(dir, "wait 60\ntap 110 246\nwait 30\n" + INTRO_TAPS + "wait 1500\nscreen\npause\n");
+            string clock = first.Split('\n').Last(l => l.StartsWith("66,8 ") || l.StartsWith("82,8 "));
+
+            string second = Play(dir, "wait 60\nscreen\ntap 110 276\nwait 1\nscreen\n");
+            Assert.Contains("90,270 つづきから", second);
+            Assert.Equal(clock, second.Split('\n').Last(l => l.StartsWith("66,8 ") || l.StartsWith("82,8 ")));
+        }
     }
 }
