@@ -189,7 +189,7 @@ namespace form
 	
 		/// <summary>The ending: in month ENDING_MONTH of year ENDING_YEAR (15 years from the April the
 		/// shop opened) the game is cleared once (SAVEI_ENDING, which also stops the money high
-		/// score) and the clear points, the shop's figures at that moment, are shown.</summary>
+		/// score) and the clear points (CulcClearPoint) are shown; the best of them is the high score.</summary>
 		void CheckEnding()
 		{
 			if (apdat_.save_.ints[AppData.SAVEI_ENDING] != 0 || formMan_.GetTopForm() != this)
@@ -204,6 +204,11 @@ namespace form
 			apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
 			Push(SubForm.MakeTalkForm("開店から<co=0066cc>15年</co>が経ちました。ここまでのお店の成果を見てみましょう!!"));
 			Push(SubForm.MakeClearPointForm());
+			long point = CulcClearPoint();
+			if (point > apdat_.GetHighScore())
+			{
+				apdat_.SetHighScore(point);
+			}
 			SetAutoSave();
 		}
 	}

@@ -1208,8 +1208,14 @@ namespace form {
             switch (type_) {
             case TYPE_HIGH_SCORE:
                 return new string[] {
-                    AppData.CommaSeparate(apdat_.GetHighScore()) + apdat_.GetCurrncy(),
-                    AppData.CommaSeparate(apdat_.GetMoneyHighScore()) + apdat_.GetCurrncy(),
+                    LT("ｸﾘｱﾎﾟｲﾝﾄ") + " " + AppData.CommaSeparate(apdat_.GetHighScore()),
+                    LT("所持金") + " " + AppData.CommaSeparate(apdat_.GetMoneyHighScore()) + apdat_.GetCurrncy(),
+                };
+            case TYPE_CLEARPOINT:
+                return new string[] {
+                    LT("ｸﾘｱﾎﾟｲﾝﾄ") + " " + AppData.CommaSeparate(GameForm.CulcClearPoint()),
+                    LT("所持金") + " " + AppData.CommaSeparate(apdat_.GetNowMoney()) + apdat_.GetCurrncy(),
+                    LT("満足ﾒﾀﾞﾙ") + " " + apdat_.GetMedal(),
                 };
             case TYPE_CLERK_INFO:
             case 32: {

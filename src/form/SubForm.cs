@@ -206,6 +206,7 @@ namespace form
 		{
 			SubForm subForm = new SubForm();
 			subForm.type_ = TYPE_CLEARPOINT;
+			subForm.title_ = LT("クリアポイント");
 			subForm.x_ = 0;
 			subForm.y_ = 0;
 			subForm.select_ = 0;

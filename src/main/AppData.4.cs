@@ -431,9 +431,9 @@ namespace main
 
             //随時更新
             if (save_.ints[76] == 0
-                && secureMoney_.Get() > sys_.lngs[0])
+                && secureMoney_.Get() > sys_.lngs[2])
             {
-                // Runs only while save_.ints[76] is 0 and the new total beats sys_.lngs[0].
+                // Runs only while save_.ints[76] is 0 and the new total beats sys_.lngs[2].
                 // sys_.strs[1] is set from save_.strs[0] before SetMoneyHighScore.
                 sys_.strs[1] = save_.strs[0];
                 SetMoneyHighScore(secureMoney_.Get());

@@ -107,6 +107,8 @@ namespace main
 			form.GameForm.addNewMoveItem_ = false;
 			form.GameForm.newRecipeDiscover = new int[162];
 			form.GameForm.delay_time_list = new short[18];
+			allAwardResult_ = new int[ENDING_YEAR];
+			allAwardResultScore_ = new int[ENDING_YEAR];
 			form.GameForm.flag_list = new bool[RESCOM_SEB_NUMBER_OKASHI_PARAM];
 			form.GameForm.nowConcourId_ = 0;
 			form.GameForm.nowConcourLv_ = 0;

@@ -327,14 +327,34 @@ namespace Game.Tests
             // April comes: the month's own windows are answered, then the clear points show.
             SystemTests.RunUntil(p, () => p.Data.save_.ints[main.AppData.SAVEI_ENDING] == 1, 600);
             Assert.Equal(3, p.Data.save_.ints[2]);
-            Assert.True(Comes(p, "店舗情報", 10));
-            Assert.True(p.Shows(main.AppData.CommaSeparate(p.Data.GetNowMoney())));
+            Assert.True(Comes(p, "クリアポイント", 10));
+            long points = System.Math.Max(0L, p.Data.GetNowMoney()) / 1000 + p.Data.GetMedal();
+            Assert.True(p.Shows("ｸﾘｱﾎﾟｲﾝﾄ " + main.AppData.CommaSeparate(points)));
             p.Key(Key.SELECT);
             p.Wait(3);
             Assert.Same(p.Data.frmGame_, FormManager.GetInstance().GetTopForm());
             long high = p.Data.GetMoneyHighScore();
             p.Data.AddMoney(1000000);
             Assert.Equal(high, p.Data.GetMoneyHighScore());
+        }
+
+        [Fact]
+        public void ClearPointsCountEachYearsAwardRankAndKeepOnlyABetterBest()
+        {
+            Player p = SystemTests.NewGame();
+            p.Data.SetHighScore(0);
+            p.Data.allAwardResult_[0] = 1;
+            p.Data.allAwardResult_[1] = 91;
+            p.Data.allAwardResult_[2] = 1000;
+            long points = System.Math.Max(0L, p.Data.GetNowMoney()) / 1000 + p.Data.GetMedal() + 1000 + 100;
+            p.Data.save_.ints[main.AppData.SAVEI_YEAR] = 15;
+            SystemTests.RunUntil(p, () => p.Data.save_.ints[main.AppData.SAVEI_ENDING] == 1, 600);
+            Assert.Equal(points, p.Data.GetHighScore());
+            // A later clear below the best leaves it.
+            p.Data.SetHighScore(points + 1);
+            p.Data.save_.ints[main.AppData.SAVEI_ENDING] = 0;
+            SystemTests.RunUntil(p, () => p.Data.save_.ints[main.AppData.SAVEI_ENDING] == 1, 600);
+            Assert.Equal(points + 1, p.Data.GetHighScore());
         }
     }
 }

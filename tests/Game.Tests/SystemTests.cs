@@ -203,5 +203,20 @@ namespace Game.Tests
             Assert.Contains("90,270 つづきから", second);
             Assert.Equal(clock, second.Split('\n').Last(l => l.StartsWith("66,8 ") || l.StartsWith("82,8 ")));
         }
+
+        [Fact]
+        public void TheHighScoresShowTheClearPointsAndAMoneyBestThatNeverDrops()
+        {
+            Player p = NewGame();
+            p.Data.SetHighScore(1234);
+            p.Data.SetMoneyHighScore(0);
+            p.Data.AddMoney(1000);
+            p.Data.SubMoney(5000);
+            p.Data.AddMoney(100);
+            p.Key(Key.SOFT2);
+            p.TapText("ハイスコア");
+            Assert.True(p.Shows("ｸﾘｱﾎﾟｲﾝﾄ 1,234"));
+            Assert.True(p.Shows("所持金 31,000Ｇ"));
+        }
     }
 }
