@@ -103,7 +103,8 @@ namespace main
 		public int[] defSaveP_ = new int[SAVEP_END];
 		public int[] defSaveI_ = new int[SAVEI_END];
 		public long[] defSaveL_ = { -1L, 0L };
-		public string[] defSaveS_ = { "" };
+		//	店の名前(SAVES_NAME): 名前を入力する場面はないので、この版の決まった名前
+		public string[] defSaveS_ = { "スイーツ工房" };
 		public sbyte[][] defSaveB_ = new sbyte[SAVEB_END][];
 
 		public int[] defSysP_ = new int[SYSSAVEP_END];
@@ -134,10 +135,21 @@ namespace main
 			defSysI_[SYSSAVEI_BGM_LEVEL] = 3;
 			defSysI_[SYSSAVEI_SE_LEVEL] = 3;
 			sys_ = new Property(defSysP_, defSysI_, defSysL_, defSysS_, defSysB_);
-			byte[] stored = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
-			if (stored != null && stored.Length > 0)
+			try
 			{
-				sys_.Load(stored);
+				byte[] stored = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
+				if (stored != null && stored.Length > 0)
+				{
+					sys_.Load(stored);
+				}
+			}
+			catch (Exception e)
+			{
+				// A cut-short store or a damaged system record: the settings start from the
+				// defaults, and the title offers to continue, so its load shows the error.
+				Log.Info(e);
+				sys_ = new Property(defSysP_, defSysI_, defSysL_, defSysS_, defSysB_);
+				sys_.ints[SYSSAVEI_SAVE_EXIST] = 1;
 			}
 			// サーバー時刻(機械の時計)を取得し、アプリ内時刻を合わせる
 			serverUnixTime_ = GetNowTime();

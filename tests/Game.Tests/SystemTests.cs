@@ -117,7 +117,7 @@ namespace Game.Tests
             Assert.Equal(10, d.secureMakePNow_.Get());
             Assert.Equal(10, d.secureMakePLimit_.Get());
             Assert.Equal(1, Enumerable.Range(0, 7).Count(i => ((data.Shelf)GameForm.shelf_.ElementAt(i)).available_));
-            Assert.True(GameForm.availList_[0] && GameForm.availList_[2]);
+            Assert.True(GameForm.availList_[0] && !GameForm.availList_[2]);
             Assert.Equal(0, d.save_.ints[main.AppData.SAVEI_YEAR]);
             Assert.Equal(3, d.save_.ints[main.AppData.SAVEI_MONTH]);
         }
@@ -176,6 +176,47 @@ namespace Game.Tests
             File.Delete(Path.Combine(p.DataDir, "store0.dat"));
             p.Game.OnApplicationPause(true);
             Assert.NotNull(kairo.unity.io.RecordStore.ReadRecord(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SAVE1));
+        }
+
+        [Fact]
+        public void ACutShortStoreShowsTheLoadErrorAndANewGameSavesAgain()
+        {
+            string dir = NewDir();
+            Play(dir, "wait 60\ntap 110 246\nwait 30\n" + INTRO_TAPS + "key SOFT2\nwait 5\ntap 40 49\nwait 5\n");
+            string file = Path.Combine(dir, "store0.dat");
+            File.WriteAllBytes(file, File.ReadAllBytes(file).Take(100).ToArray());
+
+            string output = Play(dir, "wait 60\ntap 110 276\nwait 2\nscreen\ntap 110 246\nwait 30\n" + INTRO_TAPS + "key SOFT2\nwait 5\ntap 40 49\nwait 5\nscreen\n");
+            Assert.Contains("セーブデータを読み込めませんでした", output);
+            Assert.Contains("エラー番号 1", output);
+            Assert.Contains("セーブしました", output);
+        }
+
+        [Fact]
+        public void APauseThenQuitContinuesFromThePausedHour()
+        {
+            string dir = NewDir();
+            string first = Play(dir, "wait 60\ntap 110 246\nwait 30\n" + INTRO_TAPS + "wait 1500\nscreen\npause\n");
+            string clock = first.Split('\n').Last(l => l.StartsWith("66,8 ") || l.StartsWith("82,8 "));
+
+            string second = Play(dir, "wait 60\nscreen\ntap 110 276\nwait 1\nscreen\n");
+            Assert.Contains("90,270 つづきから", second);
+            Assert.Equal(clock, second.Split('\n').Last(l => l.StartsWith("66,8 ") || l.StartsWith("82,8 ")));
+        }
+
+        [Fact]
+        public void TheHighScoresShowTheClearPointsAndAMoneyBestThatNeverDrops()
+        {
+            Player p = NewGame();
+            p.Data.SetHighScore(1234);
+            p.Data.SetMoneyHighScore(0);
+            p.Data.AddMoney(1000);
+            p.Data.SubMoney(5000);
+            p.Data.AddMoney(100);
+            p.Key(Key.SOFT2);
+            p.TapText("ハイスコア");
+            Assert.True(p.Shows("ｸﾘｱﾎﾟｲﾝﾄ 1,234"));
+            Assert.True(p.Shows("所持金 31,000Ｇ"));
         }
     }
 }
