@@ -1138,6 +1138,8 @@ namespace form {
         /// The judges taste the entered sweet against the concours' two rivals at its level: the
         /// sum of appearance, taste and flavour must beat both. A win raises the concours'
         /// level (4 when all three are won); the first win at level 3 wins over the rivals' clerks.
+        /// The first win or loss, the seventh win and every concours won bring their news a little
+        /// later (GameForm's delay timers).
         /// </summary>
         static string JudgeContest() {
             int concour = GameForm.nowConcourId_;
@@ -1147,12 +1149,29 @@ namespace form {
                 if (GameForm.availConcours_[concour] < 4) {
                     GameForm.availConcours_[concour]++;
                 }
+                // Several at once come one after another (the news windows share one topic).
+                int wait = 0;
+                if (!GameForm.flag_list[GameForm.FLAG_FIRST_CONCOUR_WIN]) {
+                    wait += GameForm.CONCOUR_NEWS_WAIT;
+                    GameForm.delay_time_list[GameForm.DELAY_CONCOUR_WIN] = (short)wait;
+                }
+                if (++apdat_.save_.ints[AppData.SAVEI_WIN_CONTEST_AMOUNT] == 7) {
+                    wait += GameForm.CONCOUR_NEWS_WAIT;
+                    GameForm.delay_time_list[GameForm.DELAY_CONCOUR_WIN_3] = (short)wait;
+                }
+                if (System.Array.TrueForAll(GameForm.availConcours_, c => c > 3)) {
+                    wait += GameForm.CONCOUR_NEWS_WAIT;
+                    GameForm.delay_time_list[GameForm.DELAY_CONCOUR_WIN_51] = (short)wait;
+                }
                 // Beaten at the top level, the rivals' two clerks ask to join the shop a little
                 // later (GameForm: delay_time_list[11], SetRivalEmployable).
                 if (lv == 3 && !apdat_.CheckRivalEmployable() && GameForm.delay_time_list[11] == 0) {
                     GameForm.delay_time_list[11] = 100;
                 }
                 return LT("<0>で優勝しました!!", name);
+            }
+            if (!GameForm.flag_list[GameForm.FLAG_FIRST_CONCOUR_LOSE]) {
+                GameForm.delay_time_list[GameForm.DELAY_CONCOUR_LOSE] = GameForm.CONCOUR_NEWS_WAIT;
             }
             return LT("<0>で優勝できませんでした…", name);
         }

@@ -336,5 +336,21 @@ namespace Game.Tests
             p.Data.AddMoney(1000000);
             Assert.Equal(high, p.Data.GetMoneyHighScore());
         }
+
+        [Fact]
+        public void TheSeventhWinAndEveryConcoursWonMakeTheNews()
+        {
+            Player p = AllConcoursButOne(23);
+            p.Data.save_.ints[main.AppData.SAVEI_WIN_CONTEST_AMOUNT] = 6;
+            HoldLastConcours(p);
+            for (int i = 0; i < 4; i++)
+            {
+                p.Key(Key.SELECT);
+                p.Wait(2);
+            }
+            Assert.True(Says(p, "優勝しました"));
+            Assert.True(Comes(p, "頭角を現す", 300));
+            Assert.True(Comes(p, "偉業達成", 300));
+        }
     }
 }

@@ -20,13 +20,20 @@ namespace Game.Tests
             return p;
         }
 
-        /// <summary>Taps through talk windows until none shows.</summary>
+        /// <summary>Taps through talk windows, and closes the news, until none shows.</summary>
         static void PageTalks(Player p)
         {
             p.Wait(3);
-            for (int i = 0; i < 40 && p.Shows("会話ウィンドウ"); i++)
+            for (int i = 0; i < 40 && (p.Shows("会話ウィンドウ") || p.Shows("ニュース")); i++)
             {
-                p.Tap(120, 150);
+                if (p.Shows("ニュース"))
+                {
+                    p.Key(Key.SELECT);
+                }
+                else
+                {
+                    p.Tap(120, 150);
+                }
                 p.Wait(3);
             }
         }
@@ -260,6 +267,12 @@ namespace Game.Tests
                 }
             }
             Assert.Equal(0, form.GameForm.availConcours_[12]);
+            // The first and the seventh win's news are closed first.
+            for (int i = 0; i < 2; i++)
+            {
+                p.Wait(120);
+                PageTalks(p);
+            }
             // The next day brings the invitation.
             p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 30;
             for (int i = 0; i < 600 && p.Data.GetTime() > 3600; i++)
@@ -515,6 +528,21 @@ namespace Game.Tests
             Assert.True(Says(p, "創作ﾎﾟｲﾝﾄが足りません"));
             PageTalks(p);
             Assert.True(Says(p, "全回復しますか"));
+        }
+
+        [Fact]
+        public void AFirstConcoursLostOrWonMakesItsReport()
+        {
+            foreach (int figure in new[] { 1, 5000 })
+            {
+                Player p = NewGame();
+                AddRecipe("ａ", figure);
+                p.Data.frmGame_.AddAvailConcour(1);
+                p.Wait(2);
+                Contest(p, 1);
+                PageTalks(p);
+                p.WaitFor(figure == 1 ? "コンクール出場" : "コンクール優勝", 300);
+            }
         }
     }
 }
