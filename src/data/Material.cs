@@ -38,9 +38,10 @@ namespace data
 		// A plain table made for this build. From the code: the genre-3 ids (the kind-item switch of
 		// GameForm.CheckAvailableOkashi), the dish ids (GameForm.GetHaveMaterialWithoutDishAmount)
 		// and the ranges the hall-of-fame picks test; the main sweets are named after the code's
-		// discovery-flag names (DISCOVER_PROG_*). The rest is invented, plain and consistent.
+		// discovery-flag names (DISCOVER_PROG_*), but main 2 is the jelly the June talk brings
+		// (GameForm.CheckActEvent). The rest is invented, plain and consistent.
 		private static readonly string[] NAME_ = {
-			"プレーン生地", "プリン", "ショートケーキ", "白い小皿", "いちご", "ガトーショコラ",
+			"プレーン生地", "プリン", "フルーツゼリー", "白い小皿", "いちご", "ガトーショコラ",
 			"レアチーズケーキ", "バナナ", "さくらんぼ", "キウイ", "みかん", "ブルーベリー",
 			"丸いお皿", "ラズベリー", "メロン", "大きなお皿", "もも", "パイナップル",
 			"りんご", "ガラスの器", "ぶどう", "ザッハトルテ", "マンゴー", "レモン",
@@ -74,7 +75,7 @@ namespace data
 		private static readonly int[,] TABLE_ = {
 			{ 3, 1, 50, 200, 1, 1, 10, 0, 0, 0, 0, 0, 1, 0, 0 }, // 0 プレーン生地
 			{ 3, 1, 120, 250, 3, -2, 6, -1, 0, 0, 1, 1, 3, 0, 0 }, // 1 プリン
-			{ 3, 1, 150, 350, 3, 0, 8, -1, 0, 1, 1, 0, 1, 0, 0 }, // 2 ショートケーキ
+			{ 3, 1, 150, 350, 3, 0, 8, -1, 0, 1, 1, 0, 1, 0, 0 }, // 2 フルーツゼリー
 			{ 4, 1, 10, 0, 0, 0, 10, 0, 0, 0, 0, 0, 1, 0, 3 }, // 3 白い小皿
 			{ 1, 1, 80, 40, 1, -1, 8, -1, 0, 1, 0, 5, 2, 0, 0 }, // 4 いちご
 			{ 3, 1, 220, 420, 3, 2, 10, -1, 1, 0, 0, 4, 4, 0, 0 }, // 5 ガトーショコラ

@@ -125,6 +125,7 @@ namespace form
 			GameForm.AddNewRecipe(sweets, false);
 			// A first sweet of a high rank brings the patissiers' letter a little later.
 			GameForm.CheckRecipeRankGrant(sweets);
+			GameForm.CheckMadeSweets(sweets);
 
 			// The making's experience goes to the production area in use.
 			int place = apdat_.save_.ints[38];

@@ -32,11 +32,17 @@ namespace Game.Tests
         /// <summary>The first ingredients: a small white plate, plain dough, no sauce, strawberries.</summary>
         static void MakeShortcake(Player p)
         {
+            Make(p, "プレーン生地", "いちご");
+        }
+
+        /// <summary>Makes main with no sauce and the topping deco on a small white plate.</summary>
+        static void Make(Player p, string main, string deco)
+        {
             ToMaking(p);
             p.TapText("白い小皿");
-            p.TapText("プレーン生地");
+            p.TapText(main);
             p.TapText("なし");
-            p.TapText("いちご");
+            p.TapText(deco);
             p.WaitFor("できあがり!!");
             p.Key(Key.SELECT);
         }
@@ -228,6 +234,34 @@ namespace Game.Tests
             p.TapText(data.Invest.GetName(50));
             Assert.Equal(30000L, p.Data.GetNowMoney());
             Assert.Equal(GameForm.INVEST_AVAILABLE, GameForm.investAvailable_[50]);
+        }
+
+        [Fact]
+        public void AFirstJellyMakesTheNewsOnce()
+        {
+            Player p = SystemTests.NewGame();
+            Make(p, "フルーツゼリー", "いちご");
+            p.WaitFor("ぷるるんゼリー", 300);
+            p.Key(Key.SELECT);
+            Make(p, "フルーツゼリー", "いちご");
+            p.Wait(300);
+            Assert.False(p.Shows("ぷるるんゼリー"));
+        }
+
+        [Fact]
+        public void ASweetThatFindsAMainRecipeBringsTwoTicketsAndItsSet()
+        {
+            Player p = SystemTests.NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            // Plain dough with nothing on it is of the kind and colour of 三段ケーキ (29).
+            Make(p, "プレーン生地", "なし");
+            // Placed on the shelf, the shop's time runs on to the next hour.
+            p.Key(Key.SELECT);
+            p.WaitFor("新ﾚｼﾋﾟが", 3000);
+            SystemTests.RunUntil(p, () => p.Data.GetPlatinumMedal() == tickets + 2, 20);
+            // The merchant stocks its set at 13:00.
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 13 * 3600 - 60;
+            SystemTests.RunUntil(p, () => GameForm.shop_item_stock[44] > 0, 600);
         }
     }
 }
