@@ -193,6 +193,8 @@ namespace form
 				if (decide || back)
 				{
 					ReturnToShop();
+					// A making that leaves few points brings the tutorial's refill, once.
+					apdat_.frmGame_.AutoHealMakePoint();
 				}
 				return true;
 			}

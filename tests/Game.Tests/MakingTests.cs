@@ -263,5 +263,22 @@ namespace Game.Tests
             p.Data.save_.ints[main.AppData.SAVEI_TIME] = 13 * 3600 - 60;
             SystemTests.RunUntil(p, () => GameForm.shop_item_stock[44] > 0, 600);
         }
+
+        [Fact]
+        public void AMakingThatLeavesThreePointsOrFewerBringsTheRefillOnce()
+        {
+            Player p = SystemTests.NewGame();
+            GameForm.SubMakePoint(4);
+            MakeShortcake(p);
+            p.WaitFor("おや…", 10);
+            SystemTests.RunUntil(p, () => OnTop(p, p.Data.frmGame_), 20);
+            Assert.Equal(GameForm.GetMakePointLimit(), GameForm.GetMakePointNow());
+
+            GameForm.SubMakePoint(6);
+            MakeShortcake(p);
+            p.Wait(10);
+            Assert.False(p.Shows("おや…"));
+            Assert.Equal(1, GameForm.GetMakePointNow());
+        }
     }
 }
