@@ -544,5 +544,23 @@ namespace Game.Tests
                 p.WaitFor(figure == 1 ? "コンクール出場" : "コンクール優勝", 300);
             }
         }
+
+        [Fact]
+        public void TruckNeedsTheServerTime()
+        {
+            Player p = NewGame();
+            form.GameForm.AddHaveItem(form.GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
+            long server = p.Data.serverUnixTime_;
+            p.Data.serverUnixTime_ = -1;
+            try
+            {
+                Menu(p, 120, form.GameForm.MAIN_MENU_MOVE_ORDER);
+                Assert.True(Says(p, "現在時刻が取得できませんでした"));
+            }
+            finally
+            {
+                p.Data.serverUnixTime_ = server;
+            }
+        }
     }
 }
