@@ -6,6 +6,7 @@
 //   wait N      N frames
 //   screen      prints the strings drawn in the last frame, "x,y text" one a line, and the soft
 //               labels
+//   notify TEXT a pushed notice (such as ticket_2) reaches the device, then one frame
 //   quit        stops
 using System;
 using kairo.unity.ui;
@@ -70,6 +71,15 @@ namespace Player
                         }
                         Canvas canvas = Canvas.GetInstance();
                         Console.WriteLine("soft: " + canvas.GetSoftLabelL() + " | " + canvas.GetSoftLabelR());
+                        break;
+                    case "notify":
+                        if (words.Length < 2)
+                        {
+                            Console.Error.WriteLine("usage: notify TEXT");
+                            break;
+                        }
+                        kairo.unity.MyNotify.GetInstance().Receive(words[1]);
+                        game.Update();
                         break;
                     default:
                         Console.Error.WriteLine("unknown command: " + words[0]);

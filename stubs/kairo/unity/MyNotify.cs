@@ -1,6 +1,6 @@
 // Plain stand-in for push notifications: it holds the keys of notifications received (such as
 // "ticket_5") until the game removes them. No notification service exists here: only Receive,
-// the platform's part (which a test plays), brings one in.
+// the platform's part (which a test or example/Player's notify command plays), brings one in.
 using System.Collections.Generic;
 
 namespace kairo.unity
