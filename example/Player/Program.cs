@@ -7,6 +7,7 @@
 //   screen      prints the strings drawn in the last frame, "x,y text" one a line, and the soft
 //               labels
 //   pause       the app is sent away and brought back (pause, then resume)
+//   notify TEXT a pushed notice (such as ticket_2) reaches the device, then one frame
 //   quit        the app is sent away (pause), then stops
 using System;
 using kairo.unity.ui;
@@ -76,6 +77,15 @@ namespace Player
                         }
                         Canvas canvas = Canvas.GetInstance();
                         Console.WriteLine("soft: " + canvas.GetSoftLabelL() + " | " + canvas.GetSoftLabelR());
+                        break;
+                    case "notify":
+                        if (words.Length < 2)
+                        {
+                            Console.Error.WriteLine("usage: notify TEXT");
+                            break;
+                        }
+                        kairo.unity.MyNotify.GetInstance().Receive(words[1]);
+                        game.Update();
                         break;
                     default:
                         Console.Error.WriteLine("unknown command: " + words[0]);

@@ -38,7 +38,8 @@ namespace data
 		// A plain table made for this build. From the code: the genre-3 ids (the kind-item switch of
 		// GameForm.CheckAvailableOkashi), the dish ids (GameForm.GetHaveMaterialWithoutDishAmount)
 		// and the ranges the hall-of-fame picks test; the main sweets are named after the code's
-		// discovery-flag names (DISCOVER_PROG_*). The rest is invented, plain and consistent.
+		// discovery-flag names (DISCOVER_PROG_*), but main 2 is the jelly the June talk brings
+		// (GameForm.CheckActEvent). The rest is invented, plain and consistent.
 		private static readonly string[] NAME_ = {
 			"プレーン生地", "プリン", "ぷるるんゼリー", "白い小皿", "いちご", "ガトーショコラ",
 			"レアチーズケーキ", "バナナ", "さくらんぼ", "キウイ", "みかん", "ブルーベリー",

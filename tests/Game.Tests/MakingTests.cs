@@ -32,11 +32,17 @@ namespace Game.Tests
         /// <summary>The first ingredients: a small white plate, plain dough, no sauce, strawberries.</summary>
         static void MakeShortcake(Player p)
         {
+            Make(p, "プレーン生地", "いちご");
+        }
+
+        /// <summary>Makes main with no sauce and the topping deco on a small white plate.</summary>
+        static void Make(Player p, string main, string deco)
+        {
             ToMaking(p);
             p.TapText("白い小皿");
-            p.TapText("プレーン生地");
+            p.TapText(main);
             p.TapText("なし");
-            p.TapText("いちご");
+            p.TapText(deco);
             p.WaitFor("できあがり!!");
             p.Key(Key.SELECT);
         }
@@ -241,6 +247,53 @@ namespace Game.Tests
             SystemTests.RunUntil(p, () => p.Shows("ゼリー系のお菓子がブーム"), 200);
             SystemTests.RunUntil(p, () => p.Shows("ぷるるんゼリーを使えるように"), 20);
             Assert.True(GameForm.availList_[2]);
+        }
+
+        [Fact]
+        public void AFirstJellyMakesTheNewsOnce()
+        {
+            Player p = SystemTests.NewGame();
+            // The jelly the June talk brings.
+            GameForm.availList_[2] = true;
+            Make(p, "ぷるるんゼリー", "いちご");
+            p.WaitFor("ゼリーが", 300);
+            p.Key(Key.SELECT);
+            Make(p, "ぷるるんゼリー", "いちご");
+            p.Wait(300);
+            Assert.False(p.Shows("ゼリーが"));
+        }
+
+        [Fact]
+        public void ASweetThatFindsAMainRecipeBringsTwoTicketsAndItsSet()
+        {
+            Player p = SystemTests.NewGame();
+            int tickets = p.Data.GetPlatinumMedal();
+            // Plain dough with nothing on it is of the kind and colour of 三段ケーキ (29).
+            Make(p, "プレーン生地", "なし");
+            // Placed on the shelf, the shop's time runs on to the next hour.
+            p.Key(Key.SELECT);
+            p.WaitFor("新ﾚｼﾋﾟが", 3000);
+            SystemTests.RunUntil(p, () => p.Data.GetPlatinumMedal() == tickets + 2, 20);
+            // The merchant stocks its set at 13:00.
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 13 * 3600 - 60;
+            SystemTests.RunUntil(p, () => GameForm.shop_item_stock[44] > 0, 600);
+        }
+
+        [Fact]
+        public void AMakingThatLeavesThreePointsOrFewerBringsTheRefillOnce()
+        {
+            Player p = SystemTests.NewGame();
+            GameForm.SubMakePoint(4);
+            MakeShortcake(p);
+            p.WaitFor("おや…", 10);
+            SystemTests.RunUntil(p, () => OnTop(p, p.Data.frmGame_), 20);
+            Assert.Equal(GameForm.GetMakePointLimit(), GameForm.GetMakePointNow());
+
+            GameForm.SubMakePoint(6);
+            MakeShortcake(p);
+            p.Wait(10);
+            Assert.False(p.Shows("おや…"));
+            Assert.Equal(1, GameForm.GetMakePointNow());
         }
     }
 }
