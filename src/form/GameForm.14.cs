@@ -153,14 +153,15 @@ namespace form
 				if(shelf.available_==true)
 				{
 					// Refill runs only on the tick where jumpTime_ reaches 7, so each jump adds
-					// stock once. Every unit adds to the reserve and books its cost three times:
-					// shelf total, money and this month's material cost.
+					// stock once. Every unit adds to the reserve and to the sweets set out, and
+					// books its cost three times: shelf total, money and this month's material cost.
 					if(shelf.jumpTime_==7)
 					{
 						if(shelf.amountsOfGoods_<shelf.maxAmountsOfGoods_)
 						{
 							shelf.amountsOfGoods_++;
 							shelfReserve_[c]++;
+							apdat_.save_.ints[AppData.SAVEI_ALL_COOK_AMOUNT]++;
 							int foodCost=((Shelf)shelf_.ElementAt(c)).goods_.foodCost_;
 							ShelfAddTotalSumMoney(c,-1*foodCost);
 							apdat_.SubMoney(foodCost);
@@ -172,6 +173,7 @@ namespace form
 						if (AppData.WeeklyBonusNow(3) && shelf.amountsOfGoods_ < shelf.maxAmountsOfGoods_) {
 							shelf.amountsOfGoods_++;
 							shelfReserve_[c]++;
+							apdat_.save_.ints[AppData.SAVEI_ALL_COOK_AMOUNT]++;
 							int foodCost = ((Shelf) shelf_.ElementAt(c)).goods_.foodCost_;
 							ShelfAddTotalSumMoney(c, -1 * foodCost);
 							apdat_.SubMoney(foodCost);

@@ -615,6 +615,15 @@ namespace form
 				selectShelf_ = shelfMax_ - 1;
 			}
 			if(canvas_.CheckKeyPulse(1048576)) {
+				// An empty shelf takes the sweet only while one more shelf may stand, as from the
+				// floor (three, and one more per shelf kit held).
+				int standing = 0;
+				for(int i = 0; i < 7; i++) {
+					standing += ((Shelf) shelf_.ElementAt(i)).available_ ? 1 : 0;
+				}
+				if(! ((Shelf) shelf_.ElementAt(selectShelf_)).available_ && standing >= System.Math.Min(7, 3 + GetKindItem(5))) {
+					return(Push(SubForm.MakeTalkForm("これ以上棚を置くことはできません。<br>棚増設キットがあれば、置ける棚を増やせますよ。")));
+				}
 				// A shelf that already holds material asks for confirmation before it is
 				// overwritten.
 				if(((java.util.Vector<object>) ((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(selectShelf_)).goods_.haveMaterial_).Size() > 0) {

@@ -970,7 +970,8 @@ namespace form
                         {
                             // Selecting an empty shelf offers to place one only if there is a
                             // recipe that can be displayed. Otherwise the player is told to create
-                            // one.
+                            // one. Three shelves can stand, and one more per shelf kit (item 5)
+                            // held, up to all seven.
                             if (!((Shelf)shelf_.ElementAt(selectShelf_)).available_)
                             {
                                 int availableCount = 0;
@@ -981,7 +982,11 @@ namespace form
                                         availableCount++;
                                     }
                                 }
-                                if (CheckHaveSetAvailRecipe())
+                                if (availableCount >= System.Math.Min(7, 3 + GetKindItem(5)))
+                                {
+                                    base.Push(SubForm.MakeTalkForm("これ以上棚を置くことはできません。<br>棚増設キットがあれば、置ける棚を増やせますよ。"));
+                                }
+                                else if (CheckHaveSetAvailRecipe())
                                 {
                                     base.Push(SubForm.MakeTalkForm("どの棚を置きましょうか。"));
                                     base.Push(SubForm.MakeSelectShelfForm());

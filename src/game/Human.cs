@@ -597,7 +597,7 @@ namespace game
 			return false;
 		}
 
-		// Fills the shelf up; each sweet costs its food cost.
+		// Fills the shelf up; each sweet costs its food cost and counts into the sweets set out.
 		private void FillShelf(int shelfId)
 		{
 			if (shelfId < 0 || shelfId >= GameForm.shelf_.Size())
@@ -613,6 +613,7 @@ namespace game
 			while (s.amountsOfGoods_ < s.maxAmountsOfGoods_)
 			{
 				s.amountsOfGoods_++;
+				AppData.GetInstance().save_.ints[AppData.SAVEI_ALL_COOK_AMOUNT]++;
 				cost += s.goods_.foodCost_;
 			}
 			if (cost > 0)

@@ -130,6 +130,8 @@ namespace main
 			defSaveI_[SAVEI_EVE_RATIO] = 255;
 			// No production change is pending (-1 means none).
 			defSaveI_[SAVEI_CHANGE_PRODUCTION_RESERVE] = -1;
+			// The shelf kit's arrivals (GameForm.CheckShopAddShelfExtend) start at their first stage.
+			defSaveI_[SAVEI_ADD_SHOP_SHELF_EXTEND_AMOUNT] = 2;
 			defSysI_[SYSSAVEI_VER] = APPLI_VERSION;
 			defSysI_[SYSSAVEI_BGM_LEVEL] = 3;
 			defSysI_[SYSSAVEI_SE_LEVEL] = 3;

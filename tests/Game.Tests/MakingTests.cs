@@ -229,5 +229,20 @@ namespace Game.Tests
             Assert.Equal(30000L, p.Data.GetNowMoney());
             Assert.Equal(GameForm.INVEST_AVAILABLE, GameForm.investAvailable_[50]);
         }
+
+        [Fact]
+        public void ANewSweetOpensNoShelfBeyondTheThreeThatMayStand()
+        {
+            Player p = SystemTests.NewGame();
+            ((data.Shelf)GameForm.shelf_.ElementAt(1)).available_ = true;
+            ((data.Shelf)GameForm.shelf_.ElementAt(2)).available_ = true;
+            MakeShortcake(p);
+            // Up from the first shelf is the empty fourth.
+            p.Key(Key.UP);
+            p.Key(Key.SELECT);
+            p.WaitFor("これ以上棚を置く");
+            Assert.False(((data.Shelf)GameForm.shelf_.ElementAt(3)).available_);
+            Assert.True(GameForm.setSweetsNow_);
+        }
     }
 }

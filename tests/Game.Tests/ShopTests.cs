@@ -377,5 +377,42 @@ namespace Game.Tests
             p.Key(SOFT_R);
             Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
         }
+
+        // ---- 8. Shelf kits
+
+        [Fact]
+        public void SweetsSetOutBringTheShelfKitAtEightInTheEvening()
+        {
+            Player p = NewShop();
+            HireClerk(p);
+            DisplayOnShelf4(p, AddRecipe(200).name_);
+            SystemTests.RunUntil(p, () => p.Data.save_.ints[main.AppData.SAVEI_ALL_COOK_AMOUNT] >= 20, 20000);
+            // The merchant's first visit, in August of year 1.
+            p.Data.frmGame_.CheckActEvent(1, 8, 10);
+            SystemTests.RunUntil(p, () => GameForm.shop_item_stock[5] == 1, 20000);
+            Assert.True(p.Shows("新商品のお知らせ"));
+            Assert.Equal(20, p.Data.GetTime() / 3600);
+            Assert.Equal(3, p.Data.save_.ints[main.AppData.SAVEI_ADD_SHOP_SHELF_EXTEND_AMOUNT]);
+        }
+
+        [Fact]
+        public void AFourthShelfWantsAShelfKit()
+        {
+            Player p = NewShop();
+            AddRecipe(200);
+            WaitHour(p, 9);
+            ShelfAt(4).available_ = true;
+            ShelfAt(6).available_ = true;
+            TapShelf(p, 6);
+            p.Key(Key.UP);
+            Assert.Equal(5, GameForm.selectShelf_);
+            p.Key(Key.SELECT);
+            p.WaitFor("これ以上棚を置く");
+            p.Tap(120, 120);
+            p.Wait(2);
+            GameForm.AddHaveItem(5);
+            p.Key(Key.SELECT);
+            p.WaitFor("どの棚を置きましょうか。");
+        }
     }
 }
