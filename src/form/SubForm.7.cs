@@ -287,6 +287,10 @@ namespace form {
                 if (type_ == TYPE_SELECT_EQUIP) {
                     // The order is called off: what was taken along goes back.
                     ReturnEquip();
+                } else if (type_ == TYPE_GATYA_MENU) {
+                    // The medals and the creation-point limit the lots won are credited now.
+                    apdat_.frmGame_.AddSlotEstimateMedal();
+                    apdat_.frmGame_.AddSlotEstimateSousakuPointUp();
                 }
                 Close(-1);
             }
@@ -398,7 +402,7 @@ namespace form {
                 return;
             case TYPE_TAP_JOY:
                 // The offer-wall stand-in never completes an offer: nothing is added.
-                apdat_.AddPopup(MENU_STR[50] + " ×", 40);
+                apdat_.AddPopup(MENU_STR[51] + " ×", 40);
                 return;
             case 34:
                 if (id != (int)apdat_.save_.ints[38]) {
@@ -661,9 +665,15 @@ namespace form {
         /// <summary>Medals one lot costs; the first lot is free.</summary>
         const int GATYA_COST = 100;
 
+        /// <summary>Medals a lot can win (a figure made for this build).</summary>
+        const int GATYA_MEDAL_PRIZE = 150;
+
         /// <summary>
-        /// One lot: a design of the renovation the player does not own yet, picked at random.
-        /// Too few medals, or nothing left to win, and nothing happens.
+        /// One lot: a design of the renovation the player does not own yet, medals, or one more
+        /// point of the creation-point limit, each kind as likely as the others. The medals and
+        /// the limit are credited as the lottery closes, so each is offered only while what is
+        /// already won still fits under its limit. Too few medals, or nothing left to win, and a
+        /// talk says so.
         /// </summary>
         void DrawLot() {
             var prizes = new System.Collections.Generic.List<int>();
@@ -675,14 +685,38 @@ namespace form {
                     }
                 }
             }
+            var kinds = new System.Collections.Generic.List<int>();
+            if (prizes.Count > 0) {
+                kinds.Add(0);
+            }
+            if (apdat_.GetMedal() + apdat_.GetGetMedalEstimate() + GATYA_MEDAL_PRIZE <= 2999) {
+                kinds.Add(1);
+            }
+            if (!apdat_.GetFlagGatyaGetSousakuPointUp() && GameForm.GetMakePointLimit() < 99) {
+                kinds.Add(2);
+            }
             bool free = !GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE];
-            if (prizes.Count == 0 || (!free && !apdat_.SubMedal(GATYA_COST))) {
+            if (kinds.Count == 0) {
+                formMan_.Push(MakeTalkForm("もう当たる景品がありません。"));
+                return;
+            }
+            if (!free && !apdat_.SubMedal(GATYA_COST)) {
+                formMan_.Push(MakeTalkForm("満足ﾒﾀﾞﾙが足りません。"));
                 return;
             }
             GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] = true;
-            int prize = prizes[AppData.Random(prizes.Count)];
-            AppData.EnableInterior(prize / 100, prize % 100);
-            thisSlotGetInteriorName_ = AppData.GetInteriorName(prize / 100, prize % 100);
+            int won = kinds[AppData.Random(kinds.Count)];
+            if (won == 1) {
+                apdat_.AddGetMedalEstimate(GATYA_MEDAL_PRIZE);
+                thisSlotGetInteriorName_ = LT("満足ﾒﾀﾞﾙ") + GATYA_MEDAL_PRIZE;
+            } else if (won == 2) {
+                apdat_.SetFlagGatyaGetSousakuPointUp(true);
+                thisSlotGetInteriorName_ = LT("創作ﾎﾟｲﾝﾄ上限+1");
+            } else {
+                int prize = prizes[AppData.Random(prizes.Count)];
+                AppData.EnableInterior(prize / 100, prize % 100);
+                thisSlotGetInteriorName_ = AppData.GetInteriorName(prize / 100, prize % 100);
+            }
             formMan_.Push(MakeEventForm(LT("「<0>」を<br>もらいました！", thisSlotGetInteriorName_)));
             GameForm.SetAutoSave();
         }
@@ -766,14 +800,8 @@ namespace form {
 
         /// <summary>Buys one of a shop item: money down, stock down, the item to the player.</summary>
         bool Buy(int id) {
-            if (id == 1) {
-                // The builder's renovation service stays on sale: the shop goes into reform
-                // mode, where the new parts are paid in medals (soft label 41).
-                GameForm.nowReformMode_ = true;
-                return true;
-            }
             int price = GameForm.GetPrice(id);
-            if (GameForm.shop_item_stock[id] <= 0) {
+            if (id != 1 && GameForm.shop_item_stock[id] <= 0) {
                 return false;
             }
             if (apdat_.GetNowMoney() < price) {
@@ -781,6 +809,12 @@ namespace form {
                 return false;
             }
             apdat_.SubMoney(price);
+            if (id == 1) {
+                // The builder's visit, at its listed price, stays on sale: the shop goes into
+                // reform mode, where the new parts are paid in medals (soft label 41).
+                GameForm.nowReformMode_ = true;
+                return true;
+            }
             GameForm.shop_item_stock[id]--;
             GameForm.AddHaveItem(id);
             apdat_.AddPopup(GameForm.GetName(id), 40);

@@ -440,6 +440,108 @@ namespace Game.Tests
             Assert.Equal(5, SubForm.compInfoItemId_);
         }
 
+        [Fact]
+        public void TheBuilderChargesItsListedPrice()
+        {
+            Player p = NewGame();
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            main.AppData.EnableInterior(0, 1);
+            Game(p).CheckEnableReform();
+            TapAway(p);
+            p.Data.SubMoney(29500);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("森野工務店 1,000");
+            p.TapText("森野工務店");
+            Assert.False(GameForm.nowReformMode_);
+            Assert.Equal(500L, p.Data.GetNowMoney());
+            p.Data.AddMoney(1000);
+            p.TapText("森野工務店");
+            Assert.True(GameForm.nowReformMode_);
+            Assert.Equal(500L, p.Data.GetNowMoney());
+        }
+
+        /// <summary>Opens the lottery with medals enough for lots (the first one free).</summary>
+        static void OpenLottery(Player p, int medals)
+        {
+            Game(p).EnableUseItemMenu();
+            GameForm.flag_list[GameForm.FLAG_GATYA_AVAILABLE] = true;
+            TapAway(p);
+            p.Data.AddMedal(medals);
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_GATYA);
+        }
+
+        [Fact]
+        public void LotsWinMedalsAndACreationPointLimitCreditedAsTheLotteryCloses()
+        {
+            Player p = NewGame();
+            OpenLottery(p, 695);
+            for (int i = 0; i < 8; i++)
+            {
+                p.TapText(GameForm.MAIN_MENU_SHOP_GATYA + " ");
+                p.WaitFor("もらいました");
+                p.Tap(120, 100);
+                p.Wait(2);
+            }
+            int won = p.Data.GetGetMedalEstimate();
+            Assert.True(won > 0);
+            Assert.True(p.Data.GetFlagGatyaGetSousakuPointUp());
+            Assert.Equal(0, p.Data.GetMedal());
+            Assert.Equal(10, GameForm.GetMakePointLimit());
+            p.Key(Key.SOFT2);
+            Assert.True(OnShop(p));
+            Assert.Equal(won, p.Data.GetMedal());
+            Assert.Equal(11, GameForm.GetMakePointLimit());
+            Assert.Equal(0, p.Data.GetGetMedalEstimate());
+            Assert.False(p.Data.GetFlagGatyaGetSousakuPointUp());
+        }
+
+        [Fact]
+        public void ALotThatCannotBeDrawnSaysWhy()
+        {
+            Player p = NewGame();
+            GameForm.flag_list[GameForm.FLAG_FIRST_RARE_GATYA_FREE] = true;
+            OpenLottery(p, 0);
+            p.TapText(GameForm.MAIN_MENU_SHOP_GATYA + " ");
+            p.WaitFor("満足ﾒﾀﾞﾙが足りません", 5);
+            Assert.Equal(5, p.Data.GetMedal());
+            p.Tap(120, 100);
+            p.Wait(2);
+
+            for (int kind = 0; kind < 8; kind++)
+            {
+                for (int i = 0; i < 9; i++)
+                {
+                    if (main.AppData.GetInteriorName(kind, i).Length > 0) main.AppData.EnableInterior(kind, i);
+                }
+            }
+            GameForm.SetMakePointLimit(99);
+            p.Data.AddMedal(2900);
+            p.TapText(GameForm.MAIN_MENU_SHOP_GATYA + " ");
+            p.WaitFor("もう当たる景品が", 5);
+            Assert.Equal(2905, p.Data.GetMedal());
+        }
+
+        [Fact]
+        public void TheFreeTicketListSaysItsOwnName()
+        {
+            Player p = NewGame();
+            cfg.MyConfig.TAPJOY_ENABLE = true;
+            try
+            {
+                Menu(p, 4, GameForm.MAIN_MENU_TAP_JOY);
+                p.TapText("ﾌﾟﾚﾐｱﾁｹｯﾄ");
+                p.Key(Key.SOFT2);
+                p.WaitFor(GameForm.MAIN_MENU_TAP_JOY + " ×");
+                Assert.False(p.Shows("ｼｮｯﾌﾟ購入"));
+            }
+            finally
+            {
+                cfg.MyConfig.TAPJOY_ENABLE = false;
+            }
+        }
+
         static Player NewGame()
         {
             Player p0 = new Player();
