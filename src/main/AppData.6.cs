@@ -1201,11 +1201,8 @@ namespace main
 			AppData.appliTimeNextMonth_ = (long)(calendar.Get(2) + 1);
 			AppData.appliTimeNextDay_ = (long)calendar.Get(5);
 			AppData.gatyaCampaignNow_ = this.CheckGatyaCampaign(calendar.Get(1), (int)AppData.appliTimeMonth_, (int)AppData.appliTimeDay_);
-			if (!AppData.gatyaCampaignNow_)
-			{
-				// Outside a campaign day this is always called with false.
-				this.SetNewGatya(false);
-			}
+			// On a campaign day the lottery's menu entry shows its new mark.
+			this.SetNewGatya(AppData.gatyaCampaignNow_);
 		}
 
 		/// <summary>
