@@ -295,5 +295,19 @@ namespace Game.Tests
             Assert.False(p.Shows("おや…"));
             Assert.Equal(1, GameForm.GetMakePointNow());
         }
+
+        public void ANewSweetOpensNoShelfBeyondTheThreeThatMayStand()
+        {
+            Player p = SystemTests.NewGame();
+            ((data.Shelf)GameForm.shelf_.ElementAt(1)).available_ = true;
+            ((data.Shelf)GameForm.shelf_.ElementAt(2)).available_ = true;
+            MakeShortcake(p);
+            // Up from the first shelf is the empty fourth.
+            p.Key(Key.UP);
+            p.Key(Key.SELECT);
+            p.WaitFor("これ以上棚を置く");
+            Assert.False(((data.Shelf)GameForm.shelf_.ElementAt(3)).available_);
+            Assert.True(GameForm.setSweetsNow_);
+        }
     }
 }
