@@ -16,14 +16,15 @@ namespace data
 
 		// A plain table made for this build. From the code: 24 to 30 and 74 (the comments of
 		// GameForm.DevelopEndAct), the customers' first-visit words (GameForm.FirstComeComment),
-		// 71 the shop merchant, 67 the builder, 125 and 126 who name themselves in their talk.
+		// 71 the shop merchant, 67 the builder, 125 and 126 who name themselves in their talk,
+		// 19 and 20 the rivals (AppData.SetRivalEmployable opens slots 18 and 19, clerks 19, 20).
 		// The others are invented.
 		private static readonly string[] NAME_ = {
 			"店長", "あかね", "さくら", "ひろし", "みどり", // 0-4
 			"けんた", "ゆうこ", "たくや", "まゆみ", "なつみ", // 5-9
 			"はるか", "だいすけ", "えりか", "しょうた", "ともみ", // 10-14
-			"まさる", "りな", "こうじ", "ライバル店員A", "ライバル店員B", // 15-19
-			"ゆかり", "近所の子供", "近所の大人", "近所のお年寄り", "ガタック(号車)", // 20-24
+			"まさる", "りな", "こうじ", "ゆかり", "ライバル店員A", // 15-19
+			"ライバル店員B", "近所の子供", "近所の大人", "近所のお年寄り", "ガタック(号車)", // 20-24
 			"犬納言", "不倫街道", "カッパーヘッド", "じょにりー", "トルマリン社長", // 25-29
 			"丼(どんぶり)", "アフロの会社員", "誕生日の紳士", "魚屋さん", "カツラの紳士", // 30-34
 			"政治家", "生クリームの女の子", "歯医者さん", "おすもうさん", "入れ歯のおじいさん", // 35-39

@@ -161,6 +161,11 @@ namespace Game.Tests
             Assert.True(Says(p, "ﾗｲﾊﾞﾙ店の店員２人"));
             Assert.True(form.GameForm.availableClerkList_[18] > 0);
             Assert.True(form.GameForm.availableClerkList_[19] > 0);
+            // They come as themselves.
+            SystemTests.RunUntil(p, () => kairo.unity.ui.FormManager.GetInstance().GetTopForm() == p.Data.frmGame_, 20);
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            Assert.True(p.Shows("ライバル店員A (候補)"));
+            Assert.True(p.Shows("ライバル店員B (候補)"));
         }
 
         // ---- 19 requests
