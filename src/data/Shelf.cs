@@ -13,9 +13,15 @@ namespace data
 		/// <summary>Number of shelf kinds (availShelfKind_ has as many).</summary>
 		public const int KIND_MAX = 10;
 
-		// Goods a shelf of each kind holds, and what it costs to keep each day.
+		// Goods a shelf of each kind holds, what it costs to keep each day and its name in the
+		// shelf picker: a plain table made for this build (kind 1 is the small shelf the year-2
+		// talk asks to replace; rewards open kinds 3 to 9).
 		private static readonly int[] MAX_GOODS_ = { 6, 4, 8, 12, 6, 8, 10, 10, 15, 20 };
 		private static readonly int[] UPKEEP_COST_ = { 100, 50, 150, 300, 100, 200, 250, 250, 400, 600 };
+		private static readonly string[] KIND_NAME_ = {
+			"普通の棚", "小さな棚", "中くらいの棚", "大きな棚", "ショーケース",
+			"ガラスの棚", "木の大棚", "回転棚", "特大の棚", "豪華な大棚",
+		};
 
 		/// <summary>recipeId_ of goods that no longer come from a recipe.</summary>
 		public const int GOODS_NO_RECIPE = 100;
@@ -65,6 +71,11 @@ namespace data
 			{
 				amountsOfGoods_ = maxAmountsOfGoods_;
 			}
+		}
+
+		public static string GetKindName(int kind)
+		{
+			return KIND_NAME_[kind];
 		}
 
 		public static int GetShelfMaterialDrawID(int materialId)

@@ -149,6 +149,8 @@ namespace form
 					apdat_.save_.ints[3] = 0;
 					apdat_.save_.ints[2]++;
                     
+					// The month's close: its line of figures runs along the top bar.
+					drawMonthlySalesFrame_ = 1;
 
 					// Receives the new month as 1-based.
 					SetTrendOkashi(apdat_.save_.ints[2] + 1);
@@ -723,6 +725,7 @@ namespace form
 
 				if(hour == 6){
 					apdat_.ResetAllMonthSale();
+					apdat_.InitThisMonthSellAmount();
 				}
 
 				if(hour == 13){

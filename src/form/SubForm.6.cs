@@ -143,7 +143,7 @@ namespace form {
         //--------------------------------------------------------------------
         // Shop
 
-        /// <summary>Picks the recipe to display on the empty shelf GameForm.selectShelf_.</summary>
+        /// <summary>Picks the kind of the new shelf at GameForm.selectShelf_, then the recipe to display there.</summary>
         public static SubForm MakeSelectShelfForm() {
             return NewList(TYPE_SELECT_SHELF, MENU_STR[22]);
         }

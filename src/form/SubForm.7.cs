@@ -38,6 +38,8 @@ namespace form {
         internal int[] rowIds_;
         // The concours picked in a contest window, -1 before one is picked.
         internal int contestConcour_ = -1;
+        // The kind of the shelf being added, -1 before one is picked (then its recipe).
+        internal int shelfKind_ = -1;
         // The recipe picked in the recipe lab, -1 before one is picked.
         internal int laboRecipe_ = -1;
         // The step of the peddling order: three sweets, the place, the trip length.
@@ -315,14 +317,20 @@ namespace form {
             case 90:
                 DecideSystemMenu(index);
                 return;
+            case TYPE_SELECT_SHELF when shelfKind_ < 0:
+                // First the kind of the new shelf, then the recipe to display on it.
+                shelfKind_ = id;
+                select_ = 0;
+                return;
             case TYPE_SELECT_SHELF:
                 // The shelf code puts the shared sweet on GameForm.selectShelf_, as it does
-                // with a sweet just made.
+                // with a sweet just made; the shelf takes the kind picked first.
                 selected_ = id;
                 nowSetShelf_ = true;
                 nowSetShelfId_ = GameForm.selectShelf_;
                 ((Sweets)GameForm.allRecipe_.ElementAt(id)).CopySweets(Sweets.GetInstance());
                 GameForm.SetOkashiToShelf();
+                ((Shelf)GameForm.shelf_.ElementAt(GameForm.selectShelf_)).SetMaxAboutKind(shelfKind_);
                 break;
             case TYPE_LIST_RECIPE:
                 selected_ = id;
@@ -873,6 +881,17 @@ namespace form {
                     if (s.recipeAvailable_ && !taken) {
                         rows.Add(s.name_);
                         ids.Add(i);
+                    }
+                }
+                break;
+            case TYPE_SELECT_SHELF when shelfKind_ < 0:
+                // The open kinds, with the goods each holds and its cost a day.
+                for (int k = 0; k < Shelf.KIND_MAX; k++) {
+                    if (GameForm.availShelfKind_[k]) {
+                        Shelf open = new Shelf();
+                        open.SetMaxAboutKind(k);
+                        rows.Add(LT(Shelf.GetKindName(k)) + " " + open.maxAmountsOfGoods_ + LT("個") + " " + open.upkeepCost_ + apdat_.GetCurrncy() + "/" + LT("日"));
+                        ids.Add(k);
                     }
                 }
                 break;

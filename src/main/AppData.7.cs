@@ -942,6 +942,11 @@ namespace main{
 			form.GameForm.AddAvailMaterial(3);
 			form.GameForm.AddAvailMaterial(4);
 			((data.Shelf)form.GameForm.shelf_.ElementAt(0)).available_ = true;
+			// The shelf kinds no reward opens (rewards open 3 to 9) may be chosen from the start.
+			for (int k = 0; k < 3; k++)
+			{
+				form.GameForm.availShelfKind_[k] = true;
+			}
 			// The first production area, the one in use (save slot 38 = 0).
 			form.GameForm.SetProductionAvail(0);
 			DecideYearWeather();

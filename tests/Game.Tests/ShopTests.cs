@@ -83,6 +83,7 @@ namespace Game.Tests
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
             p.Tap(120, 120);
+            p.TapText(Shelf.GetKindName(0));
             p.TapText(name);
             p.Key(SOFT_R);
             Assert.False(GameForm.selectChelfFlag_);
@@ -376,6 +377,43 @@ namespace Game.Tests
             Assert.Equal(3, GameForm.nowAndroidMenuSelect_);
             p.Key(SOFT_R);
             Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
+        }
+
+        // ---- 8. Shelf kinds, 6. the month's figures
+
+        [Fact]
+        public void ANewShelfIsOfTheKindPickedAmongTheOpenOnes()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            // A reward opens the big shelf; the kinds not yet open are not offered.
+            p.Data.frmGame_.AddAvailShelfKind(3);
+            WaitHour(p, 9);
+            TapShelf(p, 4);
+            p.Key(Key.SELECT);
+            p.WaitFor("どの棚を置きましょうか。");
+            p.Tap(120, 120);
+            Assert.True(p.Shows("小さな棚 4個 50Ｇ/日"));
+            Assert.True(p.Shows("大きな棚 12個 300Ｇ/日"));
+            Assert.False(p.Shows(Shelf.GetKindName(4)));
+            p.TapText("大きな棚");
+            p.TapText(recipe.name_);
+            Assert.Equal(3, ShelfAt(4).kind_);
+            Assert.Equal(12, ShelfAt(4).maxAmountsOfGoods_);
+            Assert.Equal(300, ShelfAt(4).upkeepCost_);
+        }
+
+        [Fact]
+        public void AtTheMonthsCloseItsFiguresRunAlongTheTopAndTheSellCountStartsAgainAtSix()
+        {
+            Player p = NewShop();
+            p.Data.AddThisMonthSellAmount(7);
+            p.Data.save_.ints[3] = 3;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 120;
+            SystemTests.RunUntil(p, () => p.Shows("今月の来店数"), 100);
+            Assert.True(p.Shows("販売数 7"));
+            SystemTests.RunUntil(p, () => p.Data.GetTime() >= 6 * 3600 + 600, 3000);
+            Assert.Equal(0, p.Data.GetThisMonthSellAmount());
         }
     }
 }
