@@ -302,6 +302,8 @@ namespace form {
             }
             if (infoTarget_ != null && apdat_.IsPushSoftLabel(17)) {
                 infoTarget_.SetName(true);
+                // The window draws its copy of the sweet: it takes the new name at once.
+                infoSweets_.name_ = infoTarget_.name_;
             }
             bool pick = type_ == 42 || type_ == TYPE_OKASHI_MOVESALE_INFO_SET || type_ == TYPE_OKASHI_OSUSUME_INFO || type_ == 111;
             if (Pulse(KEY_SELECT | KEY_TALK)) {

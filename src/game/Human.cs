@@ -531,6 +531,13 @@ namespace game
 			app.AddMoney(payMoney_);
 			app.AddThisMonthSales(payMoney_);
 			app.AddThisMonthSellAmount(haveAmount_);
+			// The sale shows: a popup with the sweet's main ingredient, and the box over the register.
+			Sweets sold = nowShelfID_ < 0 ? new Sweets() : ((Shelf)GameForm.shelf_.ElementAt(nowShelfID_)).goods_;
+			app.AddPopupSales(purchaseSweetsName_ + " " + AppData.CommaSeparate(payMoney_) + app.GetCurrncy(), 40, new Material(sold.GetMainMaterialID()));
+			GameForm.drawSalesName_ = purchaseSweetsName_;
+			GameForm.drawSalesAmount_ = haveAmount_;
+			GameForm.drawSalesPrice_ = payMoney_;
+			GameForm.drawSalesInfoFlag_ = 60;
 			satisfy_ += haveAmount_;
 			haveAmount_ = 0;
 			payMoney_ = 0;

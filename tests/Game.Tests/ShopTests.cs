@@ -75,7 +75,7 @@ namespace Game.Tests
             Assert.Equal(n, GameForm.selectShelf_);
         }
 
-        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts the named recipe there.</summary>
+        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts a plain shelf there with the named recipe.</summary>
         static void DisplayOnShelf4(Player p, string name)
         {
             WaitHour(p, 9);
@@ -103,6 +103,14 @@ namespace Game.Tests
             Sweets recipe = AddRecipe(200);
             HireClerk(p);
             DisplayOnShelf4(p, recipe.name_);
+            for (int i = 0; i < 3000 && p.Data.GetThisMonthSellAmount() == 0; i++)
+            {
+                p.Wait(1);
+            }
+            // The sale shows in the box over the register, and its popup slides up.
+            Assert.True(p.Shows("×" + GameForm.drawSalesAmount_ + " " + GameForm.drawSalesAmount_ * 200 + "Ｇ"));
+            p.Wait(8);
+            Assert.Contains(p.Screen, s => s.Text.StartsWith(recipe.name_ + " ") && s.Text.EndsWith("00Ｇ"));
             for (int i = 0; i < 60 && p.Data.GetThisMonthSellAmount() < 3; i++)
             {
                 p.Wait(50);
@@ -238,7 +246,9 @@ namespace Game.Tests
             string before = ShelfAt(4).goods_.name_;
             p.Key(SOFT_L);
             Assert.NotEqual(before, ShelfAt(4).goods_.name_);
-            Assert.True(p.Shows(ShelfAt(4).goods_.name_));
+            // The open window shows the new name at once.
+            Assert.Contains(p.Screen, s => s.Text == ShelfAt(4).goods_.name_);
+            Assert.DoesNotContain(p.Screen, s => s.Text == before);
             p.Key(SOFT_R);
             Assert.IsType<GameForm>(FormManager.GetInstance().GetTopForm());
         }
