@@ -213,7 +213,16 @@ namespace form
 				return;
 			}
 			int percent = investAvailable_[id] - INVEST_COUNT_START;
-			int y = view_.GetGameHeight() - 53 - 14;
+			// Just above the tab's buttons, which the caller's origin stacks up from menu_y.
+			int rows = 0;
+			foreach (bool on in GetNowMenuList_2())
+			{
+				if (on)
+				{
+					rows++;
+				}
+			}
+			int y = menu_y - menu_step * (rows - 1) - 14;
 			g.SetColor(255, 255, 255);
 			g.FillRect(0, y, 240, 13);
 			g.SetColor(AppData.COLOR_TEXT_BLACK);

@@ -349,6 +349,7 @@ namespace form
 		{
 			step_ = STEP_DISH;
 			formMan_.ChangeCurrentForm(apdat_.frmGame_, false);
+			apdat_.frmGame_.ShowProductionExp();
 			apdat_.frmGame_.CheckNewProduction();
 			apdat_.frmGame_.CheckNewProductionMakePoint();
 		}

@@ -6,8 +6,8 @@ namespace form
 	{
 		/// <summary>
 		/// Makes the sweet from the dish, main, sauce and decoration chosen (the dish's creation
-		/// points are already spent), stores the recipe (GameForm.AddNewRecipe), gives the production area
-		/// its experience and shows the result.
+		/// points are already spent), stores the recipe (GameForm.AddNewRecipe), leaves the production
+		/// area its experience and shows the result.
 		/// </summary>
 		void Make()
 		{
@@ -104,6 +104,7 @@ namespace form
 			sweets.finalAppearance_ = finalAppearance;
 			sweets.finalTaste_ = finalTaste;
 			sweets.finalFlavor_ = finalFlavor;
+			SetPopFromMaterials(sweets, parts);
 
 			if (makingMode_ == MODE_DENDOU)
 			{
@@ -126,21 +127,11 @@ namespace form
 			// A first sweet of a high rank brings the patissiers' letter a little later.
 			GameForm.CheckRecipeRankGrant(sweets);
 
-			// The making's experience goes to the production area in use.
-			int place = apdat_.save_.ints[38];
-			if (place >= 0 && place < GameForm.productionLv_.Length)
-			{
-				GameForm.productionNeedExpVolume_[place] += finalAppearance;
-				GameForm.productionNeedExpTaste_[place] += finalTaste;
-				GameForm.productionNeedExpFlavor_[place] += finalFlavor;
-				// Its first level finds the next area: it may be chosen from now on, and the shop
-				// greets its owner when the making is over (GameForm.CheckNewProduction).
-				if (GameForm.CheckProductionLevelUp(place))
-				{
-					GameForm.SetProductionAvail(place + 1);
-					GameForm.newProductionMessage_ = place + 1;
-				}
-			}
+			// The making's experience goes to the production area in use back in the shop, which
+			// shows it (GameForm.ShowProductionExp).
+			SubForm.productUpExpRest_App = finalAppearance;
+			SubForm.productUpExpRest_Tas = finalTaste;
+			SubForm.productUpExpRest_Fla = finalFlavor;
 			GameForm.SetAutoSave();
 			// An open shelf that holds nothing yet gets the new sweet: back in the shop the player
 			// places it there with SELECT (GameForm's set-sweets step).

@@ -1302,8 +1302,14 @@ namespace form {
             DrawList(g, MENU_STR[41]);
         }
 
+        /// <summary>What a making gave the production area: the experience, the level and quality reached.</summary>
         public void DrawProductionGetExpWindow(Graphics g) {
-            DrawInfo(g, GameForm.GetProductionName(nowProExpId_), new string[] { beforeQuality_ + " → " + nowQuality_ });
+            DrawInfo(g, GameForm.GetProductionName(nowProExpId_), new string[] {
+                LT("見た目") + " +" + productUpExpRest_App_TempSum,
+                LT("味") + " +" + productUpExpRest_Tas_TempSum,
+                LT("風味") + " +" + productUpExpRest_Fla_TempSum,
+                "Lv " + beforeProductionLv_ + " → " + (GameForm.productionLv_[nowProExpId_] + 1) + (productionLvUpDone_ ? " " + LT("レベルアップ!!") : string.Empty),
+                LT("品質") + " " + beforeQuality_ + " → " + nowQuality_ });
             DrawProductionLvUpSpecialHanabi(g);
             if (productionLvUpSpecialHanabi_ > 0) {
                 productionLvUpSpecialHanabi_--;
@@ -1411,6 +1417,9 @@ namespace form {
 
         public void DrawDevelopWindow(Graphics g) {
             DrawList(g, MENU_STR[24]);
+            if (rowIds_.Length > 0) {
+                DrawProductionFigures(g, rowIds_[select_]);
+            }
         }
 
         public void DrawAllOkashiWindow(Graphics g) {

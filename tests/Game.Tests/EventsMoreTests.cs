@@ -204,6 +204,10 @@ namespace Game.Tests
         /// <summary>Makes the first ingredients' cake from the menu, in production area place.</summary>
         static data.Sweets MakeShortcake(Player p, int place)
         {
+            for (int i = 1; i <= place; i++)
+            {
+                GameForm.SetProductionAvail(i);
+            }
             p.Data.save_.ints[38] = place;
             p.Tap(30, 380);
             p.Wait(2);
@@ -214,6 +218,7 @@ namespace Game.Tests
             p.TapText("なし");
             p.TapText("いちご");
             p.WaitFor("できあがり!!");
+            p.Key(Key.SELECT);
             p.Key(Key.SELECT);
             p.Key(Key.SELECT);
             return (data.Sweets)GameForm.allRecipe_.ElementAt(0);

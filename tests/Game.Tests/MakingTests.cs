@@ -46,8 +46,13 @@ namespace Game.Tests
         {
             Player p = SystemTests.NewGame();
             MakeShortcake(p);
-            Assert.True(OnTop(p, p.Data.frmGame_));
             data.Sweets made = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            // Back in the shop, the production area's window shows what the making gave it.
+            Assert.True(p.Shows("見た目 +" + made.finalAppearance_));
+            Assert.True(p.Shows("風味 +" + made.finalFlavor_));
+            Assert.True(p.Shows("Lv 1 → 1"));
+            p.Key(Key.SELECT);
+            Assert.True(OnTop(p, p.Data.frmGame_));
             Assert.True(made.recipeAvailable_);
             Assert.Equal(1, GameForm.GetHaveRecipeAmount());
             Assert.Equal(new object[] { 3, 0, 4 }, Enumerable.Range(0, made.haveMaterial_.Size()).Select(i => made.haveMaterial_.ElementAt(i)));
@@ -62,6 +67,15 @@ namespace Game.Tests
             Assert.False(GameForm.setSweetsNow_);
             Assert.Equal(made.name_, shelf.goods_.name_);
             Assert.True(made.sellingNow_);
+
+            // Its window's 人気 panel shows what its ingredients bring each kind of customer (the
+            // men's and women's figures of a row stand side by side).
+            SystemTests.RunUntil(p, () => p.Data.GetTime() >= 9 * 3600, 3000);
+            p.Tap(25, 169);
+            p.Key(Key.SELECT);
+            Assert.True(made.popChild_woman_ > made.popChild_man_ && made.popYoung_man_ > 0 && made.popElder_man_ > 0);
+            Assert.True(p.Shows("" + made.popChild_man_ + made.popChild_woman_));
+            Assert.True(p.Shows("" + made.popElder_man_ + made.popElder_woman_));
         }
 
         [Fact]
@@ -161,6 +175,9 @@ namespace Game.Tests
             GameForm.productionNeedExpTaste_[0] = need - 1;
             GameForm.productionNeedExpFlavor_[0] = need - 1;
             MakeShortcake(p);
+            Assert.True(p.Shows("Lv 1 → 2 レベルアップ!!"));
+            Assert.True(p.Shows("品質 10 → 12"));
+            p.Key(Key.SELECT);
             Assert.Equal(1, GameForm.productionLv_[0]);
             Assert.True(GameForm.prouctionAvailable_[1]);
             Assert.True(p.Shows("店長!!"));
@@ -182,6 +199,9 @@ namespace Game.Tests
             Assert.True(p.Shows("産地の品質"));
             p.Key(Key.SELECT);
             p.Wait(2);
+            // Under the list, the figures of the area at the cursor.
+            Assert.True(p.Shows("品質 10  Lv 1"));
+            Assert.True(p.Shows("維持費 100Ｇ/日"));
             p.TapText(GameForm.GetProductionName(1));
             Assert.Equal(1, d.GetReserveProduction());
 
@@ -213,6 +233,13 @@ namespace Game.Tests
 
             Menu(p, 1, GameForm.MAIN_MENU_INVEST);
             Assert.True(p.Shows("現在実行中の経営計画がありま"));
+
+            // While it runs, the tab of the plans shows its progress on screen.
+            SystemTests.RunUntil(p, () => GameForm.investAvailable_[6] > GameForm.INVEST_COUNT_START, 20000);
+            p.Tap(90, 380);
+            Graphics.DrawnString progress = p.Screen.FirstOrDefault(s => s.Text.StartsWith(data.Invest.GetName(6) + " "));
+            Assert.True(progress != null && progress.Text.EndsWith("%") && progress.Y > 0 && progress.Y < 400);
+            p.Tap(90, 380);
 
             SystemTests.RunUntil(p, () => GameForm.investAvailable_[6] == GameForm.INVEST_USED, 20000);
             p.WaitFor("の投資", 10);
