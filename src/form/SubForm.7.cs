@@ -38,6 +38,8 @@ namespace form {
         internal int[] rowIds_;
         // The concours picked in a contest window, -1 before one is picked.
         internal int contestConcour_ = -1;
+        // The kind of the shelf being added, -1 before one is picked (then its recipe).
+        internal int shelfKind_ = -1;
         // The recipe picked in the recipe lab, -1 before one is picked.
         internal int laboRecipe_ = -1;
         // The step of the peddling order: three sweets, the place, the trip length.
@@ -310,6 +312,8 @@ namespace form {
             }
             if (infoTarget_ != null && apdat_.IsPushSoftLabel(17)) {
                 infoTarget_.SetName(true);
+                // The window draws its copy of the sweet: it takes the new name at once.
+                infoSweets_.name_ = infoTarget_.name_;
             }
             bool pick = type_ == 42 || type_ == TYPE_OKASHI_MOVESALE_INFO_SET || type_ == TYPE_OKASHI_OSUSUME_INFO || type_ == 111;
             if (Pulse(KEY_SELECT | KEY_TALK)) {
@@ -325,14 +329,20 @@ namespace form {
             case 90:
                 DecideSystemMenu(index);
                 return;
+            case TYPE_SELECT_SHELF when shelfKind_ < 0:
+                // First the kind of the new shelf, then the recipe to display on it.
+                shelfKind_ = id;
+                select_ = 0;
+                return;
             case TYPE_SELECT_SHELF:
                 // The shelf code puts the shared sweet on GameForm.selectShelf_, as it does
-                // with a sweet just made.
+                // with a sweet just made; the shelf takes the kind picked first.
                 selected_ = id;
                 nowSetShelf_ = true;
                 nowSetShelfId_ = GameForm.selectShelf_;
                 ((Sweets)GameForm.allRecipe_.ElementAt(id)).CopySweets(Sweets.GetInstance());
                 GameForm.SetOkashiToShelf();
+                ((Shelf)GameForm.shelf_.ElementAt(GameForm.selectShelf_)).SetMaxAboutKind(shelfKind_);
                 break;
             case TYPE_LIST_RECIPE:
                 selected_ = id;
@@ -925,6 +935,17 @@ namespace form {
                     }
                 }
                 break;
+            case TYPE_SELECT_SHELF when shelfKind_ < 0:
+                // The open kinds, with the goods each holds and its cost a day.
+                for (int k = 0; k < Shelf.KIND_MAX; k++) {
+                    if (GameForm.availShelfKind_[k]) {
+                        Shelf open = new Shelf();
+                        open.SetMaxAboutKind(k);
+                        rows.Add(LT(Shelf.GetKindName(k)) + " " + open.maxAmountsOfGoods_ + LT("個") + " " + open.upkeepCost_ + apdat_.GetCurrncy() + "/" + LT("日"));
+                        ids.Add(k);
+                    }
+                }
+                break;
             case TYPE_SELECT_SHELF:
             case 33:
             case TYPE_LIST_RECIPE:
@@ -1361,8 +1382,14 @@ namespace form {
             DrawList(g, MENU_STR[41]);
         }
 
+        /// <summary>What a making gave the production area: the experience, the level and quality reached.</summary>
         public void DrawProductionGetExpWindow(Graphics g) {
-            DrawInfo(g, GameForm.GetProductionName(nowProExpId_), new string[] { beforeQuality_ + " → " + nowQuality_ });
+            DrawInfo(g, GameForm.GetProductionName(nowProExpId_), new string[] {
+                LT("見た目") + " +" + productUpExpRest_App_TempSum,
+                LT("味") + " +" + productUpExpRest_Tas_TempSum,
+                LT("風味") + " +" + productUpExpRest_Fla_TempSum,
+                "Lv " + beforeProductionLv_ + " → " + (GameForm.productionLv_[nowProExpId_] + 1) + (productionLvUpDone_ ? " " + LT("レベルアップ!!") : string.Empty),
+                LT("品質") + " " + beforeQuality_ + " → " + nowQuality_ });
             DrawProductionLvUpSpecialHanabi(g);
             if (productionLvUpSpecialHanabi_ > 0) {
                 productionLvUpSpecialHanabi_--;
@@ -1470,6 +1497,9 @@ namespace form {
 
         public void DrawDevelopWindow(Graphics g) {
             DrawList(g, MENU_STR[24]);
+            if (rowIds_.Length > 0) {
+                DrawProductionFigures(g, rowIds_[select_]);
+            }
         }
 
         public void DrawAllOkashiWindow(Graphics g) {

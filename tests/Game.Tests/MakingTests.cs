@@ -35,6 +35,13 @@ namespace Game.Tests
             Make(p, "プレーン生地", "いちご");
         }
 
+        /// <summary>Back in the shop after a making, the production area's window is answered.</summary>
+        static void CloseProductionWindow(Player p)
+        {
+            p.WaitFor("品質");
+            p.Key(Key.SELECT);
+        }
+
         /// <summary>Makes main with no sauce and the topping deco on a small white plate.</summary>
         static void Make(Player p, string main, string deco)
         {
@@ -52,8 +59,13 @@ namespace Game.Tests
         {
             Player p = SystemTests.NewGame();
             MakeShortcake(p);
-            Assert.True(OnTop(p, p.Data.frmGame_));
             data.Sweets made = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            // Back in the shop, the production area's window shows what the making gave it.
+            Assert.True(p.Shows("見た目 +" + made.finalAppearance_));
+            Assert.True(p.Shows("風味 +" + made.finalFlavor_));
+            Assert.True(p.Shows("Lv 1 → 1"));
+            p.Key(Key.SELECT);
+            Assert.True(OnTop(p, p.Data.frmGame_));
             Assert.True(made.recipeAvailable_);
             Assert.Equal(1, GameForm.GetHaveRecipeAmount());
             Assert.Equal(new object[] { 3, 0, 4 }, Enumerable.Range(0, made.haveMaterial_.Size()).Select(i => made.haveMaterial_.ElementAt(i)));
@@ -68,6 +80,15 @@ namespace Game.Tests
             Assert.False(GameForm.setSweetsNow_);
             Assert.Equal(made.name_, shelf.goods_.name_);
             Assert.True(made.sellingNow_);
+
+            // Its window's 人気 panel shows what its ingredients bring each kind of customer (the
+            // men's and women's figures of a row stand side by side).
+            SystemTests.RunUntil(p, () => p.Data.GetTime() >= 9 * 3600, 3000);
+            p.Tap(25, 169);
+            p.Key(Key.SELECT);
+            Assert.True(made.popChild_woman_ > made.popChild_man_ && made.popYoung_man_ > 0 && made.popElder_man_ > 0);
+            Assert.True(p.Shows("" + made.popChild_man_ + made.popChild_woman_));
+            Assert.True(p.Shows("" + made.popElder_man_ + made.popElder_woman_));
         }
 
         [Fact]
@@ -167,6 +188,9 @@ namespace Game.Tests
             GameForm.productionNeedExpTaste_[0] = need - 1;
             GameForm.productionNeedExpFlavor_[0] = need - 1;
             MakeShortcake(p);
+            Assert.True(p.Shows("Lv 1 → 2 レベルアップ!!"));
+            Assert.True(p.Shows("品質 10 → 12"));
+            p.Key(Key.SELECT);
             Assert.Equal(1, GameForm.productionLv_[0]);
             Assert.True(GameForm.prouctionAvailable_[1]);
             Assert.True(p.Shows("店長!!"));
@@ -188,6 +212,9 @@ namespace Game.Tests
             Assert.True(p.Shows("産地の品質"));
             p.Key(Key.SELECT);
             p.Wait(2);
+            // Under the list, the figures of the area at the cursor.
+            Assert.True(p.Shows("品質 10  Lv 1"));
+            Assert.True(p.Shows("維持費 100Ｇ/日"));
             p.TapText(GameForm.GetProductionName(1));
             Assert.Equal(1, d.GetReserveProduction());
 
@@ -219,6 +246,13 @@ namespace Game.Tests
 
             Menu(p, 1, GameForm.MAIN_MENU_INVEST);
             Assert.True(p.Shows("現在実行中の経営計画がありま"));
+
+            // While it runs, the tab of the plans shows its progress on screen.
+            SystemTests.RunUntil(p, () => GameForm.investAvailable_[6] > GameForm.INVEST_COUNT_START, 20000);
+            p.Tap(90, 380);
+            Graphics.DrawnString progress = p.Screen.FirstOrDefault(s => s.Text.StartsWith(data.Invest.GetName(6) + " "));
+            Assert.True(progress != null && progress.Text.EndsWith("%") && progress.Y > 0 && progress.Y < 400);
+            p.Tap(90, 380);
 
             SystemTests.RunUntil(p, () => GameForm.investAvailable_[6] == GameForm.INVEST_USED, 20000);
             p.WaitFor("の投資", 10);
@@ -256,9 +290,11 @@ namespace Game.Tests
             // The jelly the June talk brings.
             GameForm.availList_[2] = true;
             Make(p, "ぷるるんゼリー", "いちご");
+            CloseProductionWindow(p);
             p.WaitFor("ゼリーが", 300);
             p.Key(Key.SELECT);
             Make(p, "ぷるるんゼリー", "いちご");
+            CloseProductionWindow(p);
             p.Wait(300);
             Assert.False(p.Shows("ゼリーが"));
         }
@@ -270,6 +306,7 @@ namespace Game.Tests
             int tickets = p.Data.GetPlatinumMedal();
             // Plain dough with nothing on it is of the kind and colour of 三段ケーキ (29).
             Make(p, "プレーン生地", "なし");
+            CloseProductionWindow(p);
             // Placed on the shelf, the shop's time runs on to the next hour.
             p.Key(Key.SELECT);
             p.WaitFor("新ﾚｼﾋﾟが", 3000);
@@ -285,23 +322,27 @@ namespace Game.Tests
             Player p = SystemTests.NewGame();
             GameForm.SubMakePoint(4);
             MakeShortcake(p);
+            CloseProductionWindow(p);
             p.WaitFor("おや…", 10);
             SystemTests.RunUntil(p, () => OnTop(p, p.Data.frmGame_), 20);
             Assert.Equal(GameForm.GetMakePointLimit(), GameForm.GetMakePointNow());
 
             GameForm.SubMakePoint(6);
             MakeShortcake(p);
+            CloseProductionWindow(p);
             p.Wait(10);
             Assert.False(p.Shows("おや…"));
             Assert.Equal(1, GameForm.GetMakePointNow());
         }
 
+        [Fact]
         public void ANewSweetOpensNoShelfBeyondTheThreeThatMayStand()
         {
             Player p = SystemTests.NewGame();
             ((data.Shelf)GameForm.shelf_.ElementAt(1)).available_ = true;
             ((data.Shelf)GameForm.shelf_.ElementAt(2)).available_ = true;
             MakeShortcake(p);
+            CloseProductionWindow(p);
             // Up from the first shelf is the empty fourth.
             p.Key(Key.UP);
             p.Key(Key.SELECT);

@@ -75,7 +75,7 @@ namespace Game.Tests
             Assert.Equal(n, GameForm.selectShelf_);
         }
 
-        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts the named recipe there.</summary>
+        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts a plain shelf there with the named recipe.</summary>
         static void DisplayOnShelf4(Player p, string name)
         {
             WaitHour(p, 9);
@@ -83,6 +83,7 @@ namespace Game.Tests
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
             p.Tap(120, 120);
+            p.TapText(Shelf.GetKindName(0));
             p.TapText(name);
             p.Key(SOFT_R);
             Assert.False(GameForm.selectChelfFlag_);
@@ -102,6 +103,14 @@ namespace Game.Tests
             Sweets recipe = AddRecipe(200);
             HireClerk(p);
             DisplayOnShelf4(p, recipe.name_);
+            for (int i = 0; i < 3000 && p.Data.GetThisMonthSellAmount() == 0; i++)
+            {
+                p.Wait(1);
+            }
+            // The sale shows in the box over the register, and its popup slides up.
+            Assert.True(p.Shows("×" + GameForm.drawSalesAmount_ + " " + GameForm.drawSalesAmount_ * 200 + "Ｇ"));
+            p.Wait(8);
+            Assert.Contains(p.Screen, s => s.Text.StartsWith(recipe.name_ + " ") && s.Text.EndsWith("00Ｇ"));
             for (int i = 0; i < 60 && p.Data.GetThisMonthSellAmount() < 3; i++)
             {
                 p.Wait(50);
@@ -237,7 +246,9 @@ namespace Game.Tests
             string before = ShelfAt(4).goods_.name_;
             p.Key(SOFT_L);
             Assert.NotEqual(before, ShelfAt(4).goods_.name_);
-            Assert.True(p.Shows(ShelfAt(4).goods_.name_));
+            // The open window shows the new name at once.
+            Assert.Contains(p.Screen, s => s.Text == ShelfAt(4).goods_.name_);
+            Assert.DoesNotContain(p.Screen, s => s.Text == before);
             p.Key(SOFT_R);
             Assert.IsType<GameForm>(FormManager.GetInstance().GetTopForm());
         }
@@ -389,7 +400,7 @@ namespace Game.Tests
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
             p.Tap(120, 120);
-            p.Wait(1);
+            p.TapText(Shelf.GetKindName(0));
             Assert.False(p.Shows(recipe.name_));
             GameForm.AddHaveItem(GameForm.FLAG_LAST_CONCOUR_FLAG);
             p.Wait(1);
@@ -431,6 +442,43 @@ namespace Game.Tests
             GameForm.AddHaveItem(5);
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
+        }
+
+        // ---- 8. Shelf kinds, 6. the month's figures
+
+        [Fact]
+        public void ANewShelfIsOfTheKindPickedAmongTheOpenOnes()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            // A reward opens the big shelf; the kinds not yet open are not offered.
+            p.Data.frmGame_.AddAvailShelfKind(3);
+            WaitHour(p, 9);
+            TapShelf(p, 4);
+            p.Key(Key.SELECT);
+            p.WaitFor("どの棚を置きましょうか。");
+            p.Tap(120, 120);
+            Assert.True(p.Shows("小さな棚 4個 50Ｇ/日"));
+            Assert.True(p.Shows("大きな棚 12個 300Ｇ/日"));
+            Assert.False(p.Shows(Shelf.GetKindName(4)));
+            p.TapText("大きな棚");
+            p.TapText(recipe.name_);
+            Assert.Equal(3, ShelfAt(4).kind_);
+            Assert.Equal(12, ShelfAt(4).maxAmountsOfGoods_);
+            Assert.Equal(300, ShelfAt(4).upkeepCost_);
+        }
+
+        [Fact]
+        public void AtTheMonthsCloseItsFiguresRunAlongTheTopAndTheSellCountStartsAgainAtSix()
+        {
+            Player p = NewShop();
+            p.Data.AddThisMonthSellAmount(7);
+            p.Data.save_.ints[3] = 3;
+            p.Data.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 120;
+            SystemTests.RunUntil(p, () => p.Shows("今月の来店数"), 100);
+            Assert.True(p.Shows("販売数 7"));
+            SystemTests.RunUntil(p, () => p.Data.GetTime() >= 6 * 3600 + 600, 3000);
+            Assert.Equal(0, p.Data.GetThisMonthSellAmount());
         }
     }
 }
