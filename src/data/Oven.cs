@@ -2,7 +2,12 @@ using kairo.unity.ui;
 
 namespace data
 {
-	/// <summary>An oven of the kitchen: it bakes in turns of BAKE_FRAMES frames, its window glowing brighter as a turn ends.</summary>
+	/// <summary>
+	/// An oven of the kitchen: it bakes in turns of BAKE_FRAMES frames, its window glowing brighter
+	/// as a turn ends. At the end of a turn it takes the front dough of the stock and puts a sweet
+	/// of a shelf's kind on the conveyor, rare when the dough was, while the conveyor and its tray
+	/// carry less of that kind than the shelf holds when full.
+	/// </summary>
 	public class Oven
 	{
 		public const int BAKE_FRAMES = 60;
@@ -21,6 +26,35 @@ namespace data
 		public void Update()
 		{
 			bakeTime_ = (bakeTime_ + 1) % BAKE_FRAMES;
+			if (bakeTime_ != 0)
+			{
+				return;
+			}
+			int kind = NeededKind();
+			if (kind == -1)
+			{
+				return;
+			}
+			Dough dough = form.GameForm.RemoveDough();
+			if (dough != null)
+			{
+				form.GameForm.AddOkashiConveyor(x_ + 22, y_ + 6, kind, dough.rare_);
+			}
+		}
+
+		// The kind of the first shelf on show whose fill the conveyor lacks; -1 for none.
+		private static int NeededKind()
+		{
+			for (int i = 0; i < form.GameForm.shelf_.Size(); i++)
+			{
+				Shelf s = (Shelf)form.GameForm.shelf_.ElementAt(i);
+				if (s.available_ && s.goods_.haveMaterial_.Size() > 0
+				    && s.maxAmountsOfGoods_ > form.GameForm.GetExistOkashiKindAmount(s.goods_.okashiKind_))
+				{
+					return s.goods_.okashiKind_;
+				}
+			}
+			return -1;
 		}
 
 		public void Draw(Graphics g)

@@ -473,14 +473,15 @@ namespace form
 		}
 
 		//--------------------------------------------------------------------------
-		public static void RemoveDough()
+		public static data.Dough RemoveDough()
 		{
-			RemoveFirstDough();
+			data.Dough dough = RemoveFirstDough();
 			// The remaining dough each move one position forward to fill the gap.
 			for (int i = 0; i < doughStock_.Size(); i++)
 			{
 				((data.Dough)doughStock_.ElementAt(i)).endPos_--;
 			}
+			return dough;
 		}
 		//--------------------------------------------------------------------------
 		public static void ChargeDoughStock()
@@ -534,21 +535,23 @@ namespace form
 			}
 		}
 		//--------------------------------------------------------------------------
-		public static void RemoveFirstDough()
+		public static data.Dough RemoveFirstDough()
 		{
-			// Removes the dough with the lowest nowPos_ in 0-8; dough outside that range are never
-			// picked, and an empty stock does nothing.
+			// Removes the dough with the lowest nowPos_ in 0-8 and hands it back; dough outside
+			// that range are never picked, and an empty stock gives null.
 			for (int i = 0; i < 9; i++)
 			{
 				for (int j2 = 0; j2 < doughStock_.Size(); j2++)
 				{
 					if (((data.Dough)doughStock_.ElementAt(j2)).nowPos_ == i)
 					{
+						data.Dough dough = (data.Dough)doughStock_.ElementAt(j2);
 						doughStock_.RemoveElementAt(j2);
-						return;
+						return dough;
 					}
 				}
 			}
+			return null;
 		}
 		//--------------------------------------------------------------------------
 		public static void ResetDough()

@@ -550,7 +550,7 @@ namespace game
 		}
 
 		// A clerk with nothing to do takes the register when a customer waits there, or fills
-		// the emptiest shelf that nobody else is filling.
+		// a half-empty shelf that nobody else is filling and whose sweets wait on the tray.
 		private void DecideClerkWork()
 		{
 			if (iamRegiNow_ > 0)
@@ -571,7 +571,8 @@ namespace game
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
 				// A shelf with no sweet set on it (no materials) has nothing to fill.
-				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
+				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i)
+				    || GameForm.GetAvailableOkashiKindAmount(s.goods_.okashiKind_) == 0)
 				{
 					continue;
 				}
@@ -597,7 +598,9 @@ namespace game
 			return false;
 		}
 
-		// Fills the shelf up; each sweet costs its food cost.
+		// Fills the shelf up from the baked sweets of its kind on the tray; each sweet costs its
+		// food cost, and each rare one gives the shelves one of the small reward bonuses (the
+		// 10-point appearance, taste, flavor or price bonus, picked at random: an invented choice).
 		private void FillShelf(int shelfId)
 		{
 			if (shelfId < 0 || shelfId >= GameForm.shelf_.Size())
@@ -609,11 +612,19 @@ namespace game
 			{
 				return;
 			}
-			int cost = 0;
-			while (s.amountsOfGoods_ < s.maxAmountsOfGoods_)
+			int kind = s.goods_.okashiKind_;
+			int take = System.Math.Min(s.maxAmountsOfGoods_ - s.amountsOfGoods_, GameForm.GetAvailableOkashiKindAmount(kind));
+			if (take <= 0)
 			{
-				s.amountsOfGoods_++;
-				cost += s.goods_.foodCost_;
+				return;
+			}
+			int rare = GameForm.SeekRareOkashiKind(kind, take);
+			GameForm.RemoveConveyorOkashiKind(kind, take);
+			s.amountsOfGoods_ += take;
+			int cost = take * s.goods_.foodCost_;
+			for (int i = 0; i < rare; i++)
+			{
+				GameForm.DoRewardEvent(3 + 4 * AppData.Random(4));
 			}
 			if (cost > 0)
 			{

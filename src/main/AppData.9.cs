@@ -205,7 +205,7 @@ namespace main
 		}
 
 		/**
-		 * 店の棚(7)、素材(162)、レシピ枠(96)を作る。読み込みはこれらを上書きする
+		 * 店の棚(7)、オーブン(2)、素材(162)、レシピ枠(96)を作る。読み込みはこれらを上書きする
 		 */
 		private void CreateGameObjects()
 		{
@@ -213,6 +213,10 @@ namespace main
 			{
 				form.GameForm.shelf_.AddElement(new Shelf(i));
 			}
+			// Two ovens one above the other beside the dough stock (count and places are invented),
+			// so their sweets reach the tray in the order they were baked.
+			form.GameForm.oven_.AddElement(new Oven(56, 62));
+			form.GameForm.oven_.AddElement(new Oven(56, 80));
 			for (int i = 0; i < Material.MATERIAL_MAX; i++)
 			{
 				form.GameForm.materialAll_.AddElement(new Material(i));

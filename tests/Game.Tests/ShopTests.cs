@@ -377,5 +377,61 @@ namespace Game.Tests
             p.Key(SOFT_R);
             Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
         }
+
+        // ---- 6 and 11. The production line: dough, ovens, conveyor, tray, shelf
+
+        /// <summary>A recipe on shelf 4 with a clerk, and the medal bar open.</summary>
+        static Player LineShop()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            HireClerk(p);
+            DisplayOnShelf4(p, recipe.name_);
+            GameForm.AddHaveItem(38);
+            p.Wait(1);
+            p.Key(SOFT_L);
+            return p;
+        }
+
+        [Fact]
+        public void TheClerkFillsTheShelfWithSweetsBakedFromTheDough()
+        {
+            Player p = LineShop();
+            int kind = ShelfAt(4).goods_.okashiKind_;
+            int onTray = 0;
+            for (int i = 0; i < 1200 && ShelfAt(4).amountsOfGoods_ == 0; i++)
+            {
+                onTray = GameForm.GetAvailableOkashiKindAmount(kind);
+                p.Wait(1);
+            }
+            // What the shelf holds came off the tray, which the ovens fill from the dough stock.
+            Assert.True(onTray > 0);
+            Assert.Equal(onTray, ShelfAt(4).amountsOfGoods_);
+            Assert.Equal(0, GameForm.GetAvailableOkashiKindAmount(kind));
+            SystemTests.RunUntil(p, () => p.Data.GetThisMonthSellAmount() > 0, 1500);
+        }
+
+        [Fact]
+        public void WithNoSweetOnShowTheOvensLeaveTheDough()
+        {
+            Player p = NewShop();
+            p.Wait(10 * Oven.BAKE_FRAMES);
+            Assert.Equal(0, GameForm.okashiOnConveyor.Size());
+            Assert.Equal(9, GameForm.doughStock_.Size());
+        }
+
+        [Fact]
+        public void RareDoughComesOutAsARareSweetOnTheShelfWithABonus()
+        {
+            Player p = LineShop();
+            Command(p, 0);
+            Assert.Equal(4, p.Data.GetMedal());
+            Sweets goods = ShelfAt(4).goods_;
+            SystemTests.RunUntil(p, () => goods.bonusAppearance_ + goods.bonusTaste_ + goods.bonusFlavor_ + goods.bonusSellPrice_ > 0, 6000);
+            // Off the tray onto the shelf: one of the 10-point reward bonuses, shown over the shelves.
+            Assert.Equal(10, goods.bonusAppearance_ + goods.bonusTaste_ + goods.bonusFlavor_ + goods.bonusSellPrice_);
+            Assert.True(ShelfAt(4).effectTime_ > 0);
+            Assert.DoesNotContain(Enumerable.Range(0, GameForm.doughStock_.Size()), i => ((Dough)GameForm.doughStock_.ElementAt(i)).rare_);
+        }
     }
 }
