@@ -49,6 +49,8 @@ namespace game
 		/// <summary>Frames a clerk stays at the register once nobody waits.</summary>
 		private const int REGI_STAY = 30;
 		private const int MONEY_LV_MAX = 10;
+		/// <summary>A cup of coffee counts as this many sweets bought towards the next level (an invented figure).</summary>
+		private const int COFFEE_SATISFY = 5;
 
 		public int id_;
 		public string name_ = string.Empty;
@@ -532,6 +534,11 @@ namespace game
 			app.AddThisMonthSales(payMoney_);
 			app.AddThisMonthSellAmount(haveAmount_);
 			satisfy_ += haveAmount_;
+			// A cup from the coffee stock goes with the purchase: ｺｰﾋｰの一杯ｻｰﾋﾞｽで満足UP.
+			if (app.SubCoffeeStock())
+			{
+				satisfy_ += COFFEE_SATISFY;
+			}
 			haveAmount_ = 0;
 			payMoney_ = 0;
 			eatTime_ = 20;

@@ -433,5 +433,19 @@ namespace Game.Tests
             Assert.True(ShelfAt(4).effectTime_ > 0);
             Assert.DoesNotContain(Enumerable.Range(0, GameForm.doughStock_.Size()), i => ((Dough)GameForm.doughStock_.ElementAt(i)).rare_);
         }
+
+        [Fact]
+        public void ACustomerServedCoffeeIsTheMoreSatisfiedAndTheStockFalls()
+        {
+            Player p = LineShop();
+            Command(p, 3);
+            Assert.Equal(1, p.Data.GetCoffeeStockAmount());
+            SystemTests.RunUntil(p, () => p.Data.GetCoffeeStockAmount() == 0, 3000);
+            // One sweet alone leaves a new customer at level 0; the cup with it brings level 1.
+            Assert.Equal(1, p.Data.GetThisMonthSellAmount());
+            game.Human h = Enumerable.Range(0, GameForm.humans_.Size()).Select(i => (game.Human)GameForm.humans_.ElementAt(i)).First(x => x.purchaseAmount_ > 0);
+            Assert.Equal(1, h.money_lv_);
+            p.WaitFor("所持金", 60);
+        }
     }
 }
