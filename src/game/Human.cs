@@ -49,6 +49,8 @@ namespace game
 		/// <summary>Frames a clerk stays at the register once nobody waits.</summary>
 		private const int REGI_STAY = 30;
 		private const int MONEY_LV_MAX = 10;
+		/// <summary>A cup of coffee counts as this many sweets bought towards the next level (an invented figure).</summary>
+		private const int COFFEE_SATISFY = 5;
 
 		public int id_;
 		public string name_ = string.Empty;
@@ -539,6 +541,11 @@ namespace game
 			GameForm.drawSalesPrice_ = payMoney_;
 			GameForm.drawSalesInfoFlag_ = 60;
 			satisfy_ += haveAmount_;
+			// A cup from the coffee stock goes with the purchase: ｺｰﾋｰの一杯ｻｰﾋﾞｽで満足UP.
+			if (app.SubCoffeeStock())
+			{
+				satisfy_ += COFFEE_SATISFY;
+			}
 			haveAmount_ = 0;
 			payMoney_ = 0;
 			eatTime_ = 20;
@@ -557,7 +564,7 @@ namespace game
 		}
 
 		// A clerk with nothing to do takes the register when a customer waits there, or fills
-		// the emptiest shelf that nobody else is filling.
+		// a half-empty shelf that nobody else is filling and whose sweets wait on the tray.
 		private void DecideClerkWork()
 		{
 			if (iamRegiNow_ > 0)
@@ -578,7 +585,8 @@ namespace game
 			{
 				Shelf s = (Shelf)GameForm.shelf_.ElementAt(i);
 				// A shelf with no sweet set on it (no materials) has nothing to fill.
-				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i))
+				if (!s.available_ || s.goods_ == null || s.goods_.haveMaterial_.Size() == 0 || s.amountsOfGoods_ * 2 >= s.maxAmountsOfGoods_ || ShelfBeingFilled(i)
+				    || GameForm.GetAvailableOkashiKindAmount(s.goods_.okashiKind_) == 0)
 				{
 					continue;
 				}
@@ -604,7 +612,10 @@ namespace game
 			return false;
 		}
 
-		// Fills the shelf up; each sweet costs its food cost and counts into the sweets set out.
+		// Fills the shelf up from the baked sweets of its kind on the tray; each sweet costs its
+		// food cost and counts into the sweets set out, and each rare one gives the shelves one of
+		// the small reward bonuses (the 10-point appearance, taste, flavor or price bonus, picked
+		// at random: an invented choice).
 		private void FillShelf(int shelfId)
 		{
 			if (shelfId < 0 || shelfId >= GameForm.shelf_.Size())
@@ -616,12 +627,20 @@ namespace game
 			{
 				return;
 			}
-			int cost = 0;
-			while (s.amountsOfGoods_ < s.maxAmountsOfGoods_)
+			int kind = s.goods_.okashiKind_;
+			int take = System.Math.Min(s.maxAmountsOfGoods_ - s.amountsOfGoods_, GameForm.GetAvailableOkashiKindAmount(kind));
+			if (take <= 0)
 			{
-				s.amountsOfGoods_++;
-				AppData.GetInstance().save_.ints[AppData.SAVEI_ALL_COOK_AMOUNT]++;
-				cost += s.goods_.foodCost_;
+				return;
+			}
+			int rare = GameForm.SeekRareOkashiKind(kind, take);
+			GameForm.RemoveConveyorOkashiKind(kind, take);
+			s.amountsOfGoods_ += take;
+			AppData.GetInstance().save_.ints[AppData.SAVEI_ALL_COOK_AMOUNT] += take;
+			int cost = take * s.goods_.foodCost_;
+			for (int i = 0; i < rare; i++)
+			{
+				GameForm.DoRewardEvent(3 + 4 * AppData.Random(4));
 			}
 			if (cost > 0)
 			{
