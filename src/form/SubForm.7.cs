@@ -427,6 +427,12 @@ namespace form {
             case TYPE_CLERK_USE_ITEM_LIST:
                 Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
+            case TYPE_ITEM_USE_CLERK:
+                UseItemOnClerk(id);
+                return;
+            case TYPE_LIST_EDUCATE:
+                Educate(id);
+                return;
             case 75:
                 compInfoItemId_ = id;
                 Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
@@ -995,6 +1001,15 @@ namespace form {
                 break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:
+                // The clerks in the shop with their level, and in training what the next step costs.
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] > 0) {
+                        Human h = Clerk(GameForm.clerkManage_[i]);
+                        rows.Add(CharaName(h.id_) + " Lv " + h.money_lv_ + (type_ == TYPE_LIST_EDUCATE ? "  " + AppData.CommaSeparate(EducateCost(h)) + apdat_.GetCurrncy() : ""));
+                        ids.Add(h.id_);
+                    }
+                }
+                break;
             case TYPE_CHARA_MAKE_UPPER:
                 for (int i = 0; i < GameForm.clerk_.Size(); i++) {
                     Human h = (Human)GameForm.clerk_.ElementAt(i);
@@ -1213,7 +1228,8 @@ namespace form {
                 };
             case TYPE_CLERK_INFO:
             case 32: {
-                Human h = FindHuman(humanId_);
+                // A clerk's window shows the clerk of clerk_ (humans_ holds a customer twin of each clerk id).
+                Human h = type_ == TYPE_CLERK_INFO ? Clerk(humanId_) : FindHuman(humanId_);
                 if (h == null) {
                     return new string[] { CharaName(humanId_) };
                 }

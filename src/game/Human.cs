@@ -80,6 +80,7 @@ namespace game
 		public string purchaseSweetsName_ = string.Empty;
 		public int eatTime_;
 		public int eatReaction_;
+		/// <summary>A customer's level from purchases; a clerk's from training (SubForm.Educate).</summary>
 		public int money_lv_;
 		public int friendId_;
 		public int requestLvA_ = 2;
@@ -577,8 +578,11 @@ namespace game
 				}
 				nowCharging_ = true;
 				nowChargingId_ = i;
-				AddScript(CMD_CHARGE, SHELF_FRONT_[i][0], SHELF_FRONT_[i][1] - 8, speed_, i);
-				AddScript(CMD_CLERK_MOVE, 201, 155, speed_);
+				// A trained clerk (money_lv_ is a clerk's level) goes faster: one step more a frame
+				// for each 20 levels begun.
+				int sp = speed_ + (money_lv_ + 19) / 20;
+				AddScript(CMD_CHARGE, SHELF_FRONT_[i][0], SHELF_FRONT_[i][1] - 8, sp, i);
+				AddScript(CMD_CLERK_MOVE, 201, 155, sp);
 				AddScript(CMD_WORK);
 				return;
 			}

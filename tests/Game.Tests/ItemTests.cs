@@ -1,3 +1,4 @@
+using System.Linq;
 using form;
 using kairo.unity.ui;
 using kairo.unity.ui.input;
@@ -153,6 +154,38 @@ namespace Game.Tests
             Assert.True(GameForm.CheckMoveSalesNow());
             Assert.Equal(1, GameForm.haveEquipItemAll_[10]);
             Assert.True(GameForm.CheckEquipItemId(0) && GameForm.CheckEquipItemId(5) && GameForm.CheckEquipItemId(45));
+        }
+    
+
+        /// <summary>Hires the first candidate (経営, 店員教育); the clerk hired.</summary>
+        static game.Human Hire(Player p)
+        {
+            p.Tap(90, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_CLERK_DATA);
+            p.TapText("(候補)");
+            p.Key(Key.SOFT2);
+            return (game.Human)GameForm.clerk_.ElementAt(SubForm.GetClerkSelectNowFromHumanId(GameForm.clerkManage_.First(id => id > 0)));
+        }
+
+        [Fact]
+        public void AnItemUsedOnAClerkIsSpentAndTheClerkGrows()
+        {
+            Player p = NewGame();
+            game.Human clerk = Hire(p);
+            GameForm.AddNewMoveItem(45, 2);
+            p.Tap(3 * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(GameForm.MAIN_MENU_ITEM_TO_CLERK);
+            p.TapText(clerk.name_ + " Lv 0");
+            p.TapText("ルビーの指輪 ×2");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
+            Assert.Equal(3, clerk.money_lv_);
+
+            // A clerk at the top level takes no item.
+            clerk.money_lv_ = 99;
+            p.TapText("ルビーの指輪 ×1");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
         }
     }
 }

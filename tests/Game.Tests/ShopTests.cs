@@ -377,5 +377,41 @@ namespace Game.Tests
             p.Key(SOFT_R);
             Assert.Equal(-1, GameForm.nowAndroidMenuSelect_);
         }
+    
+
+        /// <summary>Frames from shelf 4 emptied, with the clerk at rest by the kitchen, until the clerk has filled it again.</summary>
+        static int FramesToRefill(Player p)
+        {
+            game.Human clerk = OnScreen(GameForm.clerk_).First();
+            // Nobody is on the way to the register, which the clerk would serve first.
+            for (int i = 0; i < 2000 && (clerk.script_[0][0] != game.Human.CMD_NONE || clerk.x_ != 201
+                || OnScreen(GameForm.humans_).Any(h => h.putOkashiRegiFlag_)); i++)
+            {
+                p.Wait(1);
+            }
+            ShelfAt(4).amountsOfGoods_ = 0;
+            int n = 0;
+            for (; n < 600 && ShelfAt(4).amountsOfGoods_ == 0; n++)
+            {
+                p.Wait(1);
+            }
+            return n;
+        }
+
+        [Fact]
+        public void ATrainedClerkRefillsTheShelfSooner()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            HireClerk(p);
+            DisplayOnShelf4(p, recipe.name_);
+            int untrained = FramesToRefill(p);
+            p.Tap(90, 370);
+            p.TapText(GameForm.MAIN_MENU_CLERK_TRANING);
+            p.TapText(" Lv 0");
+            p.Key(SOFT_R);
+            int trained = FramesToRefill(p);
+            Assert.True(trained < untrained, trained + " / " + untrained);
+        }
     }
 }
