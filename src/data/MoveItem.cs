@@ -63,6 +63,35 @@ namespace data
 			return RARE_[id];
 		}
 
+		/// <summary>
+		/// Combining (a rule made for this build; the code only says it brings a stock down):
+		/// COMPOSE_AMOUNT of one item make one item of the next rarity (3 stays 3), the r-th of
+		/// that rarity, counted round.
+		/// </summary>
+		public const int COMPOSE_AMOUNT = 2;
+
+		public static int GetComposeResult(int id, int r)
+		{
+			int rare = System.Math.Min(3, GetRare(id) + 1);
+			int count = 0;
+			for (int i = 0; i < ITEM_MAX; i++)
+			{
+				if (RARE_[i] == rare)
+				{
+					count++;
+				}
+			}
+			r %= count;
+			for (int i = 0; i < ITEM_MAX; i++)
+			{
+				if (RARE_[i] == rare && r-- == 0)
+				{
+					return i;
+				}
+			}
+			return id;
+		}
+
 		/// <summary>An event won as a treasure is always of the highest rarity.</summary>
 		public static int GetEventRewardRare(int eventId)
 		{

@@ -5,7 +5,7 @@ using main;
 
 namespace form {
     /// <summary>
-    /// Clerk training (店員教育２, MakeEducateForm) and items used on a clerk.
+    /// Clerk training (店員教育２, MakeEducateForm), items used on a clerk and item combining.
     /// A clerk's level is the money_lv_ of its Human in GameForm.clerk_ (a customer's figure that
     /// clerks do not otherwise use); a higher level walks to a shelf to refill it faster
     /// (Human.DecideClerkWork).
@@ -72,6 +72,23 @@ namespace form {
             int n = Clamp(nowUseItemAmount_, 1, GameForm.haveEquipItemAll_[itemId]);
             GameForm.SubNewMoveItem(itemId, n);
             GrowClerk(h, MoveItem.GetRare(itemId) * n);
+        }
+
+        /// <summary>
+        /// Combines the item picked (MoveItem.GetComposeResult): its COMPOSE_AMOUNT are spent and
+        /// one item comes out, kept in compInfoItemId_ for the window that shows it. False, with
+        /// a popup, when too few are held.
+        /// </summary>
+        bool Compose(int id) {
+            if (GameForm.haveEquipItemAll_[id] < MoveItem.COMPOSE_AMOUNT) {
+                apdat_.AddPopup(LT("合成には<0>個必要です", "" + MoveItem.COMPOSE_AMOUNT), 40);
+                return false;
+            }
+            GameForm.SubNewMoveItem(id, MoveItem.COMPOSE_AMOUNT);
+            compInfoItemId_ = MoveItem.GetComposeResult(id, AppData.Random(MoveItem.ITEM_MAX));
+            GameForm.AddNewMoveItem(compInfoItemId_);
+            GameForm.SetAutoSave();
+            return true;
         }
     }
 }

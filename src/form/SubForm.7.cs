@@ -434,8 +434,10 @@ namespace form {
                 Educate(id);
                 return;
             case 75:
-                compInfoItemId_ = id;
-                Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                // The item that comes out of the combining shows.
+                if (Compose(id)) {
+                    Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                }
                 return;
             case TYPE_GATYA_MENU:
                 DrawLot();

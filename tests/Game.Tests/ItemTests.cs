@@ -187,5 +187,27 @@ namespace Game.Tests
             p.TapText("ルビーの指輪 ×1");
             Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
         }
+
+        [Fact]
+        public void CombiningSpendsTwoOfAnItemAndGivesOneOfTheNextRarity()
+        {
+            Player p = NewGame();
+            GameForm.flag_list[GameForm.FLAG_ITEM_COMPOSITION_AVAILABLE] = true;
+            int held = GameForm.haveEquipItemAll_.Sum();
+            p.Tap(3 * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(GameForm.MAIN_MENU_MOVE_ITEM_COMP);
+            // One bell is too few.
+            p.TapText("ベル ×1");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[5]);
+
+            GameForm.AddNewMoveItem(5);
+            p.Wait(1);
+            p.TapText("ベル ×2");
+            Assert.Equal(0, GameForm.haveEquipItemAll_[5]);
+            Assert.Equal(held, GameForm.haveEquipItemAll_.Sum());
+            Assert.Equal(2, data.MoveItem.GetRare(SubForm.compInfoItemId_));
+            Assert.True(p.Shows(data.MoveItem.GetName(SubForm.compInfoItemId_) + " ×"));
+        }
     }
 }

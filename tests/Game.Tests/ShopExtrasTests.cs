@@ -435,9 +435,7 @@ namespace Game.Tests
             Game(p).CheckLoginAmount();
             TapAway(p);
             Menu(p, 3, GameForm.MAIN_MENU_MOVE_ITEM_COMP);
-            p.TapText("ベル ×1");
-            p.WaitFor("ベル", 5);
-            Assert.Equal(5, SubForm.compInfoItemId_);
+            p.WaitFor("ベル ×1", 5);
         }
 
         static Player NewGame()
