@@ -24,6 +24,7 @@ namespace form
 			int tex = 0;
 			int temperature = 0;
 			int food = 0;
+			int lv = 0;
 			foreach (data.Material m in parts)
 			{
 				if (m == null)
@@ -40,6 +41,8 @@ namespace form
 				wayou += m.wayou_;
 				sweet += m.sweet_;
 				tex += m.tex_;
+				// Each level of an ingredient adds one to the three figures (GameForm.GetMaterialLv).
+				lv += GameForm.GetMaterialLv(m.id_);
 				// The dish has no temperature of its own: the food on it sets it.
 				if (m != dish_)
 				{
@@ -98,9 +101,9 @@ namespace form
 					}
 				}
 			}
-			int finalAppearance = appearance * appearanceBoost / 100 * combo / 100;
-			int finalTaste = taste * tasteBoost / 100 * combo / 100;
-			int finalFlavor = flavor * flavorBoost / 100 * combo / 100;
+			int finalAppearance = appearance * appearanceBoost / 100 * combo / 100 + lv;
+			int finalTaste = taste * tasteBoost / 100 * combo / 100 + lv;
+			int finalFlavor = flavor * flavorBoost / 100 * combo / 100 + lv;
 			sweets.finalAppearance_ = finalAppearance;
 			sweets.finalTaste_ = finalTaste;
 			sweets.finalFlavor_ = finalFlavor;

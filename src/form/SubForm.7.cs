@@ -531,7 +531,8 @@ namespace form {
         /// An item used on the ingredient picked before (mateList[selected_]), to grow it: the
         /// nowUseItemAmount_ items leave the stock and the ingredient gains a level for each
         /// rarity point of each one (the rarity is an item's only figure), up to 99. The level is
-        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup.
+        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup;
+        /// the sweets made with the ingredient gain with it (GameForm.AddMaterialLvToSweets).
         /// An ingredient already at 99 takes no item. The window stays open for more.
         /// </summary>
         void UseItemOnMaterial(int itemId) {
@@ -554,6 +555,7 @@ namespace form {
             GameForm.SubNewMoveItem(itemId, n);
             lv[m.id_] = (sbyte)after;
             itemUseNowLevelUpSum = after - before;
+            GameForm.AddMaterialLvToSweets(m.id_, after - before);
             apdat_.AddPopupMaterialLv(m.name_ + " Lv" + after, 40, m);
             GameForm.SetAutoSave();
         }

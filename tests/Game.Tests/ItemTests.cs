@@ -209,5 +209,26 @@ namespace Game.Tests
             Assert.Equal(2, data.MoveItem.GetRare(SubForm.compInfoItemId_));
             Assert.True(p.Shows(data.MoveItem.GetName(SubForm.compInfoItemId_) + " ×"));
         }
+
+        [Fact]
+        public void AnIngredientsLevelRaisesTheSweetsMadeWithItBeforeAndAfter()
+        {
+            Player p = NewGame();
+            MakingTests.MakeShortcake(p);
+            p.Key(Key.SELECT);
+            data.Sweets before = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            int[] figures = { before.finalAppearance_, before.finalTaste_, before.finalFlavor_ };
+            int straw = GameForm.haveEquipItemAll_[0];
+            OpenItemsFor(p, Material0.name_);
+            p.TapText("麦わら帽子 ×" + straw);
+            Assert.Equal(figures.Select(f => f + 1), new[] { before.finalAppearance_, before.finalTaste_, before.finalFlavor_ });
+            Assert.Equal(figures[0] + 1, ((data.Shelf)GameForm.shelf_.ElementAt(0)).goods_.finalAppearance_);
+            p.Key(Key.SOFT2);
+            p.Key(Key.SOFT2);
+
+            MakingTests.MakeShortcake(p);
+            data.Sweets after = (data.Sweets)GameForm.allRecipe_.ElementAt(1);
+            Assert.Equal(figures.Select(f => f + 1), new[] { after.finalAppearance_, after.finalTaste_, after.finalFlavor_ });
+        }
     }
 }

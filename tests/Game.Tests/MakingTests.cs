@@ -30,7 +30,7 @@ namespace Game.Tests
         }
 
         /// <summary>The first ingredients: a small white plate, plain dough, no sauce, strawberries.</summary>
-        static void MakeShortcake(Player p)
+        internal static void MakeShortcake(Player p)
         {
             ToMaking(p);
             p.TapText("白い小皿");
