@@ -451,9 +451,17 @@ namespace form {
             case TYPE_CLERK_USE_ITEM_LIST:
                 Push(MakeItemUseClerkForm(string.Empty, GetClerkSelectNowFromHumanId(id)));
                 return;
+            case TYPE_ITEM_USE_CLERK:
+                UseItemOnClerk(id);
+                return;
+            case TYPE_LIST_EDUCATE:
+                Educate(id);
+                return;
             case 75:
-                compInfoItemId_ = id;
-                Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                // The item that comes out of the combining shows.
+                if (Compose(id)) {
+                    Push(NewForm(TYPE_ITEM_COMPOTISION_INFO));
+                }
                 return;
             case TYPE_GATYA_MENU:
                 DrawLot();
@@ -548,7 +556,8 @@ namespace form {
         /// An item used on the ingredient picked before (mateList[selected_]), to grow it: the
         /// nowUseItemAmount_ items leave the stock and the ingredient gains a level for each
         /// rarity point of each one (the rarity is an item's only figure), up to 99. The level is
-        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup.
+        /// one byte an ingredient in the system data (SYSSAVEB_MATERIAL_LV) and shows in a popup;
+        /// the sweets made with the ingredient gain with it (GameForm.AddMaterialLvToSweets).
         /// An ingredient already at 99 takes no item. The window stays open for more.
         /// </summary>
         void UseItemOnMaterial(int itemId) {
@@ -571,6 +580,7 @@ namespace form {
             GameForm.SubNewMoveItem(itemId, n);
             lv[m.id_] = (sbyte)after;
             itemUseNowLevelUpSum = after - before;
+            GameForm.AddMaterialLvToSweets(m.id_, after - before);
             apdat_.AddPopupMaterialLv(m.name_ + " Lv" + after, 40, m);
             GameForm.SetAutoSave();
         }
@@ -1071,6 +1081,15 @@ namespace form {
                 break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:
+                // The clerks in the shop with their level, and in training what the next step costs.
+                for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
+                    if (GameForm.clerkManage_[i] > 0) {
+                        Human h = Clerk(GameForm.clerkManage_[i]);
+                        rows.Add(CharaName(h.id_) + " Lv " + h.money_lv_ + (type_ == TYPE_LIST_EDUCATE ? "  " + AppData.CommaSeparate(EducateCost(h)) + apdat_.GetCurrncy() : ""));
+                        ids.Add(h.id_);
+                    }
+                }
+                break;
             case TYPE_CHARA_MAKE_UPPER:
                 for (int i = 0; i < GameForm.clerk_.Size(); i++) {
                     Human h = (Human)GameForm.clerk_.ElementAt(i);
@@ -1314,7 +1333,8 @@ namespace form {
                 };
             case TYPE_CLERK_INFO:
             case 32: {
-                Human h = FindHuman(humanId_);
+                // A clerk's window shows the clerk of clerk_ (humans_ holds a customer twin of each clerk id).
+                Human h = type_ == TYPE_CLERK_INFO ? Clerk(humanId_) : FindHuman(humanId_);
                 if (h == null) {
                     return new string[] { CharaName(humanId_) };
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using form;
 using kairo.unity.ui;
 using kairo.unity.ui.input;
@@ -153,6 +154,82 @@ namespace Game.Tests
             Assert.True(GameForm.CheckMoveSalesNow());
             Assert.Equal(1, GameForm.haveEquipItemAll_[10]);
             Assert.True(GameForm.CheckEquipItemId(0) && GameForm.CheckEquipItemId(5) && GameForm.CheckEquipItemId(45));
+        }
+    
+
+        /// <summary>Hires the first candidate (経営, 店員教育); the clerk hired.</summary>
+        static game.Human Hire(Player p)
+        {
+            p.Tap(90, 370);
+            p.Wait(2);
+            p.TapText(GameForm.MAIN_MENU_CLERK_DATA);
+            p.TapText("(候補)");
+            p.Key(Key.SOFT2);
+            return (game.Human)GameForm.clerk_.ElementAt(SubForm.GetClerkSelectNowFromHumanId(GameForm.clerkManage_.First(id => id > 0)));
+        }
+
+        [Fact]
+        public void AnItemUsedOnAClerkIsSpentAndTheClerkGrows()
+        {
+            Player p = NewGame();
+            game.Human clerk = Hire(p);
+            GameForm.AddNewMoveItem(45, 2);
+            p.Tap(3 * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(GameForm.MAIN_MENU_ITEM_TO_CLERK);
+            p.TapText(clerk.name_ + " Lv 0");
+            p.TapText("ルビーの指輪 ×2");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
+            Assert.Equal(3, clerk.money_lv_);
+
+            // A clerk at the top level takes no item.
+            clerk.money_lv_ = 99;
+            p.TapText("ルビーの指輪 ×1");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[45]);
+        }
+
+        [Fact]
+        public void CombiningSpendsTwoOfAnItemAndGivesOneOfTheNextRarity()
+        {
+            Player p = NewGame();
+            GameForm.flag_list[GameForm.FLAG_ITEM_COMPOSITION_AVAILABLE] = true;
+            int held = GameForm.haveEquipItemAll_.Sum();
+            p.Tap(3 * 48 + 24, 370);
+            p.Wait(1);
+            p.TapText(GameForm.MAIN_MENU_MOVE_ITEM_COMP);
+            // One bell is too few.
+            p.TapText("ベル ×1");
+            Assert.Equal(1, GameForm.haveEquipItemAll_[5]);
+
+            GameForm.AddNewMoveItem(5);
+            p.Wait(1);
+            p.TapText("ベル ×2");
+            Assert.Equal(0, GameForm.haveEquipItemAll_[5]);
+            Assert.Equal(held, GameForm.haveEquipItemAll_.Sum());
+            Assert.Equal(2, data.MoveItem.GetRare(SubForm.compInfoItemId_));
+            Assert.True(p.Shows(data.MoveItem.GetName(SubForm.compInfoItemId_) + " ×"));
+        }
+
+        [Fact]
+        public void AnIngredientsLevelRaisesTheSweetsMadeWithItBeforeAndAfter()
+        {
+            Player p = NewGame();
+            MakingTests.MakeShortcake(p);
+            MakingTests.CloseProductionWindow(p);
+            p.Key(Key.SELECT);
+            data.Sweets before = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            int[] figures = { before.finalAppearance_, before.finalTaste_, before.finalFlavor_ };
+            int straw = GameForm.haveEquipItemAll_[0];
+            OpenItemsFor(p, Material0.name_);
+            p.TapText("麦わら帽子 ×" + straw);
+            Assert.Equal(figures.Select(f => f + 1), new[] { before.finalAppearance_, before.finalTaste_, before.finalFlavor_ });
+            Assert.Equal(figures[0] + 1, ((data.Shelf)GameForm.shelf_.ElementAt(0)).goods_.finalAppearance_);
+            p.Key(Key.SOFT2);
+            p.Key(Key.SOFT2);
+
+            MakingTests.MakeShortcake(p);
+            data.Sweets after = (data.Sweets)GameForm.allRecipe_.ElementAt(1);
+            Assert.Equal(figures.Select(f => f + 1), new[] { after.finalAppearance_, after.finalTaste_, after.finalFlavor_ });
         }
     }
 }

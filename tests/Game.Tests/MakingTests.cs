@@ -30,13 +30,13 @@ namespace Game.Tests
         }
 
         /// <summary>The first ingredients: a small white plate, plain dough, no sauce, strawberries.</summary>
-        static void MakeShortcake(Player p)
+        internal static void MakeShortcake(Player p)
         {
             Make(p, "プレーン生地", "いちご");
         }
 
         /// <summary>Back in the shop after a making, the production area's window is answered.</summary>
-        static void CloseProductionWindow(Player p)
+        internal static void CloseProductionWindow(Player p)
         {
             p.WaitFor("品質");
             p.Key(Key.SELECT);

@@ -550,5 +550,45 @@ namespace Game.Tests
             Assert.Equal(1, h.money_lv_);
             p.WaitFor("所持金", 60);
         }
+
+        /// <summary>Frames from the clerk setting out for shelf 4, emptied, until the clerk has filled it again.</summary>
+        static int FramesToRefill(Player p)
+        {
+            game.Human clerk = OnScreen(GameForm.clerk_).First();
+            // From the kitchen door, with nothing else to do and sweets on the tray.
+            SystemTests.RunUntil(p, () => clerk.script_[0][0] == game.Human.CMD_NONE && clerk.x_ == 201 && clerk.y_ == 155
+                && GameForm.GetAvailableOkashiKindAmount(ShelfAt(4).goods_.okashiKind_) > 0, 4000);
+            ShelfAt(4).amountsOfGoods_ = 0;
+            int n = 0;
+            for (int i = 0; i < 4000 && ShelfAt(4).amountsOfGoods_ == 0; i++)
+            {
+                // The day's news and talks are paged on.
+                if (FormManager.GetInstance().GetTopForm() != p.Data.frmGame_)
+                {
+                    p.Key(Key.SELECT);
+                    continue;
+                }
+                bool walking = clerk.script_[0][0] == game.Human.CMD_CHARGE;
+                p.Wait(1);
+                n = walking ? n + 1 : 0;
+            }
+            return n;
+        }
+
+        [Fact]
+        public void ATrainedClerkRefillsTheShelfSooner()
+        {
+            Player p = NewShop();
+            Sweets recipe = AddRecipe(200);
+            HireClerk(p);
+            DisplayOnShelf4(p, recipe.name_);
+            int untrained = FramesToRefill(p);
+            p.Tap(90, 370);
+            p.TapText(GameForm.MAIN_MENU_CLERK_TRANING);
+            p.TapText(" Lv 0");
+            p.Key(SOFT_R);
+            int trained = FramesToRefill(p);
+            Assert.True(trained < untrained, trained + " / " + untrained);
+        }
     }
 }
