@@ -172,7 +172,12 @@ namespace form {
             if (type_ == TYPE_LIST_MAIL_ORDER) {
                 DrawMoveOrderSelect(g, true);
             }
-            DrawList(g, title_ != null ? title_ : TitleFor(type_));
+            string title = title_ != null ? title_ : TitleFor(type_);
+            if (type_ == TYPE_LIST_RECIPE) {
+                // The box's fill and the SP held.
+                title += " " + GameForm.GetHaveRecipeAmount() + "/" + GameForm.GetNowStockRecipeLimit() + " " + LT("所持") + apdat_.GetRecyclePoint() + "SP";
+            }
+            DrawList(g, title);
         }
 
         /// <summary>The title of windows whose factory names none.</summary>
@@ -202,7 +207,7 @@ namespace form {
                 apdat_.DrawCommand(g, rows_[i], r[7] + 10, y, 0, select_ == i, 2, select_ == i, this, loopCounter_);
                 GameView.AddTouch(g, 11, r[7], y - 3, r[5] - r[7], ROW_H, Tv(TOUCH_DECIDE, i));
             }
-            SetSoftLabel(null, AppData.softLabels_[3], null, null);
+            SetSoftLabel(type_ == TYPE_LIST_RECIPE ? LT("売却") : null, AppData.softLabels_[3], null, null);
         }
 
         //--------------------------------------------------------------------
@@ -281,7 +286,9 @@ namespace form {
                     select_ = Clamp(select_ + ROWS_PER_PAGE, 0, count - 1);
                 }
             }
-            if ((touched || Pulse(KEY_SELECT)) && count > 0) {
+            if (type_ == TYPE_LIST_RECIPE && Pulse(KEY_SOFT1) && count > 0 && rowIds_[select_] >= 0) {
+                SellRecipe(select_, rowIds_[select_]);
+            } else if ((touched || Pulse(KEY_SELECT)) && count > 0) {
                 Decide(select_, rowIds_[select_]);
             } else if (BackPushed()) {
                 if (type_ == TYPE_SELECT_EQUIP) {
@@ -324,6 +331,16 @@ namespace form {
                 ((Sweets)GameForm.allRecipe_.ElementAt(id)).CopySweets(Sweets.GetInstance());
                 GameForm.SetOkashiToShelf();
                 break;
+            case TYPE_LIST_RECIPE when id < 0:
+                // The box widened by six, paid in SP.
+                if (!apdat_.SubRecyclePoint(RECIPE_BOX_EXPAND_SP)) {
+                    Push(MakeTalkForm(LT("SPが足りません。BOXの拡張には<0>SP必要です。", "" + RECIPE_BOX_EXPAND_SP)));
+                    return;
+                }
+                GameForm.expandRecipeMaxAmount_++;
+                GameForm.SetAutoSave();
+                apdat_.AddPopup(LT("ﾚｼﾋﾟBOXが<0>個になりました", "" + GameForm.GetNowStockRecipeLimit()), 40);
+                return;
             case TYPE_LIST_RECIPE:
                 selected_ = id;
                 Push(MakeOkashiInfoWindow(string.Empty, (Sweets)GameForm.allRecipe_.ElementAt(id)));
@@ -658,6 +675,27 @@ namespace form {
             }
         }
 
+        // SP a recipe sells for and SP the box's six more places cost: figures the code does not
+        // state, invented.
+        const int RECIPE_SELL_SP = 10;
+        const int RECIPE_BOX_EXPAND_SP = 30;
+
+        /// <summary>
+        /// A recipe of the list (row index, slot id) sold for SP: its slot in the box is freed.
+        /// One on a shelf is not sold.
+        /// </summary>
+        void SellRecipe(int index, int id) {
+            Sweets s = (Sweets)GameForm.allRecipe_.ElementAt(id);
+            if (s.sellingNow_) {
+                Push(MakeTalkForm("棚に並んでいるﾚｼﾋﾟは売却できません。"));
+                return;
+            }
+            GameForm.EraseSelectRecipe(index);
+            apdat_.AddRecyclePoint(RECIPE_SELL_SP);
+            apdat_.AddPopup(LT("<0>SPもらいました！", "" + RECIPE_SELL_SP), 40);
+            GameForm.SetAutoSave();
+        }
+
         /// <summary>Medals one lot costs; the first lot is free.</summary>
         const int GATYA_COST = 100;
 
@@ -890,6 +928,11 @@ namespace form {
                     }
                     rows.Add(s.name_);
                     ids.Add(i);
+                }
+                if (type_ == TYPE_LIST_RECIPE) {
+                    // The last row widens the box by six places.
+                    rows.Add(LT("BOX拡張") + " +6  " + RECIPE_BOX_EXPAND_SP + "SP");
+                    ids.Add(-1);
                 }
                 break;
             case TYPE_LIST_BUY: {

@@ -229,5 +229,61 @@ namespace Game.Tests
             Assert.Equal(30000L, p.Data.GetNowMoney());
             Assert.Equal(GameForm.INVEST_AVAILABLE, GameForm.investAvailable_[50]);
         }
+
+        /// <summary>Fills the recipe box and opens it from the making menu, past the full-box talk.</summary>
+        static void OpenFullBox(Player p)
+        {
+            while (GameForm.GetHaveRecipeAmount() < GameForm.GetNowStockRecipeLimit())
+            {
+                data.Sweets s = new data.Sweets();
+                s.haveMaterial_.AddElement(3);
+                s.haveMaterial_.AddElement(0);
+                s.SetName(false);
+                GameForm.AddNewRecipe(s, false);
+            }
+            Menu(p, 0, GameForm.MAIN_MENU_OKASHI_MAKE);
+            p.Key(Key.SELECT);
+            p.Wait(2);
+        }
+
+        [Fact]
+        public void AFullBoxSellsARecipeForSPAndIsWidenedWithThem()
+        {
+            Player p = SystemTests.NewGame();
+            OpenFullBox(p);
+            Assert.True(p.Shows("所持0SP"));
+            p.Key(Key.SOFT1);
+            Assert.Equal(11, GameForm.GetHaveRecipeAmount());
+            Assert.True(p.Shows("所持10SP"));
+
+            p.Data.AddRecyclePoint(20);
+            p.Key(Key.UP);
+            p.Key(Key.SELECT);
+            Assert.Equal(18, GameForm.GetNowStockRecipeLimit());
+            Assert.Equal(0, p.Data.GetRecyclePoint());
+            p.Key(Key.SOFT2);
+            SystemTests.RunUntil(p, () => OnTop(p, p.Data.frmGame_), 10);
+            ToMaking(p);
+            Assert.True(OnTop(p, p.Data.frmMaking_));
+        }
+
+        [Fact]
+        public void ARecipeOnAShelfIsNotSoldAndTooFewSPDoNotWidenTheBox()
+        {
+            Player p = SystemTests.NewGame();
+            OpenFullBox(p);
+            ((data.Sweets)GameForm.allRecipe_.ElementAt(0)).sellingNow_ = true;
+            p.Key(Key.SOFT1);
+            Assert.True(p.Shows("棚に並んでいる"));
+            Assert.Equal(12, GameForm.GetHaveRecipeAmount());
+            p.Key(Key.SELECT);
+
+            p.Data.AddRecyclePoint(29);
+            p.Key(Key.UP);
+            p.Key(Key.SELECT);
+            Assert.True(p.Shows("SPが足りません"));
+            Assert.Equal(12, GameForm.GetNowStockRecipeLimit());
+            Assert.Equal(29, p.Data.GetRecyclePoint());
+        }
     }
 }
