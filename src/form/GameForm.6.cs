@@ -611,7 +611,7 @@ namespace form
                         }
                         if (!overlap)
                         {
-                            if (((data.Material)materialAll_.ElementAt(j)).wayou_ < 0)
+                            if (((data.Material)materialAll_.ElementAt(j)).wayou_ > 0)
                             {
                                 for (int a = 0; a < id.Length; a++)
                                 {

@@ -53,7 +53,7 @@ namespace form
 				case 1: return m.chocolate_ >= 1;
 				case 2: return m.tex_ <= 0;
 				case 3: return m.tex_ >= 1;
-				case 4: return m.wayou_ < 0;
+				case 4: return m.wayou_ > 0;
 				case 5: return m.imgDepth_ == 1;
 				case 6: return m.fruit_ >= 1;
 				case 8: return m.sweet_ <= 0;

@@ -91,5 +91,40 @@ namespace Game.Tests
             Assert.Equal(d.needMakeP_, GameForm.GetMakePointNow());
             Assert.Equal(offers, GameForm.availDendouAll_.Size());
         }
+
+        [Fact]
+        public void AJudgeWhoLikesWafuIsOfferedWafuAndNotPleasedByAWesternSweet()
+        {
+            Player p = Open();
+            data.Dendou d = (data.Dendou)GameForm.availDendouAll_.ElementAt(0);
+            PickFirst(p);
+            // The first judge likes 和風 (a positive wayou_); the others take anything.
+            MakingForm.dendouJudge1_like[0] = 4;
+            MakingForm.dendouJudge2_like[0] = 7;
+            MakingForm.dendouJudge3_like[0] = 7;
+            MakingForm.dendouJudge4_like[0] = 7;
+            MakingForm.dendouJudge5_like[0] = 7;
+            Assert.True(((data.Material)GameForm.availMain_.ElementAt(0)).wayou_ < 0);
+            p.Key(Key.SELECT);
+            p.TapText("なし");
+            p.TapText("なし");
+            p.WaitFor("できあがり!!");
+            Assert.True(p.Shows("審査員" + d.kind_ + "人中" + (d.kind_ - 1) + "人が満足"));
+
+            // Judges who all like 和風 are offered 和風 sauces and toppings only.
+            MakingForm.dendouJudge2_like[0] = 4;
+            MakingForm.dendouJudge3_like[0] = 4;
+            MakingForm.dendouJudge4_like[0] = 4;
+            MakingForm.dendouJudge5_like[0] = 4;
+            GameForm.CheckAvailableDendouOkashi(1, 0);
+            Assert.NotEqual(0, GameForm.availSauce_.Size() + GameForm.availDeco_.Size());
+            foreach (java.util.Vector list in new[] { GameForm.availDeco_, GameForm.availSauce_ })
+            {
+                for (int i = 0; i < list.Size(); i++)
+                {
+                    Assert.True(((data.Material)list.ElementAt(i)).wayou_ > 0);
+                }
+            }
+        }
     }
 }
