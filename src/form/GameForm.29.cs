@@ -396,11 +396,14 @@ namespace form
 		}
 
 		/// <summary>
-		/// Clears one run of the dice board: points, position, dice, squares and effects. Whether
-		/// the board is on (sugorokuNow_), the quota result and the reward stay for the caller.
+		/// Ends one run of the dice board and clears it: the board is off (sugorokuNow_,
+		/// sugorokuReserverStart_); points, position, dice, squares and effects are reset. The
+		/// quota result and the reward stay for the caller.
 		/// </summary>
 		public void SugorokuInit()
 		{
+			sugorokuNow_ = false;
+			sugorokuReserverStart_ = false;
 			tiyokoHavePoint_ = 0;
 			tiyokoState_ = 0;
 			tiyokoFrame_ = 0;

@@ -1079,7 +1079,7 @@ namespace form {
                     if (!o.acted_) {
                         continue;
                     }
-                    rows.Add(o.releaseTimeHour_ + ":" + (o.releaseTimeMinute_ < 10 ? "0" : "") + o.releaseTimeMinute_ + " " + MoveSellOccurence.GetPlaceName((int)o.placeID_));
+                    rows.Add(o.releaseTimeHour_ + ":" + (o.releaseTimeMinute_ < 10 ? "0" : "") + o.releaseTimeMinute_ + " " + MoveSellOccurence.GetPlaceName((int)o.placeID_) + " " + MoveSellOccurence.GetEventName(o.textId_));
                     ids.Add(i);
                 }
                 break;

@@ -516,5 +516,66 @@ namespace Game.Tests
             PageTalks(p);
             Assert.True(Says(p, "全回復しますか"));
         }
+
+        [Fact]
+        public void AfterGivingUpTheLabTakesANewCourse()
+        {
+            Player p = StartLab();
+            AddRecipe("ｂ", 100);
+            EndLabMonth(p);
+            p.TapText("いいえ");
+            p.Wait(2);
+            p.TapText("はい");
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            Assert.False(form.GameForm.sugorokuNow_);
+            form.GameForm.SetMakePointNow(form.GameForm.GetMakePointLimit());
+            Menu(p, 90, form.GameForm.MAIN_MENU_RECIPE_LABO);
+            p.TapText("ｂ");
+            p.TapText("1P");
+            Assert.True(form.GameForm.sugorokuNow_);
+        }
+
+        [Fact]
+        public void TheTrucksLogTellsWhatHappened()
+        {
+            Player p = NewGame();
+            SendTruck(p);
+            p.Data.appliUnixTime_ += 10 * 60;
+            p.Wait(5);
+            p.Key(STAR);
+            Assert.True(p.Shows("移動販売に出発しました"));
+        }
+
+        [Fact]
+        public void TheDiceBoardsLabelsGoEachFrameAndWithTheBoard()
+        {
+            Player p = StartLab();
+            kairo.unity.ui.Graphics scene = form.GameForm.offGameScreen_.GetGraphics();
+            for (int i = 0; i < 10; i++)
+            {
+                form.GameForm.AddSugorokuDiceStock(3);
+                for (int f = 0; f < 40; f++)
+                {
+                    if (kairo.unity.ui.FormManager.GetInstance().GetTopForm() is form.SubForm)
+                    {
+                        p.Key(Key.SELECT);
+                    }
+                    p.Wait(1);
+                }
+                // The scene is drawn afresh each frame: what it holds does not pile up.
+                Assert.True(scene.Strings.Count < 40, string.Join("\n", scene.Strings));
+            }
+            // The squares' labels: the start, the jackpot, ×n and ÷n.
+            System.Predicate<kairo.unity.ui.Graphics.DrawnString> label = s => s.Text == "S" || s.Text == "JP" || s.Text.StartsWith("×") || s.Text.StartsWith("÷");
+            Assert.Contains(p.Screen, label);
+            EndLabMonth(p);
+            p.TapText("いいえ");
+            p.Wait(2);
+            p.TapText("はい");
+            PageTalks(p);
+            p.Key(Key.SELECT);
+            Assert.DoesNotContain(p.Screen, label);
+        }
     }
 }

@@ -46,7 +46,12 @@ namespace kairo.unity.ui
         int renderMode_;
         bool glRender_;
 
+        // The size of the image drawn into, 0 for the screen (which each frame starts afresh).
+        readonly int width_, height_;
+
         public Graphics() { }
+
+        public Graphics(int width, int height) { width_ = width; height_ = height; }
 
         /// <summary>Starts a frame: forgets the strings of the last one and becomes Current.</summary>
         public void BeginFrame()
@@ -222,15 +227,32 @@ namespace kairo.unity.ui
         }
 
         // ---- shapes and images: no pixels ----
-        /// <summary>An opaque fill hides the strings it covers whole.</summary>
+        /// <summary>
+        /// An opaque fill hides the strings it covers whole. An image holds nothing past its
+        /// edges, so a fill reaching an edge also hides what sticks out over it.
+        /// </summary>
         public void FillRect(float x, float y, float w, float h)
         {
             shapeCount_++;
             if (renderMode_ != 0) return;
-            int sx = (int)x + originX_, sy = (int)y + originY_;
-            int[] c = clip_;
-            Strings.RemoveAll(d => d.X >= sx && d.Y >= sy && d.X + d.Width <= sx + (int)w && d.Y + d.Height <= sy + (int)h
-                && (c == null || (d.X >= c[0] && d.Y >= c[1] && d.X + d.Width <= c[0] + c[2] && d.Y + d.Height <= c[1] + c[3])));
+            int[] f = Reach((int)x + originX_, (int)y + originY_, (int)w, (int)h);
+            int[] c = clip_ == null ? null : Reach(clip_[0], clip_[1], clip_[2], clip_[3]);
+            Strings.RemoveAll(d => d.X >= f[0] && d.Y >= f[1] && d.X + d.Width <= f[2] && d.Y + d.Height <= f[3]
+                && (c == null || (d.X >= c[0] && d.Y >= c[1] && d.X + d.Width <= c[2] && d.Y + d.Height <= c[3])));
+        }
+
+        /// <summary>Left, top, right, bottom of the rectangle, each reaching an image edge pushed out past it.</summary>
+        int[] Reach(int x, int y, int w, int h)
+        {
+            int[] r = { x, y, x + w, y + h };
+            if (width_ > 0)
+            {
+                if (r[0] <= 0) r[0] = int.MinValue;
+                if (r[1] <= 0) r[1] = int.MinValue;
+                if (r[2] >= width_) r[2] = int.MaxValue;
+                if (r[3] >= height_) r[3] = int.MaxValue;
+            }
+            return r;
         }
 
         public void DrawRect(float x, float y, float w, float h) { shapeCount_++; }

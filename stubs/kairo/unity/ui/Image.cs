@@ -27,7 +27,7 @@ namespace kairo.unity.ui
 
         public Graphics GetGraphics()
         {
-            if (graphics_ == null) graphics_ = new Graphics();
+            if (graphics_ == null) graphics_ = new Graphics(width_, height_);
             return graphics_;
         }
 
