@@ -38,6 +38,22 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>With no server time, the menu entry answers that the time can't be read.</summary>
+        static void SaysNoServerTime(Player p, int x, string menu)
+        {
+            long server = p.Data.serverUnixTime_;
+            p.Data.serverUnixTime_ = -1;
+            try
+            {
+                Menu(p, x, menu);
+                Assert.True(Says(p, "現在時刻が取得できませんでした"));
+            }
+            finally
+            {
+                p.Data.serverUnixTime_ = server;
+            }
+        }
+
         /// <summary>True when text shows, even wrapped over lines.</summary>
         static bool Says(Player p, string text)
         {
@@ -327,17 +343,7 @@ namespace Game.Tests
             p.Data.SetTotalLoginAmount(10);
             p.Data.frmGame_.CheckLoginAmount();
             PageTalks(p);
-            long server = p.Data.serverUnixTime_;
-            p.Data.serverUnixTime_ = -1;
-            try
-            {
-                Menu(p, 30, form.GameForm.MAIN_MENU_DENDOU);
-                Assert.True(Says(p, "現在時刻が取得できませんでした"));
-            }
-            finally
-            {
-                p.Data.serverUnixTime_ = server;
-            }
+            SaysNoServerTime(p, 30, form.GameForm.MAIN_MENU_DENDOU);
         }
 
         // ---- 24 peddling
@@ -555,17 +561,7 @@ namespace Game.Tests
         {
             Player p = NewGame();
             form.GameForm.AddHaveItem(form.GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
-            long server = p.Data.serverUnixTime_;
-            p.Data.serverUnixTime_ = -1;
-            try
-            {
-                Menu(p, 120, form.GameForm.MAIN_MENU_MOVE_ORDER);
-                Assert.True(Says(p, "現在時刻が取得できませんでした"));
-            }
-            finally
-            {
-                p.Data.serverUnixTime_ = server;
-            }
+            SaysNoServerTime(p, 120, form.GameForm.MAIN_MENU_MOVE_ORDER);
         }
 
     

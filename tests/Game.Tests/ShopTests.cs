@@ -75,14 +75,20 @@ namespace Game.Tests
             Assert.Equal(n, GameForm.selectShelf_);
         }
 
-        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts a plain shelf there with the named recipe.</summary>
-        static void DisplayOnShelf4(Player p, string name)
+        /// <summary>From 09:00, SELECT on the empty shelf 4 and the talk paged: the open shelf kinds show.</summary>
+        static void OpenShelfKinds(Player p)
         {
             WaitHour(p, 9);
             TapShelf(p, 4);
             p.Key(Key.SELECT);
             p.WaitFor("どの棚を置きましょうか。");
             p.Tap(120, 120);
+        }
+
+        /// <summary>From 09:00, taps the floor on the empty shelf 4 and puts a plain shelf there with the named recipe.</summary>
+        static void DisplayOnShelf4(Player p, string name)
+        {
+            OpenShelfKinds(p);
             p.TapText(Shelf.GetKindName(0));
             p.TapText(name);
             p.Key(SOFT_R);
@@ -395,11 +401,7 @@ namespace Game.Tests
             Player p = NewShop();
             Sweets recipe = AddRecipe(200);
             recipe.friendSweets_ = true;
-            WaitHour(p, 9);
-            TapShelf(p, 4);
-            p.Key(Key.SELECT);
-            p.WaitFor("どの棚を置きましょうか。");
-            p.Tap(120, 120);
+            OpenShelfKinds(p);
             p.TapText(Shelf.GetKindName(0));
             Assert.False(p.Shows(recipe.name_));
             GameForm.AddHaveItem(GameForm.FLAG_LAST_CONCOUR_FLAG);
@@ -453,11 +455,7 @@ namespace Game.Tests
             Sweets recipe = AddRecipe(200);
             // A reward opens the big shelf; the kinds not yet open are not offered.
             p.Data.frmGame_.AddAvailShelfKind(3);
-            WaitHour(p, 9);
-            TapShelf(p, 4);
-            p.Key(Key.SELECT);
-            p.WaitFor("どの棚を置きましょうか。");
-            p.Tap(120, 120);
+            OpenShelfKinds(p);
             Assert.True(p.Shows("小さな棚 4個 50Ｇ/日"));
             Assert.True(p.Shows("大きな棚 12個 300Ｇ/日"));
             Assert.False(p.Shows(Shelf.GetKindName(4)));
