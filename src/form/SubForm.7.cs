@@ -889,7 +889,11 @@ namespace form {
                 return true;
             }
             GameForm.shop_item_stock[id]--;
-            GameForm.AddHaveItem(id);
+            if (id == 37) {
+                GameForm.AddHaveMakeMaxUp();
+            } else {
+                GameForm.AddHaveItem(id);
+            }
             apdat_.AddPopup(GameForm.GetName(id), 40);
             return true;
         }

@@ -76,6 +76,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ACreationPointLimitUpBoughtRaisesTheLimitWhichASaveKeeps()
+        {
+            Player p = NewGame();
+            Game(p).CheckActEvent(1, 8, 10);
+            TapAway(p);
+            GameForm.AddShopMakeMaxUp();
+            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
+            p.Tap(120, 100);
+            p.WaitFor("創作P上限アップ");
+            p.TapText("創作P上限アップ");
+            TapAway(p);
+            Assert.True(p.Shows("11"), string.Join("\n", p.Screen));
+            Assert.Equal(11, GameForm.GetMakePointNow());
+            Assert.Equal(0, GameForm.shop_item_stock[37]);
+            p.Key(Key.SOFT2);
+            p.TapText("セーブ");
+            p.Wait(2);
+
+            Player q = new Player(p.DataDir);
+            q.WaitFor("つづきから");
+            q.TapText("つづきから");
+            q.Wait(3);
+            Assert.Equal(11, GameForm.GetMakePointLimit());
+        }
+
+        [Fact]
         public void AShopItemBeyondTheMoneyHeldIsNotSold()
         {
             Player p = NewGame();
