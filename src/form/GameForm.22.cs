@@ -161,7 +161,7 @@ namespace form
 		
 		public bool[] GetNowMenuList_2()
 		{
-			nowMenu2_List[0] = true;
+			nowMenu2_List[0] = false;//学校（使用していません）
 			nowMenu2_List[1] = true;
 			nowMenu2_List[2] = true;
 			nowMenu2_List[3] = true;

@@ -5,7 +5,7 @@ using main;
 
 namespace form {
     /// <summary>
-    /// Clerk training (店員教育２, MakeEducateForm), items used on a clerk and item combining.
+    /// Clerk training (the clerk's window, soft key 強化), items used on a clerk and item combining.
     /// A clerk's level is the money_lv_ of its Human in GameForm.clerk_ (a customer's figure that
     /// clerks do not otherwise use); a higher level walks to a shelf to refill it faster
     /// (Human.DecideClerkWork).

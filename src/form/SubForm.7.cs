@@ -89,6 +89,7 @@ namespace form {
                 break;
             case TYPE_CLERK_INFO:
                 DrawHuman(g, MENU_STR[14]);
+                SetSoftLabel(AppData.softLabels_[40], AppData.softLabels_[3], null, null);
                 break;
             case TYPE_FRIEND_SHOP:
                 DrawFriendShop(g);
@@ -222,6 +223,10 @@ namespace form {
             switch (type_) {
             case TYPE_FRIEND_SHOP:
                 UpdateFriendShop(touched);
+                return;
+            case TYPE_CLERK_INFO when apdat_.IsPushSoftLabel(40):
+                // 強化 trains the clerk shown, and the window stays open.
+                Educate(humanId_);
                 return;
             case 9:
             case 41:
@@ -470,9 +475,6 @@ namespace form {
                 return;
             case TYPE_ITEM_USE_CLERK:
                 UseItemOnClerk(id);
-                return;
-            case TYPE_LIST_EDUCATE:
-                Educate(id);
                 return;
             case 75:
                 // The item that comes out of the combining shows.
@@ -1124,11 +1126,11 @@ namespace form {
                 break;
             case TYPE_LIST_EDUCATE:
             case TYPE_CLERK_USE_ITEM_LIST:
-                // The clerks in the shop with their level, and in training what the next step costs.
+                // The clerks in the shop with their level.
                 for (int i = 0; i < GameForm.clerkManage_.Length; i++) {
                     if (GameForm.clerkManage_[i] > 0) {
                         Human h = Clerk(GameForm.clerkManage_[i]);
-                        rows.Add(CharaName(h.id_) + " Lv " + h.money_lv_ + (type_ == TYPE_LIST_EDUCATE ? "  " + AppData.CommaSeparate(EducateCost(h)) + apdat_.GetCurrncy() : ""));
+                        rows.Add(CharaName(h.id_) + " Lv " + h.money_lv_);
                         ids.Add(h.id_);
                     }
                 }
@@ -1376,12 +1378,13 @@ namespace form {
                 };
             case TYPE_CLERK_INFO:
             case 32: {
-                // A clerk's window shows the clerk of clerk_ (humans_ holds a customer twin of each clerk id).
+                // A clerk's window shows the clerk of clerk_ (humans_ holds a customer twin of each clerk id)
+                // and what its next training step costs.
                 Human h = type_ == TYPE_CLERK_INFO ? Clerk(humanId_) : FindHuman(humanId_);
                 if (h == null) {
                     return new string[] { CharaName(humanId_) };
                 }
-                return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ };
+                return new string[] { CharaName(humanId_), "Lv " + h.money_lv_ + (type_ == TYPE_CLERK_INFO ? "  " + AppData.CommaSeparate(EducateCost(h)) + apdat_.GetCurrncy() : "") };
             }
             default:
                 return new string[] {

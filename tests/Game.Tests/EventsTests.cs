@@ -568,60 +568,51 @@ namespace Game.Tests
 
         // ---- 18 clerks: training
 
-        /// <summary>Hires the first candidate through 店員教育 and opens the training list; the clerk hired.</summary>
-        static game.Human HireAndOpenTraining(Player p)
+        /// <summary>In 店員教育 (tab 経営, which lists no 店員教育２) the first candidate's row hires it, then its row opens the clerk's window; the clerk hired.</summary>
+        static game.Human HireAndOpenClerk(Player p)
         {
-            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            p.Tap(90, 370);
+            p.Wait(2);
+            Assert.False(p.Shows(form.GameForm.MAIN_MENU_CLERK_TRANING));
+            p.TapText(form.GameForm.MAIN_MENU_CLERK_DATA);
             string name = p.Screen.First(s => s.Text.EndsWith("(候補)")).Text.Replace(" (候補)", "");
             p.TapText(name);
-            p.Key(BACK);
-            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_TRANING);
+            p.TapText(name);
             return Enumerable.Range(0, form.GameForm.clerk_.Size()).Select(i => (game.Human)form.GameForm.clerk_.ElementAt(i)).First(h => h.name_ == name);
         }
 
         [Fact]
-        public void AHiredClerksWindowShowsTheClerksOwnLevel()
+        public void TrainingInAClerksWindowRaisesTheLevelForItsCost()
         {
             Player p = NewGame();
-            game.Human clerk = HireAndOpenTraining(p);
-            clerk.money_lv_ = 4;
-            p.Key(BACK);
-            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
-            p.TapText(clerk.name_);
-            Assert.True(Says(p, "Lv 4"));
-        }
-
-        [Fact]
-        public void TrainingListsTheHiredClerksAndRaisesTheLevelForItsCost()
-        {
-            Player p = NewGame();
-            game.Human clerk = HireAndOpenTraining(p);
-            Assert.Single(p.Screen, s => s.Text.Contains(" Lv "));
-            p.TapText(clerk.name_ + " Lv 0  5,000");
+            game.Human clerk = HireAndOpenClerk(p);
+            Assert.True(Says(p, "Lv 0  5,000"));
+            p.Key(Key.SOFT1);
             Assert.Equal(25000, p.Data.GetNowMoney());
             Assert.Equal(1, clerk.money_lv_);
             Assert.Equal(1, p.Data.save_.ints[main.AppData.SAVEI_CLERK_EDUCATE_AMOUNT_SUM]);
-            Assert.True(Says(p, clerk.name_ + " Lv 1  7,000"));
+            Assert.True(Says(p, "Lv 1  7,000"));
 
             // Without the money the training is refused.
             p.Data.SubMoney((int)p.Data.GetNowMoney() - 6000);
-            p.TapText(clerk.name_ + " Lv 1");
+            p.Key(Key.SOFT1);
             Assert.Equal(1, clerk.money_lv_);
             Assert.Equal(6000, p.Data.GetNowMoney());
             Assert.Equal(1, p.Data.save_.ints[main.AppData.SAVEI_CLERK_EDUCATE_AMOUNT_SUM]);
+            Assert.True(p.Data.ExistPopup("お金が足りません"));
         }
 
         [Fact]
         public void TheFiftiethTrainingBringsTheManualThatOpensTheHigherSteps()
         {
             Player p = NewGame();
-            game.Human clerk = HireAndOpenTraining(p);
+            game.Human clerk = HireAndOpenClerk(p);
             clerk.money_lv_ = 6;
             p.Data.save_.ints[main.AppData.SAVEI_CLERK_EDUCATE_AMOUNT_SUM] = 49;
-            p.Wait(1);
             // Without the manual a clerk past level 5 takes step 5 (+4).
-            p.TapText(clerk.name_ + " Lv 6");
+            p.Key(Key.SOFT1);
             Assert.Equal(10, clerk.money_lv_);
+            p.Key(BACK);
             p.Key(BACK);
             RunTo(p, p.Data.save_.ints[2], p.Data.GetTime() / 3600 + 1);
             Assert.True(Says(p, "新商品のお知らせ"));
@@ -632,8 +623,10 @@ namespace Game.Tests
 
             // Bought, it opens step 8 (+9).
             form.GameForm.AddHaveItem(3);
-            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_TRANING);
-            p.TapText(clerk.name_ + " Lv 10  12,000");
+            Menu(p, 90, form.GameForm.MAIN_MENU_CLERK_DATA);
+            p.TapText(clerk.name_);
+            Assert.True(Says(p, "Lv 10  12,000"));
+            p.Key(Key.SOFT1);
             Assert.Equal(19, clerk.money_lv_);
         }
 

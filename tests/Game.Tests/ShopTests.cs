@@ -582,8 +582,10 @@ namespace Game.Tests
             DisplayOnShelf4(p, recipe.name_);
             int untrained = FramesToRefill(p);
             p.Tap(90, 370);
-            p.TapText(GameForm.MAIN_MENU_CLERK_TRANING);
-            p.TapText(" Lv 0");
+            p.TapText(GameForm.MAIN_MENU_CLERK_DATA);
+            p.Key(Key.SELECT);
+            p.Key(SOFT_L);
+            p.Key(SOFT_R);
             p.Key(SOFT_R);
             int trained = FramesToRefill(p);
             Assert.True(trained < untrained, trained + " / " + untrained);
