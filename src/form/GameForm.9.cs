@@ -793,6 +793,11 @@ namespace form
 			{
 				concour_sweets.recipeId_++;
 			}
+			// The recommended sweet picked follows its recipe too.
+			if (myselfSweets.recipeAvailable_ && apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID] != -1)
+			{
+				apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID]++;
+			}
 			for (int i = 0; i < 96; i++)
 			{
 				if (!((data.Sweets)allRecipe_.ElementAt(i)).recipeAvailable_)
@@ -927,6 +932,12 @@ namespace form
 							{
 								moveOkashi3_recipeId--;
 							}
+						}
+						if (myselfSweets.recipeAvailable_)
+						{
+							int recipeUsed = ((data.Sweets)allRecipe_.ElementAt(i)).recipeId_;
+							int osusume = apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID];
+							apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID] = recipeUsed == osusume ? -1 : recipeUsed < osusume ? osusume - 1 : osusume;
 						}
 						
 

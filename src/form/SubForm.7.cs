@@ -1014,7 +1014,7 @@ namespace form {
                         continue;
                     }
                     // The recommended sweet picked last is marked.
-                    bool osusume = type_ == TYPE_SELECT_OSUSUME_MENU && GameForm.myselfSweets.recipeAvailable_ && s.name_ == GameForm.myselfSweets.name_;
+                    bool osusume = type_ == TYPE_SELECT_OSUSUME_MENU && GameForm.myselfSweets.recipeAvailable_ && s.recipeId_ == apdat_.save_.ints[AppData.SAVEI_OSUSUME_RECIPEID];
                     rows.Add(osusume ? s.name_ + " " + LT("(ｵｽｽﾒ)") : s.name_);
                     ids.Add(i);
                 }

@@ -497,18 +497,22 @@ namespace Game.Tests
         {
             Player p = NewGame();
             PickAvatar(p);
-            foreach (string name in new[] { "いちごのショートケーキ", "プリン" })
+            foreach (string name in new[] { "プリン", "プリン", "いちごのショートケーキ" })
             {
+                if (name != "プリン")
+                {
+                    // The one picked is the first プリン; a recipe made after it moves its id on.
+                    Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
+                    Assert.False(p.Shows("(ｵｽｽﾒ)"));
+                    p.TapText("プリン");
+                }
                 data.Sweets sweets = new data.Sweets();
                 sweets.name_ = name;
                 GameForm.AddNewRecipe(sweets, false);
             }
             Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
-            Assert.False(p.Shows("(ｵｽｽﾒ)"));
-            p.TapText("プリン");
-            Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
-            Assert.True(p.Shows("プリン (ｵｽｽﾒ)"));
-            Assert.False(p.Shows("いちごのショートケーキ (ｵｽｽﾒ)"));
+            var puddings = p.Screen.Where(d => d.Text.StartsWith("プリン")).OrderBy(d => d.Y).ToList();
+            Assert.Equal(new[] { "プリン (ｵｽｽﾒ)", "プリン" }, puddings.Select(d => d.Text));
         }
 
         [Fact]
