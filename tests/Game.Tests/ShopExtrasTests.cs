@@ -75,29 +75,41 @@ namespace Game.Tests
             Assert.Equal(money - GameForm.GetPrice(5), p.Data.GetNowMoney());
         }
 
-        [Fact]
-        public void ACreationPointLimitUpBoughtRaisesTheLimitWhichASaveKeeps()
+        /// <summary>The merchant's first visit opens the shop; then the item named is picked in it.</summary>
+        static void BuyAtTheShop(Player p, string item)
         {
-            Player p = NewGame();
             Game(p).CheckActEvent(1, 8, 10);
             TapAway(p);
-            GameForm.AddShopMakeMaxUp();
             Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
             p.Tap(120, 100);
-            p.WaitFor("創作P上限アップ");
-            p.TapText("創作P上限アップ");
-            TapAway(p);
-            Assert.True(p.Shows("11"), string.Join("\n", p.Screen));
-            Assert.Equal(11, GameForm.GetMakePointNow());
-            Assert.Equal(0, GameForm.shop_item_stock[37]);
+            p.WaitFor(item);
+            p.TapText(item);
+        }
+
+        /// <summary>Saves from the system window, then starts the game again and continues.</summary>
+        static Player SaveAndContinue(Player p)
+        {
             p.Key(Key.SOFT2);
             p.TapText("セーブ");
             p.Wait(2);
-
             Player q = new Player(p.DataDir);
             q.WaitFor("つづきから");
             q.TapText("つづきから");
             q.Wait(3);
+            return q;
+        }
+
+        [Fact]
+        public void ACreationPointLimitUpBoughtRaisesTheLimitWhichASaveKeeps()
+        {
+            Player p = NewGame();
+            GameForm.AddShopMakeMaxUp();
+            BuyAtTheShop(p, "創作P上限アップ");
+            TapAway(p);
+            Assert.True(p.Shows("11"), string.Join("\n", p.Screen));
+            Assert.Equal(11, GameForm.GetMakePointNow());
+            Assert.Equal(0, GameForm.shop_item_stock[37]);
+            Player q = SaveAndContinue(p);
             Assert.Equal(11, GameForm.GetMakePointLimit());
         }
 
@@ -105,13 +117,8 @@ namespace Game.Tests
         public void AShopItemBeyondTheMoneyHeldIsNotSold()
         {
             Player p = NewGame();
-            Game(p).CheckActEvent(1, 8, 10);
-            TapAway(p);
             GameForm.AddItemStock(36, 1);
-            Menu(p, 4, GameForm.MAIN_MENU_SHOP_PUMPKIN);
-            p.Tap(120, 100);
-            p.WaitFor("スーパーブーストスキル");
-            p.TapText("スーパーブーストスキル");
+            BuyAtTheShop(p, "スーパーブーストスキル");
             Assert.False(GameForm.CheckHaveItem(36));
             Assert.Equal(1, GameForm.shop_item_stock[36]);
             Assert.Equal(30000L, p.Data.GetNowMoney());
@@ -480,14 +487,7 @@ namespace Game.Tests
         {
             Player p = NewGame();
             PickAvatar(p);
-            p.Key(Key.SOFT2);
-            p.TapText("セーブ");
-            p.Wait(2);
-
-            Player q = new Player(p.DataDir);
-            q.WaitFor("つづきから");
-            q.TapText("つづきから");
-            q.Wait(3);
+            Player q = SaveAndContinue(p);
             TapAway(q);
             Assert.Equal(1, GameForm.myself_head);
         }
