@@ -19,10 +19,20 @@ namespace data
 			"惑星連合杯", "銀河スイーツ杯", "モチポン博士杯", "全宇宙スイーツ王座", // 20-23
 		};
 
+		// Invented for this build, in the scale of the sweets MakingForm.Make gives. An entry wins
+		// when its appearance, taste and flavour sum more than each rival's (SubForm.JudgeContest);
+		// a rival sums 3 x its power (below) plus (id % 3) x 10, the stronger about 3.3 x RIVAL_
+		// at level 1 and 4.5 x RIVAL_ at level 3. RIVAL_[i] is 30 x 22.4^(i / 23), rounded:
+		// about 14.5% more each concours. Concours 0, always at level 3, asks more than 135: a
+		// first plain sweet (83) loses, a good first-year sweet (150) wins. The dearest
+		// ingredients (91/132/73 before the area's boost) with the areas' boost alone (1,982 at
+		// the top) win up to concours 19 at level 3 and 22 at level 1; the rest need ingredient
+		// levels too, and concours 23 at level 3 (3,041) about the best sweet (3,170, all four
+		// ingredients at level 99).
 		private static readonly int[] RIVAL_ = {
-			60, 80, 100, 120, 140, 160, 180, 200,
-			220, 240, 260, 280, 330, 380, 430, 480,
-			530, 580, 640, 700, 760, 820, 880, 950,
+			30, 34, 39, 45, 52, 59, 68, 77,
+			88, 101, 116, 133, 152, 174, 199, 228,
+			261, 299, 342, 391, 448, 513, 587, 672,
 		};
 
 		public static string GetName(int id)

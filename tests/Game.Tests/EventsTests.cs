@@ -544,15 +544,17 @@ namespace Game.Tests
         [Fact]
         public void AFirstConcoursLostOrWonMakesItsReport()
         {
-            foreach (int figure in new[] { 1, 5000 })
+            // 町内お菓子祭り (at level 3; the July concours opens the menu): a first plain sweet
+            // (84 in sum) loses, a good first-year sweet (150) wins.
+            foreach (int figure in new[] { 28, 50 })
             {
                 Player p = NewGame();
                 AddRecipe("ａ", figure);
                 p.Data.frmGame_.AddAvailConcour(1);
                 p.Wait(2);
-                Contest(p, 1);
+                Contest(p, 0);
                 PageTalks(p);
-                p.WaitFor(figure == 1 ? "コンクール出場" : "コンクール優勝", 300);
+                p.WaitFor(figure == 28 ? "コンクール出場" : "コンクール優勝", 300);
             }
         }
 
