@@ -86,7 +86,9 @@ namespace data
 		/// <summary>
 		/// The base events of a plan, by event id: the line, how often it comes, and what it does
 		/// to stamina, charm and word of mouth. Event 13 brings a customer; 26, 27 and 29 are the
-		/// events some places answer (GameForm.CulcMoveSaleAll).
+		/// events some places answer (GameForm.CulcMoveSaleAll). Invented figures: the stamina of
+		/// the events about evens out (a quarter of a point lost a step), so a trip tires by its
+		/// sales (MoveSalesCustomer); items 25 to 27 give 10, 20 and 30 at a new quarter (ApplyKind).
 		/// </summary>
 		private static readonly int[][] BASE_ = {
 			// text, weight, stamina, charm, kutikomi

@@ -260,15 +260,12 @@ namespace Game.Tests
 
         // ---- 24 peddling
 
-        /// <summary>Sends the truck with three sweets; from its fourth log entry on, the salesman has no
-        /// stamina left.</summary>
+        /// <summary>Sends the truck with three sweets and no items for 480 minutes to 高級住宅街, where
+        /// its sales tire the salesman; the clock runs to the trip's end.</summary>
         static void SendTruckThatTires(Player p)
         {
-            ItemTests.OrderTrip(p);
-            for (int i = 3; i < GameForm.allMoveSellOccurenece_.Size(); i++)
-            {
-                ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i)).nowStamina_ = 0;
-            }
+            ItemTests.OrderTrip(p, 9, 4);
+            p.Data.appliUnixTime_ += 480 * 60;
         }
 
         /// <summary>Runs the trip's clock a minute at a time until text shows.</summary>

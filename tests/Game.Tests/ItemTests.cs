@@ -85,8 +85,9 @@ namespace Game.Tests
             Assert.Equal(99, Level(p, Material0.id_));
             Assert.Equal(straw, GameForm.haveEquipItemAll_[0]);
         }
-        /// <summary>Three recipes and the truck's order run to its end: three sweets, place, 30 minutes.</summary>
-        internal static void OrderTrip(Player p)
+        /// <summary>Three recipes and the truck's order run to its end: three sweets, the place and
+        /// the length at these rows of their lists (公園 and 30 minutes by default).</summary>
+        internal static void OrderTrip(Player p, int place = 0, int length = 0)
         {
             GameForm.AddHaveItem(GameForm.FLAG_ADD_SHOP_SUPER_BOOST_SKILL);
             foreach (string name in new[] { "ａ", "ｂ", "ｃ" })
@@ -101,8 +102,12 @@ namespace Game.Tests
             p.Tap(120, 370);
             p.Wait(2);
             p.TapText(GameForm.MAIN_MENU_MOVE_ORDER);
-            for (int i = 0; i < 5; i++)
+            foreach (int row in new[] { 0, 0, 0, place, length })
             {
+                for (int i = 0; i < row; i++)
+                {
+                    p.Key(Key.DOWN);
+                }
                 p.Key(Key.SELECT);
             }
         }
