@@ -936,8 +936,14 @@ namespace form
 						if (myselfSweets.recipeAvailable_)
 						{
 							int recipeUsed = ((data.Sweets)allRecipe_.ElementAt(i)).recipeId_;
-							int osusume = apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID];
-							apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID] = recipeUsed == osusume ? -1 : recipeUsed < osusume ? osusume - 1 : osusume;
+							if (recipeUsed == apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID])
+							{
+								apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID] = -1;
+							}
+							else if (recipeUsed < apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID])
+							{
+								apdat_.save_.ints[main.AppData.SAVEI_OSUSUME_RECIPEID]--;
+							}
 						}
 						
 

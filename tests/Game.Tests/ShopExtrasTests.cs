@@ -109,7 +109,7 @@ namespace Game.Tests
             Assert.True(p.Shows("11"), string.Join("\n", p.Screen));
             Assert.Equal(11, GameForm.GetMakePointNow());
             Assert.Equal(0, GameForm.shop_item_stock[37]);
-            Player q = SaveAndContinue(p);
+            SaveAndContinue(p);
             Assert.Equal(11, GameForm.GetMakePointLimit());
         }
 
@@ -497,19 +497,19 @@ namespace Game.Tests
         {
             Player p = NewGame();
             PickAvatar(p);
-            foreach (string name in new[] { "プリン", "プリン", "いちごのショートケーキ" })
+            void Add(string name)
             {
-                if (name != "プリン")
-                {
-                    // The one picked is the first プリン; a recipe made after it moves its id on.
-                    Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
-                    Assert.False(p.Shows("(ｵｽｽﾒ)"));
-                    p.TapText("プリン");
-                }
                 data.Sweets sweets = new data.Sweets();
                 sweets.name_ = name;
                 GameForm.AddNewRecipe(sweets, false);
             }
+            Add("プリン");
+            Add("プリン");
+            Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
+            Assert.False(p.Shows("(ｵｽｽﾒ)"));
+            // The first プリン is picked; a recipe made after it moves its id on.
+            p.TapText("プリン");
+            Add("いちごのショートケーキ");
             Menu(p, 0, GameForm.MAIN_MENU_RECOMMEND);
             var puddings = p.Screen.Where(d => d.Text.StartsWith("プリン")).OrderBy(d => d.Y).ToList();
             Assert.Equal(new[] { "プリン (ｵｽｽﾒ)", "プリン" }, puddings.Select(d => d.Text));
