@@ -132,10 +132,11 @@ namespace form
 			GameForm.CheckMadeSweets(sweets);
 
 			// The making's experience goes to the production area in use back in the shop, which
-			// shows it (GameForm.ShowProductionExp).
-			SubForm.productUpExpRest_App = finalAppearance;
-			SubForm.productUpExpRest_Tas = finalTaste;
-			SubForm.productUpExpRest_Fla = finalFlavor;
+			// shows it (GameForm.ShowProductionExp); Saturday's bonus gives it 1.5 times as much.
+			int expRate = main.AppData.WeeklyBonusNow(main.AppData.WEEKLY_BONUS_PRODUCTION) ? 150 : 100;
+			SubForm.productUpExpRest_App = finalAppearance * expRate / 100;
+			SubForm.productUpExpRest_Tas = finalTaste * expRate / 100;
+			SubForm.productUpExpRest_Fla = finalFlavor * expRate / 100;
 			GameForm.SetAutoSave();
 			// An open shelf that holds nothing yet gets the new sweet: back in the shop the player
 			// places it there with SELECT (GameForm's set-sweets step).

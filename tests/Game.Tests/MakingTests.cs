@@ -54,10 +54,22 @@ namespace Game.Tests
             p.Key(Key.SELECT);
         }
 
+        /// <summary>Moves the clock to the coming given weekday for the game's week (its weekday bonus), then back.</summary>
+        static void OnWeekday(Player p, System.DayOfWeek day)
+        {
+            System.DateTime now = System.DateTime.Now;
+            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = true;
+            GameForm.timeChangeValue_ = (long)System.TimeSpan.FromDays(((int)day - (int)now.DayOfWeek + 7) % 7).TotalMilliseconds;
+            p.Data.SetTodayWeek();
+            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = false;
+            GameForm.timeChangeValue_ = 0;
+        }
+
         [Fact]
         public void ASweetMadeFromTheMenuGoesToTheRecipeBox()
         {
             Player p = SystemTests.NewGame();
+            OnWeekday(p, System.DayOfWeek.Friday);
             MakeShortcake(p);
             data.Sweets made = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
             // Back in the shop, the production area's window shows what the making gave it.
@@ -89,6 +101,19 @@ namespace Game.Tests
             Assert.True(made.popChild_woman_ > made.popChild_man_ && made.popYoung_man_ > 0 && made.popElder_man_ > 0);
             Assert.True(p.Shows("" + made.popChild_man_ + made.popChild_woman_));
             Assert.True(p.Shows("" + made.popElder_man_ + made.popElder_woman_));
+        }
+
+        [Fact]
+        public void OnASaturdayAMakingGivesTheAreaOneAndAHalfTimesItsFigures()
+        {
+            Player p = SystemTests.NewGame();
+            OnWeekday(p, System.DayOfWeek.Saturday);
+            MakeShortcake(p);
+            data.Sweets made = (data.Sweets)GameForm.allRecipe_.ElementAt(0);
+            Assert.True(p.Shows("見た目 +" + made.finalAppearance_ * 3 / 2));
+            Assert.True(p.Shows("味 +" + made.finalTaste_ * 3 / 2));
+            Assert.True(p.Shows("風味 +" + made.finalFlavor_ * 3 / 2));
+            Assert.Equal(made.finalAppearance_ * 3 / 2, GameForm.productionNeedExpVolume_[0]);
         }
 
         [Fact]
