@@ -54,15 +54,11 @@ namespace Game.Tests
             p.Key(Key.SELECT);
         }
 
-        /// <summary>Moves the clock to the coming given weekday for the game's week (its weekday bonus), then back.</summary>
+        /// <summary>The game's day becomes the coming given weekday (for its weekday bonus).</summary>
         static void OnWeekday(Player p, System.DayOfWeek day)
         {
             System.DateTime now = System.DateTime.Now;
-            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = true;
-            GameForm.timeChangeValue_ = (long)System.TimeSpan.FromDays(((int)day - (int)now.DayOfWeek + 7) % 7).TotalMilliseconds;
-            p.Data.SetTodayWeek();
-            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = false;
-            GameForm.timeChangeValue_ = 0;
+            SystemTests.DayAt(p, now.AddDays(((int)day - (int)now.DayOfWeek + 7) % 7));
         }
 
         [Fact]

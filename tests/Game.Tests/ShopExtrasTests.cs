@@ -659,21 +659,11 @@ namespace Game.Tests
         {
             Player p = NewGame();
             System.DateTime now = System.DateTime.Now;
-            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = true;
-            try
+            // The clock is moved to the 15th of this month, a campaign day, then to the 10th.
+            foreach (int day in new[] { 15, 10 })
             {
-                // The clock is moved to the 15th of this month, a campaign day, then to the 10th.
-                foreach (int day in new[] { 15, 10 })
-                {
-                    GameForm.timeChangeValue_ = (long)(new System.DateTime(now.Year, now.Month, day, 12, 0, 0) - now).TotalMilliseconds;
-                    p.Data.SetTodayWeek();
-                    Assert.Equal(day == 15, p.Data.frmGame_.CheckDrawNewIcon(GameForm.MAIN_MENU_SHOP_GATYA));
-                }
-            }
-            finally
-            {
-                kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = false;
-                GameForm.timeChangeValue_ = 0;
+                SystemTests.DayAt(p, new System.DateTime(now.Year, now.Month, day, 12, 0, 0));
+                Assert.Equal(day == 15, p.Data.frmGame_.CheckDrawNewIcon(GameForm.MAIN_MENU_SHOP_GATYA));
             }
         }
 

@@ -90,6 +90,22 @@ namespace Game.Tests
             return p;
         }
 
+        /// <summary>Takes the game's day (its weekday, campaign and date) from the clock moved to the given time, then puts the clock back.</summary>
+        internal static void DayAt(Player p, DateTime time)
+        {
+            kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = true;
+            try
+            {
+                GameForm.timeChangeValue_ = (long)(time - DateTime.Now).TotalMilliseconds;
+                p.Data.SetTodayWeek();
+            }
+            finally
+            {
+                kairo.common.cfg.Config.DEBUG = GameForm.timeChangeEnable_ = false;
+                GameForm.timeChangeValue_ = 0;
+            }
+        }
+
         /// <summary>Runs frames until done holds, answering each window on top with SELECT.</summary>
         internal static void RunUntil(Player p, Func<bool> done, int max)
         {
