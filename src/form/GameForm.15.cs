@@ -37,13 +37,12 @@ namespace form
 						if (((Shelf)shelf_.ElementAt(i)).available_)
 						{
 							num += ((Shelf)shelf_.ElementAt(i)).amountsOfGoods_;
-							if (num <= 3)
-							{
-								base.Push(SubForm.MakeTalkForm("棚に商品を補充しきれていないようですね…\tﾒﾆｭｰの<co=0000ff>｢経営｣-｢店員教育｣</co>から店員を教育するといいかもしれません。"));
-								flag_list[1] = true;
-								break;
-							}
 						}
+					}
+					if (num <= 3)
+					{
+						base.Push(SubForm.MakeTalkForm("棚に商品を補充しきれていないようですね…\tﾒﾆｭｰの<co=0000ff>｢経営｣-｢店員教育｣</co>から店員を教育するといいかもしれません。"));
+						flag_list[1] = true;
 					}
 				}
 			}
