@@ -226,6 +226,7 @@ namespace form
 							allMoveSellOccurenece_.RemoveAllElements();
 							InitTresureEvent();
 							InitDiscoverTempItem();
+							SetMoveTrackReturn();
 
 							dialogNow_ = false;
 
