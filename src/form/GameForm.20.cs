@@ -396,6 +396,7 @@ namespace form
 							SubForm sub = new SubForm(32);
 							SubForm.humanId_ = touchHuman_.id_;
 							base.Push(sub);
+							touchHuman_ = null;
 						} else {
 							if (shutter_x + SHUTTER_TOUCH_EXPAND_W > (int)touchHuman_.x_ && shutter_y + SHUTTER_TOUCH_EXPAND_H > (int)touchHuman_.y_) {
 								touchHuman_ = null;

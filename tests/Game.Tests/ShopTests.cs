@@ -190,6 +190,12 @@ namespace Game.Tests
             Assert.IsType<SubForm>(FormManager.GetInstance().GetTopForm());
             Assert.False(((game.Human)GameForm.humans_.ElementAt(SubForm.humanId_)).flagClerk_);
             Assert.True(p.Shows("Lv"));
+
+            // Once closed, a tap on the bottom bar opens its menu, not the customer again.
+            p.Key(SOFT_R);
+            p.Tap(30, 380);
+            Assert.True(p.Shows("菓子創作"));
+            Assert.False(p.Shows("Lv"));
         }
 
         // ---- 8. Add a shelf and display a recipe
