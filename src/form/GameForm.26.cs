@@ -314,7 +314,7 @@ namespace form {
 				}
 				// 最小値で直す
 				if (haveEquipItemAll_ [i] < -3) {
-					haveEquipItemAll_ [i] = FLAG_ACHIEVE_EVENTSITE_2;
+					haveEquipItemAll_ [i] = -3;
 				}
 			}
 		}
