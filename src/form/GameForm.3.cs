@@ -569,6 +569,7 @@ namespace form
 						// A clerk outside 0..240 is removed from clerk_.
 						if(cl.x_ > 240.0d || cl.x_ < 0.0d) {
 							((java.util.Vector<object>) clerk_).RemoveElementAt(i5);
+							i5--;
 						}
 					}
 				}
@@ -715,7 +716,7 @@ namespace form
 				MoveCursor2(frameCount);
 			}
 		}
-		else {
+		else if(debugRegiConfig_) {
 			if(canvas_.CheckKeyRepeat(131072)) {
 				debugCursorNow_--;
 			}
