@@ -190,6 +190,7 @@ namespace form
 			{
 				survivalSeekNow_[i] = 0;
 			}
+			InitDendouNeedParam();
 			CulcDendouNeedParam(MakingForm.dendouJudge1_like);
 			// The scan starts at a random slot so ties between liked params are broken at random.
 			int start = AppData.Random(15);
