@@ -116,8 +116,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -252,8 +253,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -388,8 +390,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -523,8 +526,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -658,8 +662,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -793,8 +798,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -909,8 +915,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1044,8 +1051,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1179,8 +1187,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1314,8 +1323,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1449,8 +1459,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1584,8 +1595,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1714,8 +1726,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1848,8 +1861,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
@@ -1982,8 +1996,9 @@ namespace form
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
                     int hoge = 0;
-                    for (int a = k; a < (k + materialAll_.Size()); a++)
+                    for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
+                        int a = n;
                         if (a >= FLAG_YOBI_17)
                         {
                             a -= FLAG_YOBI_17;
