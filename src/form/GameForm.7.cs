@@ -278,6 +278,7 @@ namespace form
 							}
 							g.SetColor(AppData.COLOR_TEXT_BLUE);
 							g.DrawString("利益", 109f, (float)(infoY + 9));
+							g.SetColor(AppData.COLOR_TEXT_BLACK);
 							if (((Shelf)GameForm.shelf_.ElementAt(GameForm.selectShelf_)).goods_.totalSellMoney_ < 0)
 							{
 								g.SetColor(AppData.COLOR_TEXT_RED);
@@ -285,7 +286,6 @@ namespace form
 							// The figures come from the recipe at goods_.recipeId_ in allRecipe_.
 							// They are totals for the recipe, not for this shelf.
 							Sweets sweets = (Sweets)GameForm.allRecipe_.ElementAt(((Shelf)GameForm.shelf_.ElementAt(GameForm.selectShelf_)).goods_.recipeId_);
-							g.SetColor(AppData.COLOR_TEXT_BLACK);
 							g.DrawString(AppData.CommaSeparate(sweets.totalSellMoney_) + GameForm.apdat_.GetCurrncy(), 227f, (float)(infoY + 9), 4);
 							g.SetColor(AppData.COLOR_TEXT_BLUE);
 							g.DrawString("売上", 109f, (float)(infoY + 25));
@@ -691,11 +691,11 @@ namespace form
 					{
 						if (main_loop)
 						{
-							// Expired entries are removed by shifting the whole queue down one
+							// Expired entries are removed by shifting the later entries down one
 							// slot and clearing the last one. After the shift the loop goes on at
 							// i + 1, so the entry moved into slot i is not counted down again on
 							// this pass.
-							for (int j = 0; j + 1 < GameForm.effect_.Length; j++)
+							for (int j = i; j + 1 < GameForm.effect_.Length; j++)
 							{
 								GameForm.effect_[j] = GameForm.effect_[j + 1];
 								GameForm.effectValue_[j] = GameForm.effectValue_[j + 1];
