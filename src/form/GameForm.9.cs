@@ -406,9 +406,9 @@ namespace form
 			g.DrawString((long)temporarySweets.taste_, 234, 122, 4);
 			int appearance_boost = temporarySweets.appearanceBoost_;
 			// Boosts are stored in hundredths: 125 shows as "1.25".
-			g.DrawString(appearance_boost / 100 + "." + (appearance_boost - 100 * (appearance_boost / 100)), 196, 138, 4);
+			g.DrawString(appearance_boost / 100 + "." + (appearance_boost - 100 * (appearance_boost / 100)).ToString("00"), 196, 138, 4);
 			int taste_boost = temporarySweets.tasteBoost_;
-			g.DrawString(taste_boost / 100 + "." + (taste_boost - 100 * (taste_boost / 100)), 234, 138, 4);
+			g.DrawString(taste_boost / 100 + "." + (taste_boost - 100 * (taste_boost / 100)).ToString("00"), 234, 138, 4);
 
 			int combo_rate = 0;
 			for (int i = 0; i < temporarySweets.haveCombo_.Length; i++)
@@ -449,6 +449,7 @@ namespace form
 				if (((data.TempOkashi)okashiOnConveyor.ElementAt(i)).eraseMyself_)
 				{
 					okashiOnConveyor.RemoveElementAt(i);
+					i--;
 				}
 			}
 		}
