@@ -255,7 +255,7 @@ namespace form
 			if(day == 22){
 				string text	= LT("あ、そうそう…\t今日はショートケーキの日らしいので…\t協会から<co=0066cc>プレミアチケット</co>が<br><co=0066cc>3枚</co>到着しました!!美味しいお菓子を作りに活かしましょう。");
 				if(!Jp()){
-					text	= main.AppData.ReplaceRate(text,2);
+					text	= main.AppData.ReplaceRate(text,3);
 				}
 				Push(SubForm.MakeTalkForm(text));
 				apdat_.AddPlatinumMedal(main.AppData.TicketRate(3));
