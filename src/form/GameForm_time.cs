@@ -153,7 +153,7 @@ namespace form
 					drawMonthlySalesFrame_ = 1;
 
 					// Receives the new month as 1-based.
-					SetTrendOkashi(apdat_.save_.ints[2] + 1);
+					SetTrendOkashi(apdat_.save_.ints[2] % 12 + 1);
 
 					// Weather for the year is decided when the new 1-based month is 4.
 					if(apdat_.save_.ints[2] + 1 == 4){

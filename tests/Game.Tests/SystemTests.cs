@@ -166,6 +166,14 @@ namespace Game.Tests
             RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_WEEK] == 1, 20000);
             RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_MONTH] == 4, 80000);
             Assert.Equal(0, d.save_.ints[main.AppData.SAVEI_WEEK]);
+
+            // The last day of December: the new year brings January's trend.
+            d.save_.ints[main.AppData.SAVEI_MONTH] = 11;
+            d.save_.ints[main.AppData.SAVEI_WEEK] = 3;
+            d.save_.ints[main.AppData.SAVEI_TIME] = 86400 - 120;
+            RunUntil(p, () => d.save_.ints[main.AppData.SAVEI_MONTH] == 0, 2000);
+            Assert.Equal(4, GameForm.trendSweets_.okashiKind_);
+            Assert.Equal(3, GameForm.trendSweets_.tex_);
         }
 
         [Fact]
