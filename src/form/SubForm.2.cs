@@ -35,8 +35,8 @@ namespace form {
                     Character character = (Character)GameForm.charas_.ElementAt(humanCharaIndex_);
                     int num2 = font.StringWidth(character.name_);
                     // loopCounter_ / 12 % 2 switches between two poses every 12 ticks. This branch
-                    // draws the character at y 180, while the other talk types use 177.
-                    character.DrawWaitMove(g, 186, 180, loopCounter_ / 12 % 2);
+                    // draws the character at y 177, like the other talk types.
+                    character.DrawWaitMove(g, 186, 177, loopCounter_ / 12 % 2);
                     g.DrawString(character.name_, 98f, 166f, 2);
                 }
                 // The talk window's touch is added again on every draw, so it only works while
