@@ -37,6 +37,8 @@ namespace main
                 // that holds the current state.
                 recordStore = RecordStore.OpenRecordStore(0);
                 recordStore.WriteRecord(1, this.save_.ToByteArray());
+                recordStore.CloseRecordStore();
+                recordStore = null;
                 // Copies save_.strs[0] into the system record, so the summary carries it alongside
                 // the other fields.
                 this.sys_.strs[2] = this.save_.strs[0];
