@@ -31,7 +31,7 @@ namespace main
 			int num2 = largeChange * h / (maximum + 1);
 			if (num + num2 > y + h)
 			{
-				num2 = h - num;
+				num2 = y + h - num;
 			}
 			// A thumb shorter than 18 px is stretched to 18 and spread over h - 18, so value ==
 			// maximum still puts it at the bottom. The maximum >= 1 check guards the division.
@@ -298,7 +298,7 @@ namespace main
 					popup.frame_++;
 					if (popup.frame_ >= popup.frameEnd_)
 					{
-						this.popupBuffer_.RemoveElementAt(0);
+						this.popupBuffer_.RemoveElementAt(num);
 						num2++;
 						continue;
 					}
@@ -506,7 +506,7 @@ namespace main
 			for (int i = 0; i < this.popupBuffer_.Size(); i++)
 			{
 				AppData.Popup popup = (AppData.Popup)this.popupBuffer_.ElementAt(i);
-				if (popup.text_.Equals(text))
+				if (popup.text_ != null && popup.text_.Equals(text))
 				{
 					return true;
 				}
