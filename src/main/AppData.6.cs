@@ -331,8 +331,8 @@ namespace main
 					// Before that, only appliUnixTime_ moves.
 					if (this.CheckGetServerTimeIs())
 					{
-						AppData.appliTimeSecond_++;
-						if (AppData.appliTimeSecond_ >= 60L)
+						AppData.appliTimeSecond_ += (long)elapsedSeconds;
+						while (AppData.appliTimeSecond_ >= 60L)
 						{
 							AppData.appliTimeSecond_ -= 60L;
 							AppData.appliTimeMinute_++;
