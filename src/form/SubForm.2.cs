@@ -27,13 +27,13 @@ namespace form {
                     // A speaker index of -1 means the default speaker. The modulo keeps the frame
                     // within the sprite's own frame count as loopCounter_ grows.
                     AppData.resCom_.DrawSeb(g, 186f, 177f, 3, loopCounter_ % AppData.resCom_.seb[3].GetMaxFrame());
-                    int num = font.StringWidth("菓子谷ちよ子");
+                    int nameWidth = font.StringWidth("菓子谷ちよ子");
                     g.DrawString("菓子谷ちよ子", 98f, 166f, 2);
                 } else {
                     // Any other index is read from GameForm.charas_, so it has to be a valid
                     // position in that list.
                     Character character = (Character)GameForm.charas_.ElementAt(humanCharaIndex_);
-                    int num2 = font.StringWidth(character.name_);
+                    int nameWidth = font.StringWidth(character.name_);
                     // loopCounter_ / 12 % 2 switches between two poses every 12 ticks. This branch
                     // draws the character at y 177, like the other talk types.
                     character.DrawWaitMove(g, 186, 177, loopCounter_ / 12 % 2);
@@ -53,11 +53,11 @@ namespace form {
                 g.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
                 if (humanCharaIndex_ == -1) {
                     AppData.resCom_.DrawSeb(g, 186f, 177f, 3, loopCounter_ % AppData.resCom_.seb[3].GetMaxFrame());
-                    int num = font.StringWidth("菓子谷ちよ子");
+                    int nameWidth = font.StringWidth("菓子谷ちよ子");
                     g.DrawString("菓子谷ちよ子", 98f, 166f, 2);
                 } else {
                     Character character = (Character)GameForm.charas_.ElementAt(humanCharaIndex_);
-                    int num2 = font.StringWidth(character.name_);
+                    int nameWidth = font.StringWidth(character.name_);
                     character.DrawWaitMove(g, 186, 177, loopCounter_ / 12 % 2);
                     g.DrawString(character.name_, 98f, 166f, 2);
                 }
@@ -73,11 +73,11 @@ namespace form {
                 g.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
                 if (humanCharaIndex_ == -1) {
                     AppData.resCom_.DrawSeb(g, 186f, 177f, 3, loopCounter_ % AppData.resCom_.seb[3].GetMaxFrame());
-                    int num = font.StringWidth("菓子谷ちよ子");
+                    int nameWidth = font.StringWidth("菓子谷ちよ子");
                     g.DrawString("菓子谷ちよ子", 98f, 166f, 2);
                 } else {
                     Character character = (Character)GameForm.charas_.ElementAt(humanCharaIndex_);
-                    int num2 = font.StringWidth(character.name_);
+                    int nameWidth = font.StringWidth(character.name_);
                     character.DrawWaitMove(g, 186, 177, loopCounter_ / 12 % 2);
                     g.DrawString(character.name_, 98f, 166f, 2);
                 }
@@ -93,11 +93,11 @@ namespace form {
                 g.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
                 if (humanCharaIndex_ == -1) {
                     AppData.resCom_.DrawSeb(g, 186f, 177f, 3, loopCounter_ % AppData.resCom_.seb[3].GetMaxFrame());
-                    int num = font.StringWidth("菓子谷ちよ子");
+                    int nameWidth = font.StringWidth("菓子谷ちよ子");
                     g.DrawString("菓子谷ちよ子", 98f, 166f, 2);
                 } else {
                     Character character = (Character)GameForm.charas_.ElementAt(humanCharaIndex_);
-                    int num2 = font.StringWidth(character.name_);
+                    int nameWidth = font.StringWidth(character.name_);
                     character.DrawWaitMove(g, 186, 177, loopCounter_ / 12 % 2);
                     g.DrawString(character.name_, 98f, 166f, 2);
                 }
@@ -214,73 +214,73 @@ namespace form {
                 }
                 DrawSelectInterior(g, type_);
             } else if (type_ == 5) {
-                // Settings window layout: num is the label column, num2 is the row y, and the
-                // value column runs from num3 to num4. Rows are 34 apart; with array[4] = 40 the
+                // Settings window layout: labelX is the label column, rowY is the row y, and the
+                // value column runs from valueLeft to valueRight. Rows are 34 apart; with layout[4] = 40 the
                 // rows sit at 59, 93 and 127.
-                int[] array = DrawWindow(g, 210, 180, "設定", 4, 4, 39, TYPE_INTERIOR_SELECT_GENKAN, 4);
-                int num = array[7] + 10;
-                int num2 = array[4] + 10 + 9;
-                int num3 = num + 65;
-                int num4 = array[5] - 15;
+                int[] layout = DrawWindow(g, 210, 180, "設定", 4, 4, 39, TYPE_INTERIOR_SELECT_GENKAN, 4);
+                int labelX = layout[7] + 10;
+                int rowY = layout[4] + 10 + 9;
+                int valueLeft = labelX + 65;
+                int valueRight = layout[5] - 15;
                 int i = 0;
                 while (i < 3) {
-                    int num5 = 36;
+                    int highlightWidth = 36;
                     // BGM and SE rows get a wider highlight. When Jp() is false a fixed width of
                     // 56 is used for every row.
                     if (i == CONFIG_BGM || i == CONFIG_SE) {
-                        num5 = TYPE_COMMAND_MENU;
+                        highlightWidth = TYPE_COMMAND_MENU;
                     }
                     if (select_ == i) {
                         g.SetColor(159, 189, 255);
                         if (Jp()) {
-                            g.FillRect((float)(num - 1), (float)(num2 - 1), (float)(num5 + 2), 14f);
+                            g.FillRect((float)(labelX - 1), (float)(rowY - 1), (float)(highlightWidth + 2), 14f);
                         } else {
-                            g.FillRect((float)(num - 1), (float)(num2 - 1), 56f, 14f);
+                            g.FillRect((float)(labelX - 1), (float)(rowY - 1), 56f, 14f);
                         }
                     }
-                    int num6 = num + 30;
+                    int valueTouchLeft = labelX + 30;
                     // The row index is ORed into 131072. It stays below 3, so it never reaches
                     // that bit (row 2 gives 131074).
-                    GameView.AddTouch(g, 6, -120, num2 - 6, TYPE_TAP_JOY + num6, 34, 131072 | i);
+                    GameView.AddTouch(g, 6, -120, rowY - 6, TYPE_TAP_JOY + valueTouchLeft, 34, 131072 | i);
                     g.SetColor(30, 30, 30);
-                    g.DrawString(CONFIG_NAMES[i], (float)num, (float)num2);
+                    g.DrawString(CONFIG_NAMES[i], (float)labelX, (float)rowY);
                     // For rows marked as reversed, the stored 0/1 is flipped so the display order
                     // differs from the stored value.
-                    int num7 = GetTouchValue(CONFIG_VALUES[i], 0);
+                    int displayValue = GetTouchValue(CONFIG_VALUES[i], 0);
                     if (CONFIG_VALUE_REVERSE[i]) {
-                        num7 = (num7 + 1) % 2;
+                        displayValue = (displayValue + 1) % 2;
                     }
                     if (i == CONFIG_BGM || i == CONFIG_SE) {
                         g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                         // Volume rows show the number just left of the value column, then add
                         // three touches: one left of the bar, one right of it, and a horizontal
                         // drag on the bar itself.
-                        g.DrawString((long)num7, (float)(num3 - 12), (float)num2, 4);
-                        GameView.AddTouch(g, 21, num6, num2 - 10, num3 + 20 - num6, 34, 131072 | i,
+                        g.DrawString((long)displayValue, (float)(valueLeft - 12), (float)rowY, 4);
+                        GameView.AddTouch(g, 21, valueTouchLeft, rowY - 10, valueLeft + 20 - valueTouchLeft, 34, 131072 | i,
                             TouchOption.Create().ExtendValues(65552));
-                        GameView.AddTouch(g, 20, num4 - 20, num2 - 10, 240, 34, 131072 | i,
+                        GameView.AddTouch(g, 20, valueRight - 20, rowY - 10, 240, 34, 131072 | i,
                             TouchOption.Create().ExtendValues(65554));
-                        // The drag range is the bar's own span, num3 + 25 to num4 - 25, and it
+                        // The drag range is the bar's own span, valueLeft + 25 to valueRight - 25, and it
                         // carries the row id in its extended values.
-                        GameView.AddTouch(g, 19, num3 + 25, num2 - 10, num4 - num3 - 50, 34, CONFIG_VALUES[i],
-                            TouchOption.Drag(num3 + 25, 0, num4 - num3 - 50, 0, 6, 0).Flag(4).ExtendValues(131072 | i));
+                        GameView.AddTouch(g, 19, valueLeft + 25, rowY - 10, valueRight - valueLeft - 50, 34, CONFIG_VALUES[i],
+                            TouchOption.Drag(valueLeft + 25, 0, valueRight - valueLeft - 50, 0, 6, 0).Flag(4).ExtendValues(131072 | i));
                     } else {
                         // Each choice gets one of two equal parts of the value column, with its
                         // text centred in that part.
                         for (int j = 0; j < CONFIG_VALUE_NAMES[i].Length; j++) {
-                            int[] areaEvenlyDivision = apdat_.GetEvenlyDivisionArea(num3, num4, 2, j, 2);
-                            bool flag = false;
-                            if (num7 == j) {
-                                flag = true;
+                            int[] areaEvenlyDivision = apdat_.GetEvenlyDivisionArea(valueLeft, valueRight, 2, j, 2);
+                            bool isCurrentChoice = false;
+                            if (displayValue == j) {
+                                isCurrentChoice = true;
                             }
-                            if (flag) {
+                            if (isCurrentChoice) {
                                 g.SetColor(159, 189, 255);
                                 // The 54-wide highlight starts 27 left of the part's centre, so it
                                 // is centred under the text.
-                                g.FillRect((float)(areaEvenlyDivision[0] + (areaEvenlyDivision[1] - areaEvenlyDivision[0]) / 2 - 26 - 1), (float)(num2 - 1), 54f, 14f);
+                                g.FillRect((float)(areaEvenlyDivision[0] + (areaEvenlyDivision[1] - areaEvenlyDivision[0]) / 2 - 26 - 1), (float)(rowY - 1), 54f, 14f);
                             }
                             g.SetColor(30, 30, 30);
-                            g.DrawString(CONFIG_VALUE_NAMES[i][j], (float)(areaEvenlyDivision[0] + (areaEvenlyDivision[1] - areaEvenlyDivision[0]) / 2), (float)num2, 2);
+                            g.DrawString(CONFIG_VALUE_NAMES[i][j], (float)(areaEvenlyDivision[0] + (areaEvenlyDivision[1] - areaEvenlyDivision[0]) / 2), (float)rowY, 2);
                             // comU is the value stored when choice j is tapped. For reversed rows
                             // it is flipped back, so tapping a choice stores the value it
                             // displays.
@@ -291,38 +291,38 @@ namespace form {
                             // The first choice's touch reaches left to the label, and the second
                             // reaches 240 to the right, so the whole row can be tapped.
                             if (j == 0) {
-                                GameView.AddTouch(g, 6, num6, num2 - 6, areaEvenlyDivision[1] + 2 - num6, 34, Tv(CONFIG_VALUES[i], comU), TouchOption.Create().ExtendValues(131072 | i));
+                                GameView.AddTouch(g, 6, valueTouchLeft, rowY - 6, areaEvenlyDivision[1] + 2 - valueTouchLeft, 34, Tv(CONFIG_VALUES[i], comU), TouchOption.Create().ExtendValues(131072 | i));
                             } else {
-                                GameView.AddTouch(g, 6, areaEvenlyDivision[0] - 2, num2 - 6, 240, 34, Tv(CONFIG_VALUES[i], comU), TouchOption.Create().ExtendValues(131072 | i));
+                                GameView.AddTouch(g, 6, areaEvenlyDivision[0] - 2, rowY - 6, 240, 34, Tv(CONFIG_VALUES[i], comU), TouchOption.Create().ExtendValues(131072 | i));
                             }
                         }
                         // The arrows move outward by 0 to 3 pixels, one step every 5 ticks over a
                         // 20-tick cycle.
-                        AppData.resCom_.DrawSeb(g, (float)(num3 - 7 - loopCounter_ % 20 / 5), (float)(num2 + 4), 4, 3);
-                        AppData.resCom_.DrawSeb(g, (float)(num4 + loopCounter_ % 20 / 5), (float)(num2 + 4), 4, 1);
+                        AppData.resCom_.DrawSeb(g, (float)(valueLeft - 7 - loopCounter_ % 20 / 5), (float)(rowY + 4), 4, 3);
+                        AppData.resCom_.DrawSeb(g, (float)(valueRight + loopCounter_ % 20 / 5), (float)(rowY + 4), 4, 1);
                     }
                     i++;
-                    num2 += 34;
+                    rowY += 34;
                 }
-                int num8 = 0;
+                int helpTextY = 0;
                 // The help text under the box follows the selected row. Rows 1 and 2 (the volume
                 // rows) share the same text.
-                num8 = GetBoxFooterY(array[6]);
+                helpTextY = GetBoxFooterY(layout[6]);
                 if (select_ == 0) {
                     g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                    g.DrawString("速度優先にすると一部の演出や", 36f, (float)num8);
-                    num8 += 18;
-                    g.DrawString("表示が削除されます", 36f, (float)num8);
+                    g.DrawString("速度優先にすると一部の演出や", 36f, (float)helpTextY);
+                    helpTextY += 18;
+                    g.DrawString("表示が削除されます", 36f, (float)helpTextY);
                 } else if (select_ == 1) {
                     g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                    g.DrawString("ゲーム中のボリュームを", 36f, (float)num8);
-                    num8 += 18;
-                    g.DrawString("設定します", 36f, (float)num8);
+                    g.DrawString("ゲーム中のボリュームを", 36f, (float)helpTextY);
+                    helpTextY += 18;
+                    g.DrawString("設定します", 36f, (float)helpTextY);
                 } else if (select_ == 2) {
                     g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                    g.DrawString("ゲーム中のボリュームを", 36f, (float)num8);
-                    num8 += 18;
-                    g.DrawString("設定します", 36f, (float)num8);
+                    g.DrawString("ゲーム中のボリュームを", 36f, (float)helpTextY);
+                    helpTextY += 18;
+                    g.DrawString("設定します", 36f, (float)helpTextY);
                 }
             } else {
                 _draw3(g);
