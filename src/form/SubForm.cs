@@ -12,7 +12,7 @@ namespace form
 		/// Unlike most windows here, the text goes into text_ and header_ rather than into the
 		/// layout through SetText.
 		/// </summary>
-		public static SubForm MakeSpecialMiniUseItemBonusForm(string header, string str)
+		public static SubForm MakeSpecialMiniUseItemBonusForm(string header, string text)
 		{
 			SubForm subForm = new SubForm();
 			subForm.type_ = TYPE_SPECIAL_MINI_USE_ITEM_BONUS;
@@ -20,7 +20,7 @@ namespace form
 			subForm.y_ = 0;
 			subForm.select_ = 0;
 			subForm.humanCharaIndex_ = -1;
-			subForm.text_ = str;
+			subForm.text_ = text;
 			subForm.header_ = header;
 			subForm.textIdx_ = 0;
 			subForm.textLay_ = new TextLayout();
@@ -31,7 +31,7 @@ namespace form
 			return subForm;
 		}
 
-		public static SubForm MakeSpecialMiniMakeLimitUpForm(string header, string str)
+		public static SubForm MakeSpecialMiniMakeLimitUpForm(string header, string text)
 		{
 			SubForm subForm = new SubForm();
 			subForm.type_ = TYPE_SPECIAL_MINI_MAKE_LIMIT_UP;
@@ -39,7 +39,7 @@ namespace form
 			subForm.y_ = 0;
 			subForm.select_ = 0;
 			subForm.humanCharaIndex_ = -1;
-			subForm.text_ = str;
+			subForm.text_ = text;
 			subForm.header_ = header;
 			subForm.textIdx_ = 0;
 			subForm.textLay_ = new TextLayout();
@@ -88,30 +88,30 @@ namespace form
 				SubForm.nowPlaceAppearCustomer_[i] = -1;
 			}
 			int[] placeCustomerAll = data.MoveSalesCustomer.GetPlaceCustomerAll(SubForm.thisPlaceIdSelect_);
-			int num = 0;
+			int nextSlot = 0;
 			for (int j = 0; j < placeCustomerAll.Length; j++)
 			{
 				if (placeCustomerAll[j] != 0)
 				{
-					if (num >= SubForm.nowPlaceAppearCustomer_.Length)
+					if (nextSlot >= SubForm.nowPlaceAppearCustomer_.Length)
 					{
 						break;
 					}
-					SubForm.nowPlaceAppearCustomer_[num] = j;
-					num++;
+					SubForm.nowPlaceAppearCustomer_[nextSlot] = j;
+					nextSlot++;
 				}
 			}
-			int num2 = 0;
+			int customerCount = 0;
 			for (int k = 0; k < SubForm.nowPlaceAppearCustomer_.Length; k++)
 			{
 				if (SubForm.nowPlaceAppearCustomer_[k] != -1)
 				{
-					num2++;
+					customerCount++;
 				}
 			}
 			// scrollMax_ here equals the customer count, not count - 1. The current page is pulled
 			// back only when it is above that count.
-			SubForm.scrollMax_ = num2;
+			SubForm.scrollMax_ = customerCount;
 			if (SubForm.scrollPageNow_ > SubForm.scrollMax_)
 			{
 				SubForm.scrollPageNow_ = SubForm.scrollMax_;
@@ -134,14 +134,14 @@ namespace form
 			subForm.textLay_.SetLineSpace(4);
 			// Characters 1, 2, 9 and 10 fill the four clapping clerks. The clerks are static and
 			// shared, so each new ranking window resets them.
-			data.Character obj = new data.Character(1);
-			data.Character obj2 = new data.Character(2);
-			data.Character obj3 = new data.Character(9);
-			data.Character obj4 = new data.Character(10);
-			SubForm.clap_rank_clerk_1.SetCharacter(obj);
-			SubForm.clap_rank_clerk_2.SetCharacter(obj2);
-			SubForm.clap_rank_clerk_3.SetCharacter(obj3);
-			SubForm.clap_rank_clerk_4.SetCharacter(obj4);
+			data.Character clerk1Character = new data.Character(1);
+			data.Character clerk2Character = new data.Character(2);
+			data.Character clerk3Character = new data.Character(9);
+			data.Character clerk4Character = new data.Character(10);
+			SubForm.clap_rank_clerk_1.SetCharacter(clerk1Character);
+			SubForm.clap_rank_clerk_2.SetCharacter(clerk2Character);
+			SubForm.clap_rank_clerk_3.SetCharacter(clerk3Character);
+			SubForm.clap_rank_clerk_4.SetCharacter(clerk4Character);
 			// Clerks 1 and 3 stand on the left with direction 1, and clerks 2 and 4 stand on the
 			// right with direction 2. Their y values differ by one pixel.
 			SubForm.clap_rank_clerk_1.x_ = 45f;
@@ -243,7 +243,7 @@ namespace form
 			return subForm;
 		}
 
-		public static SubForm MakeNewsForm(string arg, string topic)
+		public static SubForm MakeNewsForm(string newsText, string topic)
 		{
 			SubForm subForm = new SubForm();
 			subForm.type_ = 9;
@@ -257,7 +257,7 @@ namespace form
 			subForm.textLay_.SetSpeed(3000);
 			subForm.textLay_.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
 			subForm.textLay_.SetLineSpace(6);
-			subForm.textLay_.SetText(arg);
+			subForm.textLay_.SetText(newsText);
 			subForm.page_ = 0;
 			// Integer page count. (height + 6) / 18 counts 18-pixel rows, and the + 5 then / 6
 			// rounds up to pages of six rows. For example, height 102 gives (108 / 18 + 5) / 6 =
@@ -312,8 +312,8 @@ namespace form
 			subForm.textLay_.SetText(text);
 			// The shown customer takes its character from tempHuman.id_, so tempHuman must not be
 			// null.
-			data.Character obj = new data.Character(tempHuman.id_);
-			SubForm.nowNewCustomer_.SetCharacter(obj);
+			data.Character customerCharacter = new data.Character(tempHuman.id_);
+			SubForm.nowNewCustomer_.SetCharacter(customerCharacter);
 			SubForm.nowNewCustomer_.exist_ = true;
 			SubForm.nowNewCustomer_.direction_ = 2;
 			// Each new-customer window adds one to playSoundRest_.
@@ -398,10 +398,10 @@ namespace form
 			// The saved value in ints[38] is used as an index, so it must lie within
 			// GetAvailProductAmountList's length. The entry found there becomes the production id
 			// for this window.
-			int num = availProductAmountList[AppData.GetInstance().save_.ints[38]];
-			SubForm.beforeProductionLv_ = GameForm.productionLv_[num] + 1;
-			SubForm.nowProExpId_ = num;
-			SubForm.beforeQuality_ = GameForm.GetProductionQuality(num);
+			int productionId = availProductAmountList[AppData.GetInstance().save_.ints[38]];
+			SubForm.beforeProductionLv_ = GameForm.productionLv_[productionId] + 1;
+			SubForm.nowProExpId_ = productionId;
+			SubForm.beforeQuality_ = GameForm.GetProductionQuality(productionId);
 			// Quality starts equal to the pre-gain value, so no change shows until exp is applied.
 			SubForm.nowQuality_ = SubForm.beforeQuality_;
 			return subForm;
@@ -416,48 +416,48 @@ namespace form
 		{
 			if (SubForm.productionLvUpSpecialHanabi_ > 0)
 			{
-				int num = -1;
+				int effectFrame = -1;
 				switch (SubForm.productionLvUpSpecialHanabi_)
 				{
 				case 16:
 				case 15:
-					num = 0;
+					effectFrame = 0;
 					break;
 				case 14:
 				case 13:
-					num = 1;
+					effectFrame = 1;
 					break;
 				case 12:
 				case 11:
-					num = 2;
+					effectFrame = 2;
 					break;
 				case 10:
 				case 9:
-					num = 3;
+					effectFrame = 3;
 					break;
 				case 8:
 				case 7:
-					num = 4;
+					effectFrame = 4;
 					break;
 				case 6:
 				case 5:
-					num = 5;
+					effectFrame = 5;
 					break;
 				case 4:
 				case 3:
-					num = 6;
+					effectFrame = 6;
 					break;
 				case 2:
 				case 1:
-					num = 7;
+					effectFrame = 7;
 					break;
 				default:
-					num = -1;
+					effectFrame = -1;
 					break;
 				}
-				if (num != -1)
+				if (effectFrame != -1)
 				{
-					AppData.resEffect_.DrawSeb(g, 20f, 98f, 70, num);
+					AppData.resEffect_.DrawSeb(g, 20f, 98f, 70, effectFrame);
 				}
 			}
 		}
@@ -486,14 +486,14 @@ namespace form
 			mate.CopyMaterial(SubForm.tempGetNewMaterial);
 			// Uses the same four characters as the ranking clerks, but on separate clap_clerk_
 			// fields with state 15 and slightly different positions.
-			data.Character obj = new data.Character(1);
-			data.Character obj2 = new data.Character(2);
-			data.Character obj3 = new data.Character(9);
-			data.Character obj4 = new data.Character(10);
-			SubForm.clap_clerk_1.SetCharacter(obj);
-			SubForm.clap_clerk_2.SetCharacter(obj2);
-			SubForm.clap_clerk_3.SetCharacter(obj3);
-			SubForm.clap_clerk_4.SetCharacter(obj4);
+			data.Character clerk1Character = new data.Character(1);
+			data.Character clerk2Character = new data.Character(2);
+			data.Character clerk3Character = new data.Character(9);
+			data.Character clerk4Character = new data.Character(10);
+			SubForm.clap_clerk_1.SetCharacter(clerk1Character);
+			SubForm.clap_clerk_2.SetCharacter(clerk2Character);
+			SubForm.clap_clerk_3.SetCharacter(clerk3Character);
+			SubForm.clap_clerk_4.SetCharacter(clerk4Character);
 			SubForm.clap_clerk_1.x_ = 40f;
 			SubForm.clap_clerk_3.x_ = 55f;
 			SubForm.clap_clerk_2.x_ = 185f;
@@ -607,7 +607,7 @@ namespace form
 			subForm.textLay_.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
 			subForm.textLay_.SetLineSpace(4);
 			subForm.textLay_.SetText(text);
-			int num = 0;
+			int itemCount = 0;
 			// The list is cleared before the rebuild so that entries from an earlier window do not
 			// remain. The array index i is used as the item id, and only items with a positive
 			// count are listed.
@@ -618,20 +618,20 @@ namespace form
 				{
 					GameForm.haveEquipItemTemp_.AddElement(new data.MoveItem(i));
 					((data.MoveItem)GameForm.haveEquipItemTemp_.LastElement()).amount_ = GameForm.haveEquipItemAll_[i];
-					num++;
+					itemCount++;
 				}
 			}
 			SubForm.equipSelect_ = 0;
 			// Six rows fit on screen, so scrolling is only possible past the sixth item. For
 			// example, 13 items give scrollMax_ 7 and pageMaxNow_ (13 - 1) / 6 = 2. With 0 items,
 			// C# truncates (-1) / 6 to 0.
-			SubForm.scrollMax_ = num - 6;
+			SubForm.scrollMax_ = itemCount - 6;
 			if (SubForm.scrollMax_ <= 0)
 			{
 				SubForm.scrollMax_ = 0;
 			}
 			SubForm.scrollPageNow_ = 0;
-			SubForm.pageMaxNow_ = (num - 1) / 6;
+			SubForm.pageMaxNow_ = (itemCount - 1) / 6;
 			SubForm.nowUseItemAmount_ = 1;
 			SubForm.newWindowFrame_ = 0;
 			SubForm.itemAmountSelect_ = false;
@@ -661,7 +661,7 @@ namespace form
 			subForm.textLay_.SetColor(Graphics.GetColorOfRGB(7, 7, 7));
 			subForm.textLay_.SetLineSpace(4);
 			subForm.textLay_.SetText(text);
-			int num = 0;
+			int itemCount = 0;
 			// This uses the same list rebuild and six-row paging as MakeItemUseForm.
 			GameForm.haveEquipItemTemp_.RemoveAllElements();
 			for (int i = 0; i < GameForm.haveEquipItemAll_.Length; i++)
@@ -670,18 +670,18 @@ namespace form
 				{
 					GameForm.haveEquipItemTemp_.AddElement(new data.MoveItem(i));
 					((data.MoveItem)GameForm.haveEquipItemTemp_.LastElement()).amount_ = GameForm.haveEquipItemAll_[i];
-					num++;
+					itemCount++;
 				}
 			}
 			SubForm.itemUseClerkNo_ = id;
 			SubForm.equipSelect_ = 0;
-			SubForm.scrollMax_ = num - 6;
+			SubForm.scrollMax_ = itemCount - 6;
 			if (SubForm.scrollMax_ <= 0)
 			{
 				SubForm.scrollMax_ = 0;
 			}
 			SubForm.scrollPageNow_ = 0;
-			SubForm.pageMaxNow_ = (num - 1) / 6;
+			SubForm.pageMaxNow_ = (itemCount - 1) / 6;
 			SubForm.itemClerkFukidashi_ = 0;
 			SubForm.itemClerkFukidashiKind_ = -1;
 			return subForm;
