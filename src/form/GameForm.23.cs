@@ -622,9 +622,9 @@ namespace form
 			int len2 = int.MaxValue;
 			// Customers are checked before clerks. The comparison is strict, so on an equal
 			// distance the one found first wins, and a customer beats a clerk.
-			for (int i = 0; i < ((Vector<object>)humans_).Size(); i++)
+			for (int i = 0; i < humans_.Size(); i++)
 			{
-				Human h = (Human)((Vector<object>)humans_).ElementAt(i);
+				Human h = (Human)humans_.ElementAt(i);
 				if (!h.exist_)
 				{
 					continue;
@@ -653,9 +653,9 @@ namespace form
 					}
 				}
 			}
-			for (int i = 0; i < ((Vector<object>)clerk_).Size(); i++)
+			for (int i = 0; i < clerk_.Size(); i++)
 			{
-				Human h = (Human)((Vector<object>)clerk_).ElementAt(i);
+				Human h = (Human)clerk_.ElementAt(i);
 				if (!h.exist_)
 				{
 					continue;

@@ -434,7 +434,7 @@ namespace form
 		// customers home, then returns to state 0. shelf_ must hold at least 7 entries.
 		if(state_ == 4) {
 			for(int i2 = 0;i2 < 7;i2++) {
-				((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(i2)).CulcTrendBoost();
+				((Shelf) shelf_.ElementAt(i2)).CulcTrendBoost();
 			}
 			if(! flag_list[6]) {
 				Push(SubForm.MakeTalkForm("今月の営業が無事に終わり、満足ﾒﾀﾞﾙも手に入りました。"));
@@ -443,22 +443,22 @@ namespace form
 			}
 			CulcAndSetExistRegiClerk();
 
-			for(int i = 0;i < ((java.util.Vector<object>) humans_).Size();i++) {
-				Human hu = (Human) ((java.util.Vector<object>) humans_).ElementAt(i);
+			for(int i = 0;i < humans_.Size();i++) {
+				Human hu = (Human) humans_.ElementAt(i);
 				hu.Update();
 				// Customers are reset once past -30 or 270, which gives a 30-unit margin around
 				// the 0..240 range used for clerks.
 				if(hu.x_ >= 270.0d || hu.x_ <= -30.0d) {
-					if(((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).exist_) {
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).InitGoHome();
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).exist_ = false;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).ClearScript();
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).enterShopNow_ = false;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).haveAmount_ = 0;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).purchaseAmount_ = 0;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).pickOkashiFlag_ = false;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).dashNow_ = false;
-						((Human) ((java.util.Vector<object>) humans_).ElementAt(i)).SetFukidashi(-1,-1,-1);
+					if(((Human) humans_.ElementAt(i)).exist_) {
+						((Human) humans_.ElementAt(i)).InitGoHome();
+						((Human) humans_.ElementAt(i)).exist_ = false;
+						((Human) humans_.ElementAt(i)).ClearScript();
+						((Human) humans_.ElementAt(i)).enterShopNow_ = false;
+						((Human) humans_.ElementAt(i)).haveAmount_ = 0;
+						((Human) humans_.ElementAt(i)).purchaseAmount_ = 0;
+						((Human) humans_.ElementAt(i)).pickOkashiFlag_ = false;
+						((Human) humans_.ElementAt(i)).dashNow_ = false;
+						((Human) humans_.ElementAt(i)).SetFukidashi(-1,-1,-1);
 					}
 				}
 			}
@@ -536,39 +536,39 @@ namespace form
 				errCode_ = 24;
 				errCode_ = 25;
 				CulcAndSetExistRegiClerk();
-				for(int i4 = 0;i4 < ((java.util.Vector<object>) humans_).Size();i4++) {
-					Human hu2 = (Human) ((java.util.Vector<object>) humans_).ElementAt(i4);
+				for(int i4 = 0;i4 < humans_.Size();i4++) {
+					Human hu2 = (Human) humans_.ElementAt(i4);
 					if(! hu2.exist_) {
 						((java.util.Vector<object>) hu2.effectBurst_).RemoveAllElements();
 					}
 					else {
 						hu2.Update();
 						if(hu2.x_ >= 270.0d || hu2.x_ <= -30.0d) {
-							if(((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).exist_) {
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).InitGoHome();
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).exist_ = false;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).ClearScript();
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).enterShopNow_ = false;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).haveAmount_ = 0;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).purchaseAmount_ = 0;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).pickOkashiFlag_ = false;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).dashNow_ = false;
-								((Human) ((java.util.Vector<object>) humans_).ElementAt(i4)).SetFukidashi(-1,-1,-1);
+							if(((Human) humans_.ElementAt(i4)).exist_) {
+								((Human) humans_.ElementAt(i4)).InitGoHome();
+								((Human) humans_.ElementAt(i4)).exist_ = false;
+								((Human) humans_.ElementAt(i4)).ClearScript();
+								((Human) humans_.ElementAt(i4)).enterShopNow_ = false;
+								((Human) humans_.ElementAt(i4)).haveAmount_ = 0;
+								((Human) humans_.ElementAt(i4)).purchaseAmount_ = 0;
+								((Human) humans_.ElementAt(i4)).pickOkashiFlag_ = false;
+								((Human) humans_.ElementAt(i4)).dashNow_ = false;
+								((Human) humans_.ElementAt(i4)).SetFukidashi(-1,-1,-1);
 							}
 						}
 					}
 				}
 
-				for(int i5 = 0;i5 < ((java.util.Vector<object>) clerk_).Size();i5++) {
-					Human cl = (Human) ((java.util.Vector<object>) clerk_).ElementAt(i5);
+				for(int i5 = 0;i5 < clerk_.Size();i5++) {
+					Human cl = (Human) clerk_.ElementAt(i5);
 					if(! cl.exist_) {
-						((java.util.Vector<object>) cl.effectBurst_).RemoveAllElements();
+						cl.effectBurst_.RemoveAllElements();
 					}
 					else {
 						cl.Update();
 						// A clerk outside 0..240 is removed from clerk_.
 						if(cl.x_ > 240.0d || cl.x_ < 0.0d) {
-							((java.util.Vector<object>) clerk_).RemoveElementAt(i5);
+							clerk_.RemoveElementAt(i5);
 							i5--;
 						}
 					}
@@ -582,8 +582,8 @@ namespace form
 			}
 
 
-			for(int i6 = 0;i6 < ((java.util.Vector<object>) oven_).Size();i6++) {
-				((Oven) ((java.util.Vector<object>) oven_).ElementAt(i6)).Update();
+			for(int i6 = 0;i6 < oven_.Size();i6++) {
+				((Oven) oven_.ElementAt(i6)).Update();
 			}
 			UpdateOkashiConveyor();
 			UpdateOkashiStock();
@@ -627,7 +627,7 @@ namespace form
 				}
 				// A shelf that already holds material asks for confirmation before it is
 				// overwritten.
-				if(((java.util.Vector<object>) ((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(selectShelf_)).goods_.haveMaterial_).Size() > 0) {
+				if(((java.util.Vector<object>) ((Shelf) shelf_.ElementAt(selectShelf_)).goods_.haveMaterial_).Size() > 0) {
 					shelfOverWrite_ = true;
 					return(Push(dialog_));
 				}
@@ -645,7 +645,7 @@ namespace form
 				cursorHideWait_ = 0;
 			}
 			if(apdat_.IsPushSoftLabel(17)) {
-				((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(selectShelf_)).goods_.SetName(true);
+				((Shelf) shelf_.ElementAt(selectShelf_)).goods_.SetName(true);
 			}
 		}
 		else if(selectChelfFlag_) {
@@ -665,14 +665,14 @@ namespace form
 		// Shelf logic runs only in state 0, but prices are recalculated every frame.
 		if(state_ == 0) {
 
-			for(int i7 = 0;i7 < ((java.util.Vector<object>) shelf_).Size();i7++) {
-				((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(i7)).Update();
+			for(int i7 = 0;i7 < shelf_.Size();i7++) {
+				((Shelf) shelf_.ElementAt(i7)).Update();
 			}
 
 		}
 
-		for(int i8 = 0;i8 < ((java.util.Vector<object>) shelf_).Size();i8++) {
-			((Shelf) ((java.util.Vector<object>) shelf_).ElementAt(i8)).UpdateOkashiPrice();
+		for(int i8 = 0;i8 < shelf_.Size();i8++) {
+			((Shelf) shelf_.ElementAt(i8)).UpdateOkashiPrice();
 		}
 		errCode_ = FLAG_CONCOUR_WIN_51;
 
@@ -693,7 +693,7 @@ namespace form
 				debugCustomerSelect_ = 21;
 			}
 			if(canvas_.CheckKeyRepeat(1048576)) {
-				((Human) ((java.util.Vector<object>) humans_).ElementAt(debugCustomerSelect_)).money_lv_ = 10;
+				((Human) humans_.ElementAt(debugCustomerSelect_)).money_lv_ = 10;
 				CheckHumanRequest();
 			}
 		}

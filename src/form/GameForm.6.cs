@@ -81,7 +81,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -149,7 +149,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -218,7 +218,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -286,7 +286,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -355,7 +355,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -423,7 +423,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -492,7 +492,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -559,7 +559,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -628,7 +628,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -695,7 +695,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -764,7 +764,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -831,7 +831,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -895,7 +895,7 @@ namespace form
                                 i = 0;
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -948,7 +948,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1017,7 +1017,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1084,7 +1084,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1153,7 +1153,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1220,7 +1220,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1289,7 +1289,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1356,7 +1356,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1425,7 +1425,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1492,7 +1492,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1561,7 +1561,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1628,7 +1628,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1692,7 +1692,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1759,7 +1759,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1827,7 +1827,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -1894,7 +1894,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {
@@ -1962,7 +1962,7 @@ namespace form
 
                                 if (nowAddMaterialToReserv_)
                                 {
-                                    ((data.Material)((data.Material)materialAll_.ElementAt(j))).CopyMaterial(MakingForm.nextMaterial);
+                                    ((data.Material)materialAll_.ElementAt(j)).CopyMaterial(MakingForm.nextMaterial);
                                 }
                                 else
                                 {
@@ -2029,7 +2029,7 @@ namespace form
 
                                     if (nowAddMaterialToReserv_)
                                     {
-                                        ((data.Material)((data.Material)materialAll_.ElementAt(a))).CopyMaterial(MakingForm.nextMaterial);
+                                        ((data.Material)materialAll_.ElementAt(a)).CopyMaterial(MakingForm.nextMaterial);
                                     }
                                     else
                                     {

@@ -23,9 +23,9 @@ namespace main
                 // failure, so the id left when an exception escapes identifies the section being
                 // decoded.
                 form.TitleForm.SetErrorId(1);
-                ((Vector<object>) form.GameForm.humans_).RemoveAllElements();
-                ((Vector<object>) form.GameForm.charas_).RemoveAllElements();
-                ((Vector<object>) form.GameForm.clerk_).RemoveAllElements();
+                form.GameForm.humans_.RemoveAllElements();
+                form.GameForm.charas_.RemoveAllElements();
+                form.GameForm.clerk_.RemoveAllElements();
 
                 // humans_, charas_ and clerk_ were just emptied and are rebuilt here before any
                 // data is read. Later loops deserialize into existing elements by index instead of
@@ -78,7 +78,7 @@ namespace main
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[0]);
                 int size = StreamUtil.ReadInt(bais);
                 for (int i = 0; i < size; ++i) {
-                    ((data.Shelf) ((Vector<object>) form.GameForm.shelf_).ElementAt(i)).Deserialize(bais);
+                    ((data.Shelf) form.GameForm.shelf_.ElementAt(i)).Deserialize(bais);
                 }
 
                 bais.Close();
@@ -132,7 +132,7 @@ namespace main
 
                 // Customers are decoded, in stored order, into the entries created earlier.
                 for (int i = 0; i < size; ++i) {
-                    ((game.Human) ((Vector<object>) form.GameForm.humans_).ElementAt(i)).Deserialize(bais);
+                    ((game.Human) form.GameForm.humans_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(9);
@@ -140,7 +140,7 @@ namespace main
                 size = StreamUtil.ReadInt(bais);
 
                 for (int i = 0; i < size; ++i) {
-                    ((game.Human) ((Vector<object>) form.GameForm.clerk_).ElementAt(i)).Deserialize(bais);
+                    ((game.Human) form.GameForm.clerk_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(10);
@@ -206,7 +206,7 @@ namespace main
                 // Materials and recipes are also decoded in place, so materialAll_ and allRecipe_
                 // must already hold the stored number of entries.
                 for (int i = 0; i < size; ++i) {
-                    ((data.Material) ((Vector<object>) form.GameForm.materialAll_).ElementAt(i)).Deserialize(bais);
+                    ((data.Material) form.GameForm.materialAll_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(16);
@@ -214,7 +214,7 @@ namespace main
                 size = StreamUtil.ReadInt(bais);
 
                 for (int i = 0; i < size; ++i) {
-                    ((data.Sweets) ((Vector<object>) form.GameForm.allRecipe_).ElementAt(i)).Deserialize(bais);
+                    ((data.Sweets) form.GameForm.allRecipe_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(17);
@@ -222,27 +222,27 @@ namespace main
                 // Entries are appended here, not filled in place, so the vector must be empty
                 // first. Otherwise ElementAt(i) would return an old entry while the new one sits
                 // at the end.
-                if (((Vector<object>) form.GameForm.allMoveSellOccurenece_).Size() > 0) {
-                    ((Vector<object>) form.GameForm.allMoveSellOccurenece_).RemoveAllElements();
+                if (form.GameForm.allMoveSellOccurenece_.Size() > 0) {
+                    form.GameForm.allMoveSellOccurenece_.RemoveAllElements();
                 }
 
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[37]);
                 size = StreamUtil.ReadInt(bais);
 
                 for (int i = 0; i < size; ++i) {
-                    ((Vector<object>) form.GameForm.allMoveSellOccurenece_).AddElement(new data.MoveSellOccurence(0, 0, 0));
+                    form.GameForm.allMoveSellOccurenece_.AddElement(new data.MoveSellOccurence(0, 0, 0));
 
                     // The first entry is decoded with 0L as the third argument. Every later entry
                     // is decoded with the first entry's releaseTime_ and then takes the first
                     // entry's placeID_. So the first entry must be read before the others, and
                     // stream order matters.
                     if (i == 0) {
-                        ((data.MoveSellOccurence) ((Vector<object>) form.GameForm.allMoveSellOccurenece_).ElementAt(i)).Deserialize(bais, i, 0L);
+                        ((data.MoveSellOccurence) form.GameForm.allMoveSellOccurenece_.ElementAt(i)).Deserialize(bais, i, 0L);
                     } else {
                         // This reads element 0 after it was deserialized on the first pass.
-                        long tempLong = ((data.MoveSellOccurence) ((Vector<object>) form.GameForm.allMoveSellOccurenece_).ElementAt(0)).releaseTime_;
-                        ((data.MoveSellOccurence) ((Vector<object>) form.GameForm.allMoveSellOccurenece_).ElementAt(i)).Deserialize(bais, i, tempLong);
-                        ((data.MoveSellOccurence) ((Vector<object>) form.GameForm.allMoveSellOccurenece_).ElementAt(i)).placeID_ = ((data.MoveSellOccurence) ((Vector<object>) form.GameForm.allMoveSellOccurenece_).ElementAt(0)).placeID_;
+                        long tempLong = ((data.MoveSellOccurence) form.GameForm.allMoveSellOccurenece_.ElementAt(0)).releaseTime_;
+                        ((data.MoveSellOccurence) form.GameForm.allMoveSellOccurenece_.ElementAt(i)).Deserialize(bais, i, tempLong);
+                        ((data.MoveSellOccurence) form.GameForm.allMoveSellOccurenece_.ElementAt(i)).placeID_ = ((data.MoveSellOccurence) form.GameForm.allMoveSellOccurenece_.ElementAt(0)).placeID_;
                     }
                 }
 
@@ -429,8 +429,8 @@ namespace main
 
                 form.TitleForm.SetErrorId(30);
 
-                if (((Vector<object>) form.GameForm.doughStock_).Size() > 0) {
-                    ((Vector<object>) form.GameForm.doughStock_).RemoveAllElements();
+                if (form.GameForm.doughStock_.Size() > 0) {
+                    form.GameForm.doughStock_.RemoveAllElements();
                 }
 
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[14]);
@@ -440,14 +440,14 @@ namespace main
                 // filled from the stream. The vector is cleared first because entries are
                 // appended.
                 for (int i = 0; i < size; ++i) {
-                    ((Vector<object>) form.GameForm.doughStock_).AddElement(new data.Dough(0, 0, i));
-                    ((data.Dough) ((Vector<object>) form.GameForm.doughStock_).ElementAt(i)).Deserialize(bais);
+                    form.GameForm.doughStock_.AddElement(new data.Dough(0, 0, i));
+                    ((data.Dough) form.GameForm.doughStock_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(31);
 
-                if (((Vector<object>) form.GameForm.okashiOnConveyor).Size() > 0) {
-                    ((Vector<object>) form.GameForm.okashiOnConveyor).RemoveAllElements();
+                if (form.GameForm.okashiOnConveyor.Size() > 0) {
+                    form.GameForm.okashiOnConveyor.RemoveAllElements();
                 }
 
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[15]);
@@ -455,8 +455,8 @@ namespace main
 
                 // Conveyor items use the same clear, append, then decode pattern.
                 for (int i = 0; i < size; ++i) {
-                    ((Vector<object>) form.GameForm.okashiOnConveyor).AddElement(new data.TempOkashi(0, 0, 0, false));
-                    ((data.TempOkashi) ((Vector<object>) form.GameForm.okashiOnConveyor).ElementAt(i)).Deserialize(bais);
+                    form.GameForm.okashiOnConveyor.AddElement(new data.TempOkashi(0, 0, 0, false));
+                    ((data.TempOkashi) form.GameForm.okashiOnConveyor.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(32);
@@ -470,8 +470,8 @@ namespace main
 
                 form.TitleForm.SetErrorId(33);
 
-                if (((Vector<object>) form.GameForm.haveItem_).Size() > 0) {
-                    ((Vector<object>) form.GameForm.haveItem_).RemoveAllElements();
+                if (form.GameForm.haveItem_.Size() > 0) {
+                    form.GameForm.haveItem_.RemoveAllElements();
                 }
 
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[17]);
@@ -479,8 +479,8 @@ namespace main
 
                 // Held items use the same clear, append, then decode pattern.
                 for (int i = 0; i < size; ++i) {
-                    ((Vector<object>) form.GameForm.haveItem_).AddElement(new data.ItemData(0));
-                    ((data.ItemData) ((Vector<object>) form.GameForm.haveItem_).ElementAt(i)).Deserialize(bais);
+                    form.GameForm.haveItem_.AddElement(new data.ItemData(0));
+                    ((data.ItemData) form.GameForm.haveItem_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(34);
@@ -1052,16 +1052,16 @@ namespace main
                 form.TitleForm.SetErrorId(64);
 
                 // Dendou entries in bins[95] use the same clear, append, then decode pattern.
-                if (((Vector<object>) form.GameForm.availDendouAll_).Size() > 0) {
-                    ((Vector<object>) form.GameForm.availDendouAll_).RemoveAllElements();
+                if (form.GameForm.availDendouAll_.Size() > 0) {
+                    form.GameForm.availDendouAll_.RemoveAllElements();
                 }
 
                 bais = new ByteArrayInputStream(GetInstance().save_.bins[95]);
                 size = StreamUtil.ReadInt(bais);
 
                 for (int i = 0; i < size; ++i) {
-                    ((Vector<object>) form.GameForm.availDendouAll_).AddElement(new data.Dendou());
-                    ((data.Dendou) ((Vector<object>) form.GameForm.availDendouAll_).ElementAt(i)).Deserialize(bais);
+                    form.GameForm.availDendouAll_.AddElement(new data.Dendou());
+                    ((data.Dendou) form.GameForm.availDendouAll_.ElementAt(i)).Deserialize(bais);
                 }
 
                 form.TitleForm.SetErrorId(65);
@@ -1117,8 +1117,8 @@ namespace main
                 // runs on that shelf. This runs after the offline-time step, so it sees the state
                 // that step left.
                 for (int i = 0; i < 7; ++i) {
-                    form.GameForm.shelfReserve_[i] = ((data.Shelf) ((Vector<object>) form.GameForm.shelf_).ElementAt(i)).amountsOfGoods_;
-                    ((data.Shelf) ((Vector<object>) form.GameForm.shelf_).ElementAt(i)).CulcTrendBoost();
+                    form.GameForm.shelfReserve_[i] = ((data.Shelf) form.GameForm.shelf_.ElementAt(i)).amountsOfGoods_;
+                    ((data.Shelf) form.GameForm.shelf_.ElementAt(i)).CulcTrendBoost();
                 }
 
                 form.TitleForm.SetErrorId(69);
