@@ -797,7 +797,7 @@ namespace form
 			if (masutemp < 0)
 			{
 				// Negative indices count back from the end: -1 on a 12-square board gives 11.
-				masu						 = (int)sugorokuMap_.Length + masutemp;
+				masu						 = sugorokuMap_.Length + masutemp;
 			}
 
 			//すごろく用の配列に入っているマスの長さで余りをとって
@@ -1010,7 +1010,7 @@ namespace form
 				//もしトップなら
 				if (masutemp < 0)
 				{
-					masu						 = (int)sugorokuJPMap_.Length + masutemp;
+					masu						 = sugorokuJPMap_.Length + masutemp;
 				}
 
 				//人気度＆新製品モード用のマスの配列を基に余りをとって

@@ -71,7 +71,7 @@ namespace main
                 // This is the count-prefixed layout used by most bins below: an int with the entry
                 // count, then that many entries in list order. Here each install entry writes
                 // itself through its own Save method.
-                StreamUtil.WriteInt(byteArrayOutputStream, (int)instance_.installList_.Length);
+                StreamUtil.WriteInt(byteArrayOutputStream, instance_.installList_.Length);
                 for (int i = 0; i < instance_.installList_.Length; i++)
                 {
                     instance_.installList_[i].Save(byteArrayOutputStream);
