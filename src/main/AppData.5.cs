@@ -27,27 +27,27 @@ namespace main
 			g.FillRect((float)(x + 1), (float)y, (float)(w - 2), (float)h);
 			// Thumb position and length are proportional to the track. With h 100, maximum 9,
 			// largeChange 5 and value 2, the thumb starts at y + 20 and is 50 long.
-			int num = y + value * h / (maximum + 1);
-			int num2 = largeChange * h / (maximum + 1);
-			if (num + num2 > y + h)
+			int thumbTop = y + value * h / (maximum + 1);
+			int thumbLength = largeChange * h / (maximum + 1);
+			if (thumbTop + thumbLength > y + h)
 			{
-				num2 = y + h - num;
+				thumbLength = y + h - thumbTop;
 			}
 			// A thumb shorter than 18 px is stretched to 18 and spread over h - 18, so value ==
 			// maximum still puts it at the bottom. The maximum >= 1 check guards the division.
-			if (num2 < 18 && maximum >= 1)
+			if (thumbLength < 18 && maximum >= 1)
 			{
-				num2 = 18;
-				num = y + (h - num2) * value / maximum;
+				thumbLength = 18;
+				thumbTop = y + (h - thumbLength) * value / maximum;
 			}
 			g.SetColor(Graphics.GetColorOfRGB(0, 120, RESCOM_SEB_PLAN_SELECT_WINDOW));
-			g.FillRect((float)x, (float)num, (float)w, (float)num2);
+			g.FillRect((float)x, (float)thumbTop, (float)w, (float)thumbLength);
 			g.SetColor(Graphics.GetColorOfRGB(0, 139, RESCOM_SEB_TYOUTYO_YELLOW));
-			g.FillRect((float)x, (float)num, (float)w, (float)(num2 - 1));
+			g.FillRect((float)x, (float)thumbTop, (float)w, (float)(thumbLength - 1));
 			g.SetColor(Graphics.GetColorOfRGB(42, RESCOM_SEB_USE_RECIPE, RESCOM_SEB_MOVE_MEDAL_FRAME));
-			g.FillRect((float)x, (float)(num + 1), (float)(w - 1), (float)(num2 - 3));
+			g.FillRect((float)x, (float)(thumbTop + 1), (float)(w - 1), (float)(thumbLength - 3));
 			g.SetColor(Graphics.GetColorOfRGB(87, RESCOM_SEB_TRESURE_BOTTOM_CLOSE, RESCOM_SEB_MOVE_MEDAL_FRAME));
-			g.FillRect((float)x, (float)(num + 1), (float)(w - 1), (float)(num2 - 3));
+			g.FillRect((float)x, (float)(thumbTop + 1), (float)(w - 1), (float)(thumbLength - 3));
 		}
 		public void DrawMoney(Graphics g)
 		{
@@ -60,55 +60,55 @@ namespace main
 			{
 				g.SetColor(0, 0, 0);
 			}
-			string str = CommaSeparate(this.secureMoney_.Get());
-			g.DrawString(str + this.GetCurrncy(), 234f, 7f, 4);
+			string moneyText = CommaSeparate(this.secureMoney_.Get());
+			g.DrawString(moneyText + this.GetCurrncy(), 234f, 7f, 4);
 		}
 		public void DrawSeason(Graphics g)
 		{
 			// ints[2] is expected in 0..11. Icons go in runs of three that wrap: 11, 0 and 1 share
 			// frame 3, then 2-4, 5-7 and 8-10. Any other value passes -1 to DrawSeb.
-			int num = (int)this.save_.ints[2];
-			int num2 = -1;
-			switch (num + 1)
+			int month = (int)this.save_.ints[2];
+			int seasonFrame = -1;
+			switch (month + 1)
 			{
 			case 1:
-				num2 = 3;
+				seasonFrame = 3;
 				break;
 			case 2:
-				num2 = 3;
+				seasonFrame = 3;
 				break;
 			case 3:
-				num2 = 0;
+				seasonFrame = 0;
 				break;
 			case 4:
-				num2 = 0;
+				seasonFrame = 0;
 				break;
 			case 5:
-				num2 = 0;
+				seasonFrame = 0;
 				break;
 			case 6:
-				num2 = 1;
+				seasonFrame = 1;
 				break;
 			case 7:
-				num2 = 1;
+				seasonFrame = 1;
 				break;
 			case 8:
-				num2 = 1;
+				seasonFrame = 1;
 				break;
 			case 9:
-				num2 = 2;
+				seasonFrame = 2;
 				break;
 			case 10:
-				num2 = 2;
+				seasonFrame = 2;
 				break;
 			case 11:
-				num2 = 2;
+				seasonFrame = 2;
 				break;
 			case 12:
-				num2 = 3;
+				seasonFrame = 3;
 				break;
 			}
-			resCom_.DrawSeb(g, 3f, 3f, 38, num2);
+			resCom_.DrawSeb(g, 3f, 3f, 38, seasonFrame);
 		}
 		public void DebugDraw(Graphics g)
 		{
@@ -126,8 +126,8 @@ namespace main
 				}
 				if (Config.SHOW_MEM)
 				{
-					int num = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
-					this.DrawNumImage(g, 56, (long)num, RESCOM_SEB_TASSEIRITU, RESCOM_SEB_MOVE_SALE_NUMBER, 4);
+					int freeMemoryKb = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
+					this.DrawNumImage(g, 56, (long)freeMemoryKb, RESCOM_SEB_TASSEIRITU, RESCOM_SEB_MOVE_SALE_NUMBER, 4);
 				}
 				if (MyConfig.SHOW_IMG_INFO)
 				{
@@ -147,8 +147,8 @@ namespace main
 			}
 			if (Config.SHOW_MEM)
 			{
-				int num2 = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
-				this.DrawNumImage(g, 56, (long)num2, 45, RESCOM_SEB_TYOUTYO_WHITE, 4);
+				int freeMemoryKb = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
+				this.DrawNumImage(g, 56, (long)freeMemoryKb, 45, RESCOM_SEB_TYOUTYO_WHITE, 4);
 			}
 			if (MyConfig.SHOW_IMG_INFO)
 			{
@@ -159,8 +159,8 @@ namespace main
 			{
 				this.DrawNumImage(g, 56, (long)Config.drawImageCount_, 120, RESCOM_SEB_TYOUTYO_WHITE, 4);
 				// Image area is shown per mille of 57600, so an area of 28800 reads 500.
-				long value = Config.drawImageArea_ * 1000L / 57600L;
-				this.DrawNumImage(g, 56, value, 150, RESCOM_SEB_TYOUTYO_WHITE, 4);
+				long imageAreaPerMille = Config.drawImageArea_ * 1000L / 57600L;
+				this.DrawNumImage(g, 56, imageAreaPerMille, 150, RESCOM_SEB_TYOUTYO_WHITE, 4);
 				this.DrawNumImage(g, 56, Config.createImageArea_ * 1000L / 57600L, RESCOM_SEB_SAMPLING_DAMAGE, RESCOM_SEB_TYOUTYO_WHITE, 4);
 			}
 			g.PopClip();
@@ -171,8 +171,8 @@ namespace main
 		/// </summary>
 		public void DrawInfo(Graphics g, long value, int[] pos, int w, int color, bool percent, string text)
 		{
-			bool flag = Canvas.GetInstance().GetHeight() > RESCOM_SEB_TASSEIRITU;
-			if (flag)
+			bool isTallScreen = Canvas.GetInstance().GetHeight() > RESCOM_SEB_TASSEIRITU;
+			if (isTallScreen)
 			{
 				g.SetColor(color);
 				g.DrawRect((float)(pos[0] - 1), (float)(pos[1] + 3), (float)(w + 2 - 1), 13f);
@@ -187,7 +187,7 @@ namespace main
 			{
 				this.DrawNumImage(g, 56, value, pos[0] + 18, pos[1] + 6 + 20, w);
 			}
-			if (flag)
+			if (isTallScreen)
 			{
 				pos[0] += w + 5;
 			}
@@ -267,8 +267,8 @@ namespace main
 		public void DrawPopupBuffer(Graphics g, int x, int y)
 		{
 			// Only the first two queued popups are drawn.
-			int num = (this.popupBuffer_.Size() >= 2) ? 2 : this.popupBuffer_.Size();
-			for (int i = 0; i < num; i++)
+			int drawCount = (this.popupBuffer_.Size() >= 2) ? 2 : this.popupBuffer_.Size();
+			for (int i = 0; i < drawCount; i++)
 			{
 				AppData.Popup popup = (AppData.Popup)this.popupBuffer_.ElementAt(i);
 				this.DrawPopup(g, x, y + popup.y_, popup);
@@ -280,14 +280,14 @@ namespace main
 		/// </summary>
 		public void UpdatePopupBuffer()
 		{
-			int num = 0;
-			int num2 = 0;
+			int index = 0;
+			int removed = 0;
 			// The initial size bounds the number of removals in one update, so the loop ends even
 			// when items are removed.
-			int num3 = this.popupBuffer_.Size();
-			while (num2 < num3 && num < this.popupBuffer_.Size())
+			int initialSize = this.popupBuffer_.Size();
+			while (removed < initialSize && index < this.popupBuffer_.Size())
 			{
-				AppData.Popup popup = (AppData.Popup)this.popupBuffer_.ElementAt(num);
+				AppData.Popup popup = (AppData.Popup)this.popupBuffer_.ElementAt(index);
 				if (popup.frame_ != 2147483647)
 				{
 					if (popup.frame_ == 0)
@@ -298,50 +298,50 @@ namespace main
 					popup.frame_++;
 					if (popup.frame_ >= popup.frameEnd_)
 					{
-						this.popupBuffer_.RemoveElementAt(num);
-						num2++;
+						this.popupBuffer_.RemoveElementAt(index);
+						removed++;
 						continue;
 					}
 				}
-				int num4 = 0;
+				int offsetY = 0;
 				if (popup.frame_ != 2147483647)
 				{
 					if (popup.type_ != 4)
 					{
 						if (popup.frame_ < 6)
 						{
-							num4 = popup.frame_ * 2 * -2;
+							offsetY = popup.frame_ * 2 * -2;
 						}
 						else if (popup.frame_ > popup.frameEnd_ - 6)
 						{
-							num4 = (popup.frameEnd_ - popup.frame_) * 2 * -2;
+							offsetY = (popup.frameEnd_ - popup.frame_) * 2 * -2;
 						}
 						else
 						{
-							num4 = -22;
+							offsetY = -22;
 						}
-						if (num4 < -22)
+						if (offsetY < -22)
 						{
-							num4 = -22;
+							offsetY = -22;
 						}
 					}
 					else
 					{
 						if (popup.frame_ < 6)
 						{
-							num4 = popup.frame_ * 2 * -3;
+							offsetY = popup.frame_ * 2 * -3;
 						}
 						else if (popup.frame_ > popup.frameEnd_ - 6)
 						{
-							num4 = (popup.frameEnd_ - popup.frame_) * 2 * -3;
+							offsetY = (popup.frameEnd_ - popup.frame_) * 2 * -3;
 						}
 						else
 						{
-							num4 = -35;
+							offsetY = -35;
 						}
-						if (num4 < -35)
+						if (offsetY < -35)
 						{
-							num4 = -35;
+							offsetY = -35;
 						}
 					}
 				}
@@ -349,8 +349,8 @@ namespace main
 				// first 6 frames, held at -22, and back down over the last 6. With frameEnd_ 60,
 				// frame 3 gives -12 and frame 57 gives (60-57)*-4 = -12. Type 4 moves 6 px per
 				// frame and holds at -35.
-				popup.y_ = num4;
-				num++;
+				popup.y_ = offsetY;
+				index++;
 				// Processing stops at a popup with at least 12 frames still to go, so the next one
 				// only starts (sound and slide) once the one ahead is within its last 12 frames.
 				if (popup.frame_ <= popup.frameEnd_ - 12)
@@ -363,8 +363,8 @@ namespace main
 		{
 			try
 			{
-				int num2 = x + 6;
-				int num3 = y + 6;
+				int innerX = x + 6;
+				int innerY = y + 6;
 				Font font = g.GetFont(null);
 				// The original font size is saved because non-Japanese text is drawn at size 10
 				// and the size is restored at the end.
@@ -381,19 +381,19 @@ namespace main
 					if (popup.type_ == 6)
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
-						g.DrawString("臨時収入", (float)(x + 6), (float)num3, 1);
-						g.DrawString2(popup.text_, (float)(x + 207), (float)num3, 4);
+						g.DrawString("臨時収入", (float)(x + 6), (float)innerY, 1);
+						g.DrawString2(popup.text_, (float)(x + 207), (float)innerY, 4);
 					}
 					else if (popup.type_ == 7)
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
-						g.DrawString("満足ﾒﾀﾞﾙ", (float)(x + 26), (float)num3, 1);
-						g.DrawString2(popup.text_, (float)(x + 88), (float)num3, 1);
+						g.DrawString("満足ﾒﾀﾞﾙ", (float)(x + 26), (float)innerY, 1);
+						g.DrawString2(popup.text_, (float)(x + 88), (float)innerY, 1);
 					}
 					else if (popup.type_ == 4)
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
-						g.DrawString2(popup.text_, (float)(num2 + 33), (float)(num3 + 12), 1);
+						g.DrawString2(popup.text_, (float)(innerX + 33), (float)(innerY + 12), 1);
 					}
 					else if (popup.type_ == 9)
 					{
@@ -402,81 +402,81 @@ namespace main
 						// which was worked out when the popup was added.
 						if (popup.material_.genre_ == 1)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 1);
 						}
 						else if (popup.material_.genre_ == 2)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 2);
 						}
 						else if (popup.material_.genre_ == 4)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 0);
 						}
 						else
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, popup.drawIconId_);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 0, popup.drawIconId_);
 						}
-						g.DrawString2(popup.text_, (float)(num2 + 16), (float)num3, 1);
+						g.DrawString2(popup.text_, (float)(innerX + 16), (float)innerY, 1);
 					}
 					else if (popup.type_ == 10)
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 1);
 						if (popup.material_.genre_ == 1)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 1);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 1);
 						}
 						else if (popup.material_.genre_ == 2)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 2);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 2);
 						}
 						else if (popup.material_.genre_ == 4)
 						{
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 1, 0);
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 1, 0);
 						}
 						else
 						{
 							// Type 10 picks the icon from okashiKind_ rather than from a stored
 							// draw ID.
-							int num4 = popup.material_.okashiKind_;
-							resBox_.DrawSeb(g, (float)(num2 + 2), (float)(num3 + 2), 0, num4);
+							int okashiKind = popup.material_.okashiKind_;
+							resBox_.DrawSeb(g, (float)(innerX + 2), (float)(innerY + 2), 0, okashiKind);
 						}
-						g.DrawString2(popup.text_, (float)(num2 + 16), (float)num3, 1);
+						g.DrawString2(popup.text_, (float)(innerX + 16), (float)innerY, 1);
 					}
 					else if (popup.type_ == 11)
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 0);
-						int num5 = surface.GameView.GetInstance().GetGameHeight() - 53;
-						int num6 = 0;
-						int num7 = 22;
+						int clipBottom = surface.GameView.GetInstance().GetGameHeight() - 53;
+						int treasureOffset = 0;
+						int clipHeight = 22;
 						if (GameForm.showTresureEventNow_)
 						{
-							num6 = 18;
+							treasureOffset = 18;
 						}
-						g.ClipRect(0f, (float)(num5 - num6 - num7), (float)GameForm.VIEW_W, (float)num7, true);
-						popup.lvupChara.Draw(g, num2 + RESCOM_SEB_OPEN_CLERK + 3, num3 + 20 + 3, 0);
-						num5 = surface.GameView.GetInstance().GetGameHeight() - 53;
-						num6 = 0;
-						num7 = 22;
+						g.ClipRect(0f, (float)(clipBottom - treasureOffset - clipHeight), (float)GameForm.VIEW_W, (float)clipHeight, true);
+						popup.lvupChara.Draw(g, innerX + RESCOM_SEB_OPEN_CLERK + 3, innerY + 20 + 3, 0);
+						clipBottom = surface.GameView.GetInstance().GetGameHeight() - 53;
+						treasureOffset = 0;
+						clipHeight = 22;
 						if (GameForm.showTresureEventNow_)
 						{
-							num6 = 18;
+							treasureOffset = 18;
 						}
-						g.ClipRect(0f, (float)(num5 - num6 - num7), (float)GameForm.VIEW_W, (float)num7, true);
+						g.ClipRect(0f, (float)(clipBottom - treasureOffset - clipHeight), (float)GameForm.VIEW_W, (float)clipHeight, true);
 						g.SetColor(AppData.COLOR_TEXT_BLACK);
-						g.DrawString2(popup.charaName_, (float)(num2 + 37), (float)num3, 2);
-						g.DrawString2("<co=0000FF>" + system.BririlinText.LT("所持金") + "</co>" + CommaSeparate(popup.lvupMoney_) + this.GetCurrncy(), (float)(num2 + RESCOM_SEB_PLAN_SELECT_WINDOW - 1), (float)num3, 4);
-						resCom_.DrawSeb(g, (float)(num2 + 60 + 13), (float)num3, 59);
+						g.DrawString2(popup.charaName_, (float)(innerX + 37), (float)innerY, 2);
+						g.DrawString2("<co=0000FF>" + system.BririlinText.LT("所持金") + "</co>" + CommaSeparate(popup.lvupMoney_) + this.GetCurrncy(), (float)(innerX + RESCOM_SEB_PLAN_SELECT_WINDOW - 1), (float)innerY, 4);
+						resCom_.DrawSeb(g, (float)(innerX + 60 + 13), (float)innerY, 59);
 					}
 					else
 					{
 						resCom_.DrawSeb(g, (float)x, (float)y, 60, 2);
 						if (Language.Japanese())
 						{
-							g.DrawString2(popup.text_, (float)num2, (float)num3, 1);
+							g.DrawString2(popup.text_, (float)innerX, (float)innerY, 1);
 						}
 						else
 						{
-							TextLayout.Draw(g, popup.text_, (float)num2, (float)(num3 - 1), (float)210, (float)12, g.GetColor(), 1, 33);
+							TextLayout.Draw(g, popup.text_, (float)innerX, (float)(innerY - 1), (float)210, (float)12, g.GetColor(), 1, 33);
 						}
 					}
 				}
@@ -493,8 +493,8 @@ namespace main
 		{
 			for (int i = 0; i < this.popupBuffer_.Size(); i++)
 			{
-				AppData.Popup popup2 = (AppData.Popup)this.popupBuffer_.ElementAt(i);
-				if (popup2 == popup)
+				AppData.Popup queuedPopup = (AppData.Popup)this.popupBuffer_.ElementAt(i);
+				if (queuedPopup == popup)
 				{
 					return true;
 				}
@@ -524,25 +524,25 @@ namespace main
 			{
 				return 0;
 			}
-			int num2 = num;
-			int num4 = 0;
-			while (num2 > 10)
+			int remainder = num;
+			int exponent = 0;
+			while (remainder > 10)
 			{
-				num2 /= 10;
-				num4++;
+				remainder /= 10;
+				exponent++;
 			}
-			num2 = num;
-			while (num4 > 0)
+			remainder = num;
+			while (exponent > 0)
 			{
-				int num5 = 1;
-				for (int j = 0; j < num4; j++)
+				int powerOfTen = 1;
+				for (int j = 0; j < exponent; j++)
 				{
-					num5 *= 10;
+					powerOfTen *= 10;
 				}
-				num2 -= num2 / num5 * num5;
-				num4--;
+				remainder -= remainder / powerOfTen * powerOfTen;
+				exponent--;
 			}
-			return 10 - num2;
+			return 10 - remainder;
 		}
 		public void DrawHasen(Graphics g, int x, int y, int width, int height)
 		{
@@ -565,13 +565,13 @@ namespace main
 		/// </summary>
 		public int GetYearCount()
 		{
-			int num = 0;
-			num = (int)(this.save_.ints[1] + 1);
+			int yearCount = 0;
+			yearCount = (int)(this.save_.ints[1] + 1);
 			if (this.save_.ints[2] < 3)
 			{
-				num--;
+				yearCount--;
 			}
-			return num;
+			return yearCount;
 		}
 		/// <summary>
 		/// Caps at 2999. There is no lower bound, so a negative add can take the count below zero.
@@ -620,9 +620,9 @@ namespace main
 			{
 				return;
 			}
-			int num = RESCOM_SEB_MENU_SELECT2;
-			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num - 4), (float)y, 156, 0);
-			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), x + 47 - 4 - this.medal_frame_off_x + num, y + 4, 4);
+			int offsetX = RESCOM_SEB_MENU_SELECT2;
+			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + offsetX - 4), (float)y, 156, 0);
+			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), x + 47 - 4 - this.medal_frame_off_x + offsetX, y + 4, 4);
 		}
 		public void SetMedalFrame(int time)
 		{
@@ -653,10 +653,10 @@ namespace main
 		}
 		public void DrawMedal2(Graphics g, int x, int y)
 		{
-			int num2 = RESCOM_SEB_COM_TREND_GAUGE_MINI;
-			int num3 = 26;
-			resCom_.DrawSeb(g, (float)num2, (float)num3, 156, 0);
-			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), num2 + 43 + 4, num3 + 4, 4);
+			int medalX = RESCOM_SEB_COM_TREND_GAUGE_MINI;
+			int medalY = 26;
+			resCom_.DrawSeb(g, (float)medalX, (float)medalY, 156, 0);
+			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetMedal(), medalX + 43 + 4, medalY + 4, 4);
 		}
 		public void AddPlatinumMedal(int add)
 		{
@@ -687,8 +687,8 @@ namespace main
 			GameForm.SetAutoSave();
 			// The purchased-coin side is charged first. Whatever SubPurchaseCoin returns is then
 			// taken from the ticket balance.
-			int num = MyBilling.GetInstance().SubPurchaseCoin(sub);
-			this.secureTicket_ = new SecureInt(this.secureTicket_.Get() - num);
+			int uncovered = MyBilling.GetInstance().SubPurchaseCoin(sub);
+			this.secureTicket_ = new SecureInt(this.secureTicket_.Get() - uncovered);
 			return true;
 		}
 		/// <summary>
@@ -708,13 +708,13 @@ namespace main
 			{
 				return;
 			}
-			int num3 = RESCOM_SEB_MENU_SELECT2;
-			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + num3 - 4), (float)y, 156, 1);
-			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), x + 47 - 4 - this.medal_frame_off_x + num3, y + 4, 4);
+			int offsetX = RESCOM_SEB_MENU_SELECT2;
+			resCom_.DrawSeb(g, (float)(x - this.medal_frame_off_x + offsetX - 4), (float)y, 156, 1);
+			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), x + 47 - 4 - this.medal_frame_off_x + offsetX, y + 4, 4);
 			if (Config.DEBUG && !FormManager.GetInstance().IsCapturing())
 			{
 				g.SetColor(RESCOM_SEB_MOVE_MEDAL_FRAME, 0, 0);
-				g.DrawString(string.Concat(string.Empty, this.secureTicket_.Get(), "/", MyBilling.GetInstance().GetPurchaseCoin(), "枚"), (float)(x + 47 - 4 - this.medal_frame_off_x + num3), (float)(y + 4 - 12), 4);
+				g.DrawString(string.Concat(string.Empty, this.secureTicket_.Get(), "/", MyBilling.GetInstance().GetPurchaseCoin(), "枚"), (float)(x + 47 - 4 - this.medal_frame_off_x + offsetX), (float)(y + 4 - 12), 4);
 			}
 		}
 		public void SetPlatinumMedalFrame(int time)
@@ -723,14 +723,14 @@ namespace main
 		}
 		public void DrawPlatinumMedal2(Graphics g, int x, int y)
 		{
-			int num4 = 132;
-			int num5 = 26;
-			resCom_.DrawSeb(g, (float)num4, (float)num5, 156, 1);
-			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), num4 + 43 + 4, num5 + 4, 4);
+			int medalX = 132;
+			int medalY = 26;
+			resCom_.DrawSeb(g, (float)medalX, (float)medalY, 156, 1);
+			AppData.GetInstance().DrawNumImage(g, 93, (long)this.GetPlatinumMedal(), medalX + 43 + 4, medalY + 4, 4);
 			if (Config.DEBUG && !FormManager.GetInstance().IsCapturing())
 			{
 				g.SetColor(0, 0, RESCOM_SEB_MOVE_MEDAL_FRAME);
-				g.DrawString(string.Concat(string.Empty, this.secureTicket_.Get(), "/", MyBilling.GetInstance().GetPurchaseCoin(), "枚"), (float)(num4 + 43 + 4), (float)(num5 + 4 - 12), 4);
+				g.DrawString(string.Concat(string.Empty, this.secureTicket_.Get(), "/", MyBilling.GetInstance().GetPurchaseCoin(), "枚"), (float)(medalX + 43 + 4), (float)(medalY + 4 - 12), 4);
 			}
 		}
 		/// <summary>
@@ -798,10 +798,10 @@ namespace main
 		}
 		public void DrawMemory(Graphics g, int x, int y)
 		{
-			int num = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
+			int freeMemoryKb = (int)(java.lang.JRuntime.GetRuntime().FreeMemory() / 1024L);
 			g.SetColor(RESCOM_SEB_MOVE_MEDAL_FRAME, RESCOM_SEB_MOVE_MEDAL_FRAME, RESCOM_SEB_MOVE_MEDAL_FRAME);
 			g.FillRect((float)(x - 20), (float)(y - 2), (float)22, (float)12);
-			this.DrawNumImage(g, 56, (long)num, x, y, 4);
+			this.DrawNumImage(g, 56, (long)freeMemoryKb, x, y, 4);
 		}
 		public void DrawTorofi(Graphics g, int x, int y, int kind)
 		{
@@ -816,12 +816,12 @@ namespace main
 		/// </summary>
 		public int GetClerkMax()
 		{
-			int num = 3 + GameForm.GetKindItem(4);
-			if (num > 6)
+			int clerkMax = 3 + GameForm.GetKindItem(4);
+			if (clerkMax > 6)
 			{
-				num = 6;
+				clerkMax = 6;
 			}
-			return num;
+			return clerkMax;
 		}
 		/// <summary>
 		/// Each monthly add also adds to the matching yearly total. Clearing a month leaves the
