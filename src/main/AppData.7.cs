@@ -438,13 +438,13 @@ namespace main{
 			{
 				AppData.interiorAvailShutter_[n] = false;
 			}
-			for (int num = 0; num < AppData.interiorAvailTable_.Length; num++)
+			for (int tableIndex = 0; tableIndex < AppData.interiorAvailTable_.Length; tableIndex++)
 			{
-				AppData.interiorAvailTable_[num] = false;
+				AppData.interiorAvailTable_[tableIndex] = false;
 			}
-			for (int num2 = 0; num2 < AppData.interiorAvailInnerShop_.Length; num2++)
+			for (int innerShopIndex = 0; innerShopIndex < AppData.interiorAvailInnerShop_.Length; innerShopIndex++)
 			{
-				AppData.interiorAvailInnerShop_[num2] = false;
+				AppData.interiorAvailInnerShop_[innerShopIndex] = false;
 			}
 			AppData.interiorAvailYane_[0] = true;
 			AppData.interiorAvailHisashi_[0] = true;
@@ -490,13 +490,13 @@ namespace main{
 			{
 				AppData.EnableInterior(7, n);
 			}
-			for (int num = 0; num < 8; num++)
+			for (int tableId = 0; tableId < 8; tableId++)
 			{
-				AppData.EnableInterior(6, num);
+				AppData.EnableInterior(6, tableId);
 			}
-			for (int num2 = 0; num2 < 9; num2++)
+			for (int innerShopId = 0; innerShopId < 9; innerShopId++)
 			{
-				AppData.EnableInterior(4, num2);
+				AppData.EnableInterior(4, innerShopId);
 			}
 		}
 
@@ -507,56 +507,56 @@ namespace main{
 		/// </summary>
 		public static int[] GetListAvailInterior(int type)
 		{
-			bool[] array = new bool[0];
+			bool[] availFlags = new bool[0];
 			switch (type)
 			{
 			case 80:
-				array = AppData.interiorAvailGenkan_;
+				availFlags = AppData.interiorAvailGenkan_;
 				break;
 			case 84:
-				array = AppData.interiorAvailHashira_;
+				availFlags = AppData.interiorAvailHashira_;
 				break;
 			case 79:
-				array = AppData.interiorAvailHisashi_;
+				availFlags = AppData.interiorAvailHisashi_;
 				break;
 			case 81:
-				array = AppData.interiorAvailKadan_;
+				availFlags = AppData.interiorAvailKadan_;
 				break;
 			case 85:
-				array = AppData.interiorAvailShutter_;
+				availFlags = AppData.interiorAvailShutter_;
 				break;
 			case 78:
-				array = AppData.interiorAvailYane_;
+				availFlags = AppData.interiorAvailYane_;
 				break;
 			case 86:
-				array = AppData.interiorAvailTable_;
+				availFlags = AppData.interiorAvailTable_;
 				break;
 			case 87:
-				array = AppData.interiorAvailInnerShop_;
+				availFlags = AppData.interiorAvailInnerShop_;
 				break;
 			}
 			// Gathers unlocked indices in ascending order, then trims to the count found. For
 			// example, flags {true, false, true} give {0, 2}.
-			int[] array2 = new int[array.Length];
-			for (int i = 0; i < array.Length; i++)
+			int[] availIds = new int[availFlags.Length];
+			for (int i = 0; i < availFlags.Length; i++)
 			{
-				array2[i] = -1;
+				availIds[i] = -1;
 			}
-			int num = 0;
-			for (int j = 0; j < array.Length; j++)
+			int availCount = 0;
+			for (int j = 0; j < availFlags.Length; j++)
 			{
-				if (array[j])
+				if (availFlags[j])
 				{
-					array2[num] = j;
-					num++;
+					availIds[availCount] = j;
+					availCount++;
 				}
 			}
-			int[] array3 = new int[num];
-			for (int k = 0; k < array3.Length; k++)
+			int[] trimmedIds = new int[availCount];
+			for (int k = 0; k < trimmedIds.Length; k++)
 			{
-				array3[k] = array2[k];
+				trimmedIds[k] = availIds[k];
 			}
-			return array3;
+			return trimmedIds;
 		}
 
 		/// <summary>
@@ -804,15 +804,15 @@ namespace main{
 			// Vertical offset uses integer division, so an odd sum rounds toward zero. For
 			// example, a height of 480 with RESCOM_SEB_TASSEIRITU of 100 gives (480 + 24 - 100) /
 			// 2 = 202.
-			int num = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
-			g.SetOrigin(0f, (float)(-61 + num + form.GameForm.ANDROID_Y_ADJUST));
+			int offsetY = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
+			g.SetOrigin(0f, (float)(-61 + offsetY + form.GameForm.ANDROID_Y_ADJUST));
 			AppData.resFurniture_.DrawSeb(g, 0f, 0f, 6, GetInteriorYane());
 			AppData.resFurniture_.DrawSeb(g, 0f, 0f, 7, GetInteriorHashira());
 			AppData.resFurniture_.DrawSeb(g, 0f, 0f, 8, GetInteriorHisashi());
 			// The extra resBack_ frame 9 is drawn only when save_.ints[2] is 11 or 0, so that the
 			// value plus one is 12 or 1. It sits between the awning and the flower bed.
-			int num2 = save_.ints[2] + 1;
-			if (12 == num2 || 1 == num2)
+			int month = save_.ints[2] + 1;
+			if (12 == month || 1 == month)
 			{
 				AppData.resBack_.DrawSeb(g, 0f, 22f, 9);
 			}
@@ -824,8 +824,8 @@ namespace main{
 		{
 			int originX = g.GetOriginX();
 			int originY = g.GetOriginY();
-			int num = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
-			g.SetOrigin(0f, (float)(-61 + num + form.GameForm.ANDROID_Y_ADJUST));
+			int offsetY = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
+			g.SetOrigin(0f, (float)(-61 + offsetY + form.GameForm.ANDROID_Y_ADJUST));
 			AppData.resFurniture_.DrawSeb(g, 0f, 0f, 5, GetInteriorGenkan());
 			g.SetOrigin((float)originX, (float)originY);
 		}
@@ -834,8 +834,8 @@ namespace main{
 		{
 			int originX = g.GetOriginX();
 			int originY = g.GetOriginY();
-			int num = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
-			g.SetOrigin(0f, (float)(-61 + num + form.GameForm.ANDROID_Y_ADJUST));
+			int offsetY = (surface.GameView.GetInstance().GetGameHeight() + 24 - RESCOM_SEB_TASSEIRITU) / 2;
+			g.SetOrigin(0f, (float)(-61 + offsetY + form.GameForm.ANDROID_Y_ADJUST));
 			AppData.resFurniture_.DrawSeb(g, 0f, 0f, 12, GetInteriorInnerShop());
 			// The origin is restored before frame 10 is drawn, so that layer is placed relative to
 			// the caller's origin, not the shifted one.
