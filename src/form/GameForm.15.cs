@@ -26,7 +26,7 @@ namespace form
 				base.Push(SubForm.MakeTalkForm(0x47, "今後は、<br>ﾒﾆｭｰの｢<co=0066cc>ｼｮｯﾌﾟ</co>｣からお気軽にお越しくださいませ。\t調理に役立つナイス商品を取りそろえておりますぞ。"));
 				base.Push(SubForm.MakeTalkForm("あれ、なにか落として行かれましたよ…チラシですね、ふむふむ。\t店長!!<br>お菓子の生産量がアップするアイテムが大安売りしてるようですよ!!\tこれはぜひとも手に入れたいですね!!<br>ショップに急ぎましょう!!"));
 			}
-			int num = 0;
+			int goodsOnShelves = 0;
 			// Applies from month 6 of year 1 onward.
 			if ((year >= 2) || (month >= 6))
 			{
@@ -36,10 +36,10 @@ namespace form
 					{
 						if (((Shelf)shelf_.ElementAt(i)).available_)
 						{
-							num += ((Shelf)shelf_.ElementAt(i)).amountsOfGoods_;
+							goodsOnShelves += ((Shelf)shelf_.ElementAt(i)).amountsOfGoods_;
 						}
 					}
-					if (num <= 3)
+					if (goodsOnShelves <= 3)
 					{
 						base.Push(SubForm.MakeTalkForm("棚に商品を補充しきれていないようですね…\tﾒﾆｭｰの<co=0000ff>｢経営｣-｢店員教育｣</co>から店員を教育するといいかもしれません。"));
 						flag_list[1] = true;
@@ -152,36 +152,36 @@ namespace form
 			if (((year == 2) && (month == 8)) && (hour == 0x11))
 			{
 				// Replaces the <0> marker in the localized text with the shop name.
-				string str = StringUtil.Replace(LT("　巷で評判の<0>ですが、そろそろお菓子のレシピは増えてきたのではないでしょうか。<br>　ではお菓子のパラメータにはそれぞれどんな効果があるかお伝えしたいと思います。<br>　まずボリュームはお客さんの買う量が増えます。次においしさはお客さんが食べた時に満足しやすくなります。最後に香りはお客さんのオーラの発生率が上がります。<br>　どれも大事な要素ですが、組合せや素材の強化などで上手に上げていきたいものですね。"), "<0>", apdat_.GetShopName());
-				base.Push(SubForm.MakeNewsForm(str, "お菓子の要素"));
+				string newsText = StringUtil.Replace(LT("　巷で評判の<0>ですが、そろそろお菓子のレシピは増えてきたのではないでしょうか。<br>　ではお菓子のパラメータにはそれぞれどんな効果があるかお伝えしたいと思います。<br>　まずボリュームはお客さんの買う量が増えます。次においしさはお客さんが食べた時に満足しやすくなります。最後に香りはお客さんのオーラの発生率が上がります。<br>　どれも大事な要素ですが、組合せや素材の強化などで上手に上げていきたいものですね。"), "<0>", apdat_.GetShopName());
+				base.Push(SubForm.MakeNewsForm(newsText, "お菓子の要素"));
 			}
 		}
 
 		public static double GetProductMag()
 		{
-			double num = 0.0;
-			num = GetProductionBoostParam(apdat_.save_.ints[0x26]);
-			return num;
+			double productionBoost = 0.0;
+			productionBoost = GetProductionBoostParam(apdat_.save_.ints[0x26]);
+			return productionBoost;
 		}
 
 		public static bool CheckAddClerkOK()
 		{
-			bool flag = false;
-			int num = 0;
+			bool canAdd = false;
+			int filledSlots = 0;
 			for (int i = 0; i < 6; i++)
 			{
 				// A slot value of 0 counts as filled here, while CheckDoubleClerk treats only
 				// values above 0 as clerk ids.
 				if (clerkManage_[i] >= 0)
 				{
-					num++;
+					filledSlots++;
 				}
 			}
-			if (AppData.GetInstance().GetClerkMax() > num)
+			if (AppData.GetInstance().GetClerkMax() > filledSlots)
 			{
-				flag = true;
+				canAdd = true;
 			}
-			return flag;
+			return canAdd;
 		}
 
 		/// <summary>
@@ -251,46 +251,46 @@ namespace form
 
 		public static int GetEducateDifficault(int id)
 		{
-			int num = 0;
+			int difficulty = 0;
 			switch (id)
 			{
 				case 0:
-					num = 5;
+					difficulty = 5;
 					break;
 
 				case 1:
-					num = 7;
+					difficulty = 7;
 					break;
 
 				case 2:
-					num = 5;
+					difficulty = 5;
 					break;
 
 				case 3:
-					num = 9;
+					difficulty = 9;
 					break;
 
 				case 4:
-					num = 7;
+					difficulty = 7;
 					break;
 
 				case 5:
-					num = 12;
+					difficulty = 12;
 					break;
 
 				case 6:
-					num = 9;
+					difficulty = 9;
 					break;
 
 				case 7:
-					num = 14;
+					difficulty = 14;
 					break;
 
 				case 8:
-					num = 12;
+					difficulty = 12;
 					break;
 			}
-			return num;
+			return difficulty;
 		}
 
 		/// <summary>
@@ -303,10 +303,10 @@ namespace form
 			{
 				if (clerkManage_[i] > 0)
 				{
-					int num2 = clerkManage_[i];
+					int clerkId = clerkManage_[i];
 					for (int j = 0; j < availableClerkList_.Length; j++)
 					{
-						if (availableClerkList_[j] == num2)
+						if (availableClerkList_[j] == clerkId)
 						{
 							// A negated entry no longer equals a positive id, so calling this
 							// again does not flip it back.
@@ -320,23 +320,23 @@ namespace form
 			{
 				if (clerkManage_[k] > 0)
 				{
-					int num4 = clerkManage_[k];
-					int num5 = 0;
+					int clerkId = clerkManage_[k];
+					int copies = 0;
 					for (int m = 0; m < 6; m++)
 					{
-						if (clerkManage_[m] == num4)
+						if (clerkManage_[m] == clerkId)
 						{
-							num5++;
+							copies++;
 						}
 					}
 					// The last slot holding the id is cleared. Since k revisits later slots, three
 					// copies shrink to one and the first slot keeps it. Example: [5,5,5] becomes
 					// [5,5,-1], then [5,-1,-1].
-					if (num5 > 1)
+					if (copies > 1)
 					{
 						for (int n = 5; n >= 0; n--)
 						{
-							if (clerkManage_[n] == num4)
+							if (clerkManage_[n] == clerkId)
 							{
 								clerkManage_[n] = -1;
 								break;
@@ -345,36 +345,36 @@ namespace form
 					}
 				}
 			}
-			for (int num8 = 0; num8 < 6; num8++)
+			for (int slot = 0; slot < 6; slot++)
 			{
-				if (clerkManage_[num8] > 0)
+				if (clerkManage_[slot] > 0)
 				{
-					int num9 = 0;
-					for (int num10 = 0; num10 < 6; num10++)
+					int clerk4Count = 0;
+					for (int otherSlot = 0; otherSlot < 6; otherSlot++)
 					{
-						if (clerkManage_[num10] == 4)
+						if (clerkManage_[otherSlot] == 4)
 						{
-							num9++;
+							clerk4Count++;
 						}
 					}
-					for (int num11 = 0; num11 < availableClerkList_.Length; num11++)
+					for (int listIndex = 0; listIndex < availableClerkList_.Length; listIndex++)
 					{
-						if (availableClerkList_[num11] == 4)
+						if (availableClerkList_[listIndex] == 4)
 						{
-							num9++;
+							clerk4Count++;
 						}
 					}
 					// Runs once per filled slot, so SetClerkAvailable(3) may be called several
-					// times. A negated entry of -4 does not count toward num9.
-					if (num9 == 0)
+					// times. A negated entry of -4 does not count toward clerk4Count.
+					if (clerk4Count == 0)
 					{
 						SetClerkAvailable(3);
 					}
 				}
 			}
-			for (int num12 = 0; num12 < 6; num12++)
+			for (int slot = 0; slot < 6; slot++)
 			{
-				int id = clerkManage_[num12];
+				int id = clerkManage_[slot];
 				if (id > 0)
 				{
 					this.SeekClerkFromId(id).exist_ = true;
@@ -413,30 +413,30 @@ namespace form
 
 		public static int CountNewSweetsAmount()
 		{
-			int num = 0;
+			int newSweetsAmount = 0;
 			for (int i = 0; i < allRecipe_.Size(); i++)
 			{
 				if ((((Sweets)allRecipe_.ElementAt(i)).month_ela < 3) && ((Sweets)allRecipe_.ElementAt(i)).recipeAvailable_)
 				{
-					num++;
+					newSweetsAmount++;
 				}
 			}
-			return num;
+			return newSweetsAmount;
 		}
 
 		public static int CountShelfNewSweetsAmount()
 		{
-			int num = 0;
+			int shelvesWithNewSweets = 0;
 			for (int i = 0; i < 7; i++)
 			{
 				// goods_ is read before available_, so every shelf must carry a goods_ object even
 				// when unavailable.
 				if ((((Shelf)shelf_.ElementAt(i)).goods_.month_ela < 3) && ((Shelf)shelf_.ElementAt(i)).available_)
 				{
-					num++;
+					shelvesWithNewSweets++;
 				}
 			}
-			return num;
+			return shelvesWithNewSweets;
 		}
 
 		public void AppearBandCustomer()
@@ -490,12 +490,12 @@ namespace form
 		public void DrawBlossom(Graphics g)
 		{
 			// save_.ints[2] is a zero-based month. Months 10–12 use petal sprite 0x45.
-			int num = apdat_.save_.ints[2] + 1;
+			int month = apdat_.save_.ints[2] + 1;
 			for (int i = 0; i < 20; i++)
 			{
 				if (blossom_[i] > 0)
 				{
-					if (((num == 10) || (num == 11)) || (num == 12))
+					if (((month == 10) || (month == 11)) || (month == 12))
 					{
 						AppData.resEffect_.DrawSeb(g, (float)blossomX_[i], (float)blossomY_[i], 0x45, (blossom_[i] / 3) % 3);
 					}
@@ -591,7 +591,7 @@ namespace form
 
 		public static void DrawTyoutyo(Graphics g)
 		{
-			int num = apdat_.save_.ints[2] + 1;
+			int month = apdat_.save_.ints[2] + 1;
 			for (int i = 0; i < 10; i++)
 			{
 				if (tyoutyo_[i] > 0)
@@ -786,39 +786,39 @@ namespace form
 
 		public static void DrawVarPass(Graphics g, int x, int y, int frame, int kind)
 		{
-			int key2 = 0;
-			int num2 = 0;
+			int sheetKey = 0;
+			int frameOffset = 0;
 			// Kinds 4–6 reuse the sheets of 0, 2 and 3, offset to frames 4–7.
 			switch (kind)
 			{
 				case 0:
-					key2 = 0x5b;
+					sheetKey = 0x5b;
 					break;
 
 				case 2:
-					key2 = 0x5c;
+					sheetKey = 0x5c;
 					break;
 
 				case 3:
-					key2 = 0x5d;
+					sheetKey = 0x5d;
 					break;
 
 				case 4:
-					key2 = 0x5b;
-					num2 = 4;
+					sheetKey = 0x5b;
+					frameOffset = 4;
 					break;
 
 				case 5:
-					key2 = 0x5c;
-					num2 = 4;
+					sheetKey = 0x5c;
+					frameOffset = 4;
 					break;
 
 				case 6:
-					key2 = 0x5d;
-					num2 = 4;
+					sheetKey = 0x5d;
+					frameOffset = 4;
 					break;
 			}
-			AppData.resEffect_.DrawSeb(g, (float)x, (float)y, key2, ((frame / 4) % 4) + num2);
+			AppData.resEffect_.DrawSeb(g, (float)x, (float)y, sheetKey, ((frame / 4) % 4) + frameOffset);
 		}
 
 		public static void InitVarPassAll()
@@ -946,7 +946,7 @@ namespace form
 
 		public static void DrawSuzume(Graphics g)
 		{
-			int num = apdat_.save_.ints[2] + 1;
+			int month = apdat_.save_.ints[2] + 1;
 			for (int i = 0; i < 20; i++)
 			{
 				if (suzume_[i] > 0)
