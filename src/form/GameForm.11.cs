@@ -17,297 +17,297 @@ namespace form
         /// </summary>
         public static bool CheckInvestAvail(int id)
         {
-            bool flag = true;
+            bool available = true;
             switch (id)
             {
                 case 6:
                     if (((Human) humans_.ElementAt(0x18)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 7:
                     if (((Human) humans_.ElementAt(0x19)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 8:
                     if (((Human) humans_.ElementAt(0x1a)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 9:
                     if (((Human) humans_.ElementAt(0x1b)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 10:
                     if (((Human) humans_.ElementAt(0x1c)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 11:
                     if (((Human) humans_.ElementAt(0x1d)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 12:
                     if (((Human) humans_.ElementAt(30)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 13:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_B_PDING)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 14:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_KAIRO)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 15:
                     if (((Human) humans_.ElementAt(0x21)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x10:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_BABAROA)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x11:
                     if (((Human) humans_.ElementAt(0x23)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x12:
                     if (((Human) humans_.ElementAt(0x24)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x13:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_BAUMU)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 20:
                     if (((Human) humans_.ElementAt(0x26)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x15:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_J_PAFE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x16:
                     if (((Human) humans_.ElementAt(40)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x17:
                     if (((Human) humans_.ElementAt(0x29)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x18:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_WAFFLE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x19:
                     if (((Human) humans_.ElementAt(DISCOVER_PROG_ROLE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x1d:
                     if (((Human) humans_.ElementAt(FLAG_FIRST_EVOLVED)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 30:
                     if (((Human) humans_.ElementAt(0x30)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x1f:
                     if (((Human) humans_.ElementAt(FLAG_MEDAL_INFO)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x20:
                     if (((Human) humans_.ElementAt(50)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x21:
                     if (((Human) humans_.ElementAt(CONCOUR_REGIST)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x22:
                     if (((Human) humans_.ElementAt(FIRST_AURA)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x23:
                     if (((Human) humans_.ElementAt(0x35)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x24:
                     if (((Human) humans_.ElementAt(FIRST_ROLE_CHANGE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x25:
                     if (((Human) humans_.ElementAt(FLAG_SET_OKASHI)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x26:
                     if (((Human) humans_.ElementAt(FLAG_LOSE_AND_ORG_100)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x27:
                     if (((Human) humans_.ElementAt(SHOP_ADD_RECIPE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 40:
                     if (((Human) humans_.ElementAt(FLAG_ADD_CLERK_16)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x29:
                     if (((Human) humans_.ElementAt(0x3b)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2a:
                     if (((Human) humans_.ElementAt(FLAG_CONCOUR_WIN_51)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2b:
                     if (((Human) humans_.ElementAt(FLAG_MAKE_KAIRO)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2c:
                     if (((Human) humans_.ElementAt(0x3e)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2d:
                     if (((Human) humans_.ElementAt(FLAG_SET_ALL_SHELF)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2e:
                     if (((Human) humans_.ElementAt(FLAG_HISYOKO_INVEST)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x2f:
                     if (((Human) humans_.ElementAt(FLAG_FIRST_RESULT_TRESURE)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x30:
                     if (((Human) humans_.ElementAt(FLAG_AWARD_FIRST)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
 
                 case 0x33:
                     if (((Human) humans_.ElementAt(FLAG_MAKE_S)).comeAmountLimit_ > 0)
                     {
-                        flag = false;
+                        available = false;
                     }
                     break;
             }
-            return flag;
+            return available;
         }
 
         public void CheckAddConcour234()
@@ -341,15 +341,15 @@ namespace form
             }
             // The checks above use >= 3, but this one needs every entry from 0 to 14 to be
             // strictly above 3. A single entry at exactly 3 keeps entry 15 locked.
-            bool flag = true;
+            bool allAboveThree = true;
             for (int i = 0; i < 15; i++)
             {
                 if (availConcours_[i] <= 3)
                 {
-                    flag = false;
+                    allAboveThree = false;
                 }
             }
-            if (flag && (availConcours_[15] == 0))
+            if (allAboveThree && (availConcours_[15] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！ｶｲﾛ島の住民からｺﾝｸｰﾙの招待状が届きました。"));
                 base.Push(SubForm.MakeTalkForm("ただ食べたいだけじゃないかというウワサもありますよ。"));
@@ -384,15 +384,15 @@ namespace form
                 }
             }
             // Entries 20 and 21 need all of entries 0 to 19 above 3. Entry 21 is added silently.
-            flag = true;
+            allAboveThree = true;
             for (int j = 0; j < 20; j++)
             {
                 if (availConcours_[j] <= 3)
                 {
-                    flag = false;
+                    allAboveThree = false;
                 }
             }
-            if (flag)
+            if (allAboveThree)
             {
                 if (availConcours_[20] == 0)
                 {
@@ -406,15 +406,15 @@ namespace form
                 }
             }
             // Entry 22 needs all of entries 0 to 21 above 3.
-            flag = true;
+            allAboveThree = true;
             for (int k = 0; k < 0x16; k++)
             {
                 if (availConcours_[k] <= 3)
                 {
-                    flag = false;
+                    allAboveThree = false;
                 }
             }
-            if (flag && (availConcours_[0x16] == 0))
+            if (allAboveThree && (availConcours_[0x16] == 0))
             {
                 base.Push(SubForm.MakeTalkForm("店長！"));
                 base.Push(SubForm.MakeTalkForm("全宇宙を統率するモチポン博士がついにコンクールに乗り出しくるそうです!!"));
@@ -488,12 +488,12 @@ namespace form
         {
             if (investAddFlag_[12] == 0)
             {
-                int num = 0;
+                int sweetSum = 0;
                 for (int i = 0; i < 7; i++)
                 {
-                    num += ((Shelf) shelf_.ElementAt(i)).goods_.sweet_;
+                    sweetSum += ((Shelf) shelf_.ElementAt(i)).goods_.sweet_;
                 }
-                if (num >= 0x23)
+                if (sweetSum >= 0x23)
                 {
                     OnNewInvestFlag(12);
                 }
@@ -526,15 +526,15 @@ namespace form
         {
             if (investAddFlag_[9] == 0)
             {
-                int num = 0;
+                int trendShelves = 0;
                 for (int i = 0; i < 7; i++)
                 {
                     if (((Shelf) shelf_.ElementAt(i)).available_ && (((Shelf) shelf_.ElementAt(i)).trendBoost_ >= 4))
                     {
-                        num++;
+                        trendShelves++;
                     }
                 }
-                if (num >= 3)
+                if (trendShelves >= 3)
                 {
                     OnNewInvestFlag(9);
                 }
@@ -647,14 +647,14 @@ namespace form
 
         public void CheckSuddenEvent()
         {
-            int num = apdat_.GetTime();
+            int time = apdat_.GetTime();
             // The quotient GetTime() / 3600 must be between 9 and 17. For example, 32400 gives 9
             // and passes, while 64800 gives 18 and fails.
-            int num2 = num / 0xe10;
-            if ((num2 > 8) && (num2 < 0x12))
+            int hour = time / 0xe10;
+            if ((hour > 8) && (hour < 0x12))
             {
-                int num3 = main.AppData.Random(5);
-                apdat_.SubThisMonthSellAmount(num3);
+                int lostSales = main.AppData.Random(5);
+                apdat_.SubThisMonthSellAmount(lostSales);
                 if (apdat_.save_.ints[FIRST_AURA] <= 0)
                 {
                     apdat_.InitNowEventCharge();
@@ -751,15 +751,15 @@ namespace form
         /// </summary>
         public static int GetAvailableCustomerAmount()
         {
-            int num = 0;
+            int availableCustomers = 0;
             for (int i = 0x15; i < FLAG_ACHIEVE_PARK_2; i++)
             {
                 if (((Human) humans_.ElementAt(i)).comeAmountLimit_ > 0)
                 {
-                    num++;
+                    availableCustomers++;
                 }
             }
-            return num;
+            return availableCustomers;
         }
 
         /// <summary>
@@ -774,13 +774,13 @@ namespace form
             {
                 retGetAvail[i] = -1;
             }
-            int num2 = 0;
+            int packedCount = 0;
             for (int j = 0x15; j < FLAG_ACHIEVE_PARK_2; j++)
             {
                 if (((Human) humans_.ElementAt(j)).comeAmountLimit_ > 0)
                 {
-                    retGetAvail[num2] = ((Human) humans_.ElementAt(j)).id_;
-                    num2++;
+                    retGetAvail[packedCount] = ((Human) humans_.ElementAt(j)).id_;
+                    packedCount++;
                 }
             }
             return retGetAvail;
@@ -788,15 +788,15 @@ namespace form
 
         public int GetAvailableMaterialAmount()
         {
-            int num = 0;
+            int availableMaterials = 0;
             for (int i = 0; i < availList_.Length; i++)
             {
                 if (availList_[i])
                 {
-                    num++;
+                    availableMaterials++;
                 }
             }
-            return num;
+            return availableMaterials;
         }
 
         /// <summary>
@@ -805,34 +805,34 @@ namespace form
         /// </summary>
         public static int[] GetAvailInvestAmountList()
         {
-            int[] numArray = new int[investAvailable_.Length];
+            int[] investIds = new int[investAvailable_.Length];
             for (int j = 0; j < investAvailable_.Length; j++)
             {
-                numArray[j] = -1;
+                investIds[j] = -1;
             }
-            int num2 = 0;
+            int packedCount = 0;
             for (int i = 0; i < investAvailable_.Length; i++)
             {
                 if (investAvailable_[i] == 1)
                 {
-                    numArray[num2] = i;
-                    num2++;
+                    investIds[packedCount] = i;
+                    packedCount++;
                 }
             }
-            return numArray;
+            return investIds;
         }
 
         public int GetAvailProductionAmount()
         {
-            int num = 0;
+            int availableProductions = 0;
             for (int i = 0; i < prouctionAvailable_.Length; i++)
             {
                 if (prouctionAvailable_[i])
                 {
-                    num++;
+                    availableProductions++;
                 }
             }
-            return num;
+            return availableProductions;
         }
 
         /// <summary>
@@ -841,21 +841,21 @@ namespace form
         /// </summary>
         public static int[] GetAvailShopAmountList()
         {
-            int[] numArray = new int[shop_item_stock.Length];
+            int[] itemIds = new int[shop_item_stock.Length];
             for (int j = 0; j < shop_item_stock.Length; j++)
             {
-                numArray[j] = -1;
+                itemIds[j] = -1;
             }
-            int num2 = 0;
+            int packedCount = 0;
             for (int i = 0; i < shop_item_stock.Length; i++)
             {
                 if (shop_item_stock[i] >= 1)
                 {
-                    numArray[num2] = i;
-                    num2++;
+                    itemIds[packedCount] = i;
+                    packedCount++;
                 }
             }
-            return numArray;
+            return itemIds;
         }
 
         /// <summary>
@@ -884,16 +884,16 @@ namespace form
         /// </summary>
         public static int GetNowSales()
         {
-            int num = 0;
+            int runningSales = 0;
             if (sale_concour_ > 0)
             {
-                num++;
+                runningSales++;
             }
             if (sale_halfPrice_ > 0)
             {
-                num++;
+                runningSales++;
             }
-            return num;
+            return runningSales;
         }
 
         /// <summary>
@@ -906,8 +906,8 @@ namespace form
             {
                 if (id == 3)
                 {
-                    int num = GetHaveRecipeAmount();
-                    int index = main.AppData.Random(num);
+                    int recipeAmount = GetHaveRecipeAmount();
+                    int index = main.AppData.Random(recipeAmount);
                     Sweets vecParam = new Sweets();
                     ((Sweets) allRecipe_.ElementAt(index)).CopySweets(vecParam);
                     return base.Push(this.dialog_);
@@ -970,40 +970,40 @@ namespace form
                 // three or four cost 2, five to seven cost 3, and none costs 0.
                 case 2:
                 {
-                    int num3 = 0;
+                    int availableShelves = 0;
                     for (int i = 0; i < 7; i++)
                     {
                         if (((Shelf) shelf_.ElementAt(i)).available_)
                         {
-                            num3++;
+                            availableShelves++;
                         }
                     }
                     amountCarryByMedalType = 0;
-                    if (num3 == 1)
+                    if (availableShelves == 1)
                     {
                         amountCarryByMedalType = 1;
                     }
-                    if (num3 == 2)
+                    if (availableShelves == 2)
                     {
                         amountCarryByMedalType = 1;
                     }
-                    if (num3 == 3)
+                    if (availableShelves == 3)
                     {
                         amountCarryByMedalType = 2;
                     }
-                    if (num3 == 4)
+                    if (availableShelves == 4)
                     {
                         amountCarryByMedalType = 2;
                     }
-                    if (num3 == 5)
+                    if (availableShelves == 5)
                     {
                         amountCarryByMedalType = 3;
                     }
-                    if (num3 == 6)
+                    if (availableShelves == 6)
                     {
                         amountCarryByMedalType = 3;
                     }
-                    if (num3 == 7)
+                    if (availableShelves == 7)
                     {
                         amountCarryByMedalType = 3;
                     }
@@ -1026,15 +1026,15 @@ namespace form
             {
                 if (!noMedal)
                 {
-                    int num4 = 0;
+                    int jumpingShelves = 0;
                     for (int j = 0; j < 7; j++)
                     {
                         if (((Shelf) shelf_.ElementAt(j)).available_ && (((Shelf) shelf_.ElementAt(j)).jumpTime_ > 0))
                         {
-                            num4++;
+                            jumpingShelves++;
                         }
                     }
-                    if (num4 > 0)
+                    if (jumpingShelves > 0)
                     {
                         return;
                     }
@@ -1043,15 +1043,15 @@ namespace form
             // Type 2 is refused when every available shelf is already at maxAmountsOfGoods_.
             if (type == 2)
             {
-                bool flag = false;
+                bool shelfHasRoom = false;
                 for (int k = 0; k < 7; k++)
                 {
                     if (((Shelf) shelf_.ElementAt(k)).available_ && (((Shelf) shelf_.ElementAt(k)).amountsOfGoods_ < ((Shelf) shelf_.ElementAt(k)).maxAmountsOfGoods_))
                     {
-                        flag = true;
+                        shelfHasRoom = true;
                     }
                 }
-                if (!flag)
+                if (!shelfHasRoom)
                 {
                     return;
                 }
@@ -1059,8 +1059,8 @@ namespace form
             // Coffee is refused when the stock is at 999 or more.
             if (type == 3)
             {
-                int num6 = apdat_.GetCoffeeStockAmount();
-                if (num6 >= 0x3e7)
+                int coffeeStock = apdat_.GetCoffeeStockAmount();
+                if (coffeeStock >= 0x3e7)
                 {
                     return;
                 }
