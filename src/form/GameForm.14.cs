@@ -532,44 +532,44 @@ namespace form
 			this.Push(SubForm.MakeTalkForm("今回のお菓子創作で創作経験値が貯まり・・・"));
 			this.Push(SubForm.MakeTalkForm("新しい産地を発見しました!!<br>さっそくオーナーの方が挨拶にきています。"));
 			this.Push(SubForm.MakeTalkForm(newProductionMessage_ + 100, "はじめまして!!ウチの品質のいい食材でお菓子の質を高めてください!!\tこちらはお近づきのしるしにお持ちしました。どうぞお納めください。"));
-			int num = 0;
+			int materialId = 0;
 			switch (newProductionMessage_)
 			{
 				case 1:
-					num = 19;
+					materialId = 19;
 					break;
 				case 2:
-					num = 90;
+					materialId = 90;
 					break;
 				case 3:
-					num = 12;
+					materialId = 12;
 					break;
 				case 4:
-					num = 15;
+					materialId = 15;
 					break;
 				case 5:
-					num = 74;
+					materialId = 74;
 					break;
 				case 6:
-					num = 91;
+					materialId = 91;
 					break;
 				case 7:
-					num = 55;
+					materialId = 55;
 					break;
 				case 8:
-					num = 77;
+					materialId = 77;
 					break;
 				case 9:
-					num = 89;
+					materialId = 89;
 					break;
 			}
-			this.Push(SubForm.MakeGetNewMaterialForm(new Material(num)));
-			GameForm.AddAvailMaterial(num);
-			if (num == 19)
+			this.Push(SubForm.MakeGetNewMaterialForm(new Material(materialId)));
+			GameForm.AddAvailMaterial(materialId);
+			if (materialId == 19)
 			{
 				this.Push(SubForm.MakeTalkForm("あら、お皿を頂きました。<br>お皿によってﾄｯﾋﾟﾝｸﾞ回数やお値段が変わってきますよ。\t今回のお皿は…<br>ﾄｯﾋﾟﾝｸﾞ回数が1回増やせるようです!!\tこれでもっと美味しいお菓子が作れそうですね!!"));
 			}
-			if (num == 12)
+			if (materialId == 12)
 			{
 				this.Push(SubForm.MakeTalkForm("おぉ、初めての大皿ですね。<br>大皿を使うと大きなお菓子のレシピを発見できる可能性がありますよ。\tさっそく挑戦してみましょう!!"));
 			}
@@ -608,10 +608,10 @@ namespace form
 		{
 			if (year == 1 && month == 4 && hour == 17)
 			{
-				string text = "\u3000こんにちは、全国のお菓子好きの皆さまにホットな情報をお届けするｽｲｰﾂ通信です<br>\u3000さてスイーツ店を待ち望んでいた商店街に、ついに待望のお菓子屋さんがオープンしたようです。<br>\u3000仕事帰りに来店したというＯＬの佐藤みよ子さん(29)は｢疲れた時にちょっと食べたくなったりするのよね、近くにできてうれしいわ｣とパンパンに膨らませたハンドバッグから大量のお菓子をのぞかせていました。<br>\u3000小紙はこれからの<0>に注目していきたいと思います。";
+				string openingNews = "\u3000こんにちは、全国のお菓子好きの皆さまにホットな情報をお届けするｽｲｰﾂ通信です<br>\u3000さてスイーツ店を待ち望んでいた商店街に、ついに待望のお菓子屋さんがオープンしたようです。<br>\u3000仕事帰りに来店したというＯＬの佐藤みよ子さん(29)は｢疲れた時にちょっと食べたくなったりするのよね、近くにできてうれしいわ｣とパンパンに膨らませたハンドバッグから大量のお菓子をのぞかせていました。<br>\u3000小紙はこれからの<0>に注目していきたいと思います。";
 				// LT runs before the replace, so translations must keep the <0> placeholder.
-				text = MyFormBase.LT(text).Replace("<0>", GameForm.apdat_.GetShopName());
-				this.Push(SubForm.MakeNewsForm(text, "春のさわやか創刊号"));
+				openingNews = MyFormBase.LT(openingNews).Replace("<0>", GameForm.apdat_.GetShopName());
+				this.Push(SubForm.MakeNewsForm(openingNews, "春のさわやか創刊号"));
 			}
 			if (year == 2 && month == 4 && hour == 17)
 			{
@@ -619,9 +619,9 @@ namespace form
 			}
 			if (year == 4 && month == 6 && hour == 17)
 			{
-				string text2 = "\u3000<0>もすっかり商店街になじみ、常連客もふえてきたようですね。<br>\u3000｢お客さんは増えてきたけどなかなかコンクールで勝てないんだよね｣というそこのあなた。｢独創性｣について考えたことはあるでしょうか。コンクールではおいしさや香り、ボリューム以外に独創性を求められたりします。<br>\u3000極端に甘かったり、硬かったり、高さがあったりする、ちょっと個性的なお菓子は独創性が高くなる傾向があるようです。<br>\u3000今まで無難なお菓子しか作っていないお店は、チャレンジしてみるといいかもしれませんね。";
-				text2 = MyFormBase.LT(text2).Replace("<0>", GameForm.apdat_.GetShopName());
-				this.Push(SubForm.MakeNewsForm(text2, "独創性とは"));
+				string originalityNews = "\u3000<0>もすっかり商店街になじみ、常連客もふえてきたようですね。<br>\u3000｢お客さんは増えてきたけどなかなかコンクールで勝てないんだよね｣というそこのあなた。｢独創性｣について考えたことはあるでしょうか。コンクールではおいしさや香り、ボリューム以外に独創性を求められたりします。<br>\u3000極端に甘かったり、硬かったり、高さがあったりする、ちょっと個性的なお菓子は独創性が高くなる傾向があるようです。<br>\u3000今まで無難なお菓子しか作っていないお店は、チャレンジしてみるといいかもしれませんね。";
+				originalityNews = MyFormBase.LT(originalityNews).Replace("<0>", GameForm.apdat_.GetShopName());
+				this.Push(SubForm.MakeNewsForm(originalityNews, "独創性とは"));
 			}
 			if (year == 3 && month == 6 && hour == 17)
 			{
@@ -633,28 +633,28 @@ namespace form
 			{
 				if (!GameForm.flag_list[48])
 				{
-					bool flag = false;
+					bool hasWealthyCustomer = false;
 					for (int i = 0; i < GameForm.humans_.Size(); i++)
 					{
 						if (((Human)GameForm.humans_.ElementAt(i)).money_lv_ > 2)
 						{
-							flag = true;
+							hasWealthyCustomer = true;
 						}
 					}
-					if (flag)
+					if (hasWealthyCustomer)
 					{
-						string text3 = "\u3000最近<0>にお客さんからファンレターが届いたようですので、さっそくご紹介したいと思います。<br>「お店のお菓子食べました!!ちょーおいしくって驚きました!!ほんとは毎日食べたいけど、テストが赤点でおこづかいを減らされたので、店外にもれる甘い香りをビニール袋に詰めて持ち帰ってます。これからもおいしいお菓子を作ってくださいね。かしこ｣<br>\u3000<0>は着実にお店のファンを増やしていっているようですね。これからもお客さんに愛されるお菓子を作って欲しいものです。";
-						text3 = MyFormBase.LT(text3).Replace("<0>", GameForm.apdat_.GetShopName());
-						this.Push(SubForm.MakeNewsForm(text3, "ファンレター"));
+						string fanLetterNews = "\u3000最近<0>にお客さんからファンレターが届いたようですので、さっそくご紹介したいと思います。<br>「お店のお菓子食べました!!ちょーおいしくって驚きました!!ほんとは毎日食べたいけど、テストが赤点でおこづかいを減らされたので、店外にもれる甘い香りをビニール袋に詰めて持ち帰ってます。これからもおいしいお菓子を作ってくださいね。かしこ｣<br>\u3000<0>は着実にお店のファンを増やしていっているようですね。これからもお客さんに愛されるお菓子を作って欲しいものです。";
+						fanLetterNews = MyFormBase.LT(fanLetterNews).Replace("<0>", GameForm.apdat_.GetShopName());
+						this.Push(SubForm.MakeNewsForm(fanLetterNews, "ファンレター"));
 						GameForm.flag_list[48] = true;
 					}
 				}
 			}
 			if (year == 16 && month == 9 && hour == 17)
 			{
-				string text4 = "\u3000突然ですが、産地スキルというモノがあったのを覚えていますか？<br>\u3000各産地はﾚﾍﾞﾙが上がると産地スキルを覚えます。その産地を選択中に創作したお菓子の食感や甘さなどが大きく変わりますよ。<br>\u3000今まで勝てなくてやきもきしたコンテストも、この産地スキルで独創性を伸ばして優勝しちゃいましょう！";
-				text4 = MyFormBase.LT(text4).Replace("<0>", GameForm.apdat_.GetShopName());
-				this.Push(SubForm.MakeNewsForm(text4, "産地スキル"));
+				string productionSkillNews = "\u3000突然ですが、産地スキルというモノがあったのを覚えていますか？<br>\u3000各産地はﾚﾍﾞﾙが上がると産地スキルを覚えます。その産地を選択中に創作したお菓子の食感や甘さなどが大きく変わりますよ。<br>\u3000今まで勝てなくてやきもきしたコンテストも、この産地スキルで独創性を伸ばして優勝しちゃいましょう！";
+				productionSkillNews = MyFormBase.LT(productionSkillNews).Replace("<0>", GameForm.apdat_.GetShopName());
+				this.Push(SubForm.MakeNewsForm(productionSkillNews, "産地スキル"));
 			}
 			if (year == 5 && month == 2 && hour == 15)
 			{
