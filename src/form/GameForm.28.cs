@@ -97,15 +97,15 @@ namespace form
 		/// <summary>Clerks that may be hired and are not on a post (positive availableClerkList_).</summary>
 		public static int GetAvailableClerkNum()
 		{
-			int num = 0;
+			int hireableClerks = 0;
 			for (int i = 0; i < availableClerkList_.Length; i++)
 			{
 				if (availableClerkList_[i] > 0)
 				{
-					num++;
+					hireableClerks++;
 				}
 			}
-			return num;
+			return hireableClerks;
 		}
 
 		/// <summary>Lets a customer come to the shop from now on and marks it new in the list.</summary>
@@ -128,30 +128,30 @@ namespace form
 		/// <summary>People on screen: passers-by and customers.</summary>
 		public int GetExistCustomer()
 		{
-			int num = 0;
+			int peopleOnScreen = 0;
 			for (int i = 0; i < humans_.Size(); i++)
 			{
 				if (((Human)humans_.ElementAt(i)).exist_)
 				{
-					num++;
+					peopleOnScreen++;
 				}
 			}
-			return num;
+			return peopleOnScreen;
 		}
 
 		/// <summary>Customers who came into the shop and have not left yet.</summary>
 		public int GetCustomerAmount()
 		{
-			int num = 0;
+			int customersInShop = 0;
 			for (int i = 0; i < humans_.Size(); i++)
 			{
 				Human h = (Human)humans_.ElementAt(i);
 				if (h.exist_ && h.enterShopNow_)
 				{
-					num++;
+					customersInShop++;
 				}
 			}
-			return num;
+			return customersInShop;
 		}
 
 		// Ids of customers who may come; offScreenOnly leaves out those already on screen.
@@ -665,9 +665,9 @@ namespace form
 			g.FillRect(0, 0, w, h);
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			g.DrawString(LT("お客さま一覧"), 8, 8);
-			int[] list = GetAvailableCustomerList();
+			int[] customerIds = GetAvailableCustomerList();
 			int count = 0;
-			for (int i = 0; i < list.Length && list[i] != -1; i++)
+			for (int i = 0; i < customerIds.Length && customerIds[i] != -1; i++)
 			{
 				int col = count % 2;
 				int row = count / 2;
@@ -677,7 +677,7 @@ namespace form
 				{
 					break;
 				}
-				g.DrawString(LT(GfaCharacter(list[i]).name_), x, y);
+				g.DrawString(LT(GfaCharacter(customerIds[i]).name_), x, y);
 				count++;
 			}
 			g.DrawString(LT("来店できるお客さま") + " " + count + LT("人"), 8, h - 16);
