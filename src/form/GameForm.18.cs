@@ -230,10 +230,10 @@ public partial class GameForm : form.MyFormBase {
 			
 			// The timer holds the seconds left to the next point. Example: 125 becomes minutes
 			// tens 0 (not drawn), minutes units 2, seconds 0 and 5.
-			int num = apdat_.save_.ints[FLAG_FIRST_AUTO_ITEM]/60;
-			int num_hen = num/10;
-			int num_kozanu = num-num_hen*10;			
-			int second = apdat_.save_.ints[FLAG_FIRST_AUTO_ITEM]-num*60;
+			int minutes = apdat_.save_.ints[FLAG_FIRST_AUTO_ITEM]/60;
+			int num_hen = minutes/10;
+			int num_kozanu = minutes-num_hen*10;			
+			int second = apdat_.save_.ints[FLAG_FIRST_AUTO_ITEM]-minutes*60;
 			int second_left = second/10;
 			int second_right = second-second_left*10;
 			if(num_hen!=0){	
@@ -328,7 +328,7 @@ public partial class GameForm : form.MyFormBase {
 	/// whole points are added last and clamped to the limit.
 	/// </summary>
 	public static void CheckHealMakePointTime(int sec){
-		int num = sec/600;
+		int wholePoints = sec/600;
 		
 		int times = sec%600;
 		for(int i=0;i<times;i++){
@@ -346,13 +346,13 @@ public partial class GameForm : form.MyFormBase {
 				}
 			}
 		}
-		AddMakePoint(num);
+		AddMakePoint(wholePoints);
 	}
 	/// <summary>
 	/// Same refill as CheckHealMakePointTime, applied to seconds spent offline.
 	/// </summary>
 	public static void CheckHealMakePointTimeOffLineTime(long offTime){
-		int num = (int)offTime/600;
+		int wholePoints = (int)offTime/600;
 		int times = (int)offTime%600;
 		for(int i=0;i<times;i++){
 			if(GetMakePointNow() >= GetMakePointLimit()){
@@ -368,7 +368,7 @@ public partial class GameForm : form.MyFormBase {
 				}
 			}
 		}
-		AddMakePoint(num);
+		AddMakePoint(wholePoints);
 	}
 	
 	
@@ -506,11 +506,11 @@ public partial class GameForm : form.MyFormBase {
 		}
 		needxlv = need -tblLv;
 		fromlv=tblLv;
-		int exp2 = currentExp - fromlv;
+		int expInLevel = currentExp - fromlv;
 		if(needxlv==0){
 			percent=0;
 		}else{
-			percent=exp2*100/needxlv;
+			percent=expInLevel*100/needxlv;
 		}
 		if(percent >= 100){
 		}
