@@ -19,15 +19,15 @@ namespace form
 		/// <summary>How many of item id the player holds.</summary>
 		public static int GetKindItem(int id)
 		{
-			int num = 0;
+			int heldCount = 0;
 			for (int i = 0; i < haveItem_.Size(); i++)
 			{
 				if (((ItemData)haveItem_.ElementAt(i)).id_ == id)
 				{
-					num++;
+					heldCount++;
 				}
 			}
-			return num;
+			return heldCount;
 		}
 
 		public static bool CheckHaveItem(int id)
@@ -130,15 +130,15 @@ namespace form
 		/// <summary>Plans that may be chosen now.</summary>
 		public static int GetAvailableInvestAmount()
 		{
-			int num = 0;
+			int availableInvests = 0;
 			for (int i = 0; i < investAvailable_.Length; i++)
 			{
 				if (investAvailable_[i] == INVEST_AVAILABLE)
 				{
-					num++;
+					availableInvests++;
 				}
 			}
-			return num;
+			return availableInvests;
 		}
 
 		/// <summary>The ids of the plans that may be chosen, packed from slot 0, the rest -1.</summary>
@@ -470,27 +470,27 @@ namespace form
 		/// <summary>What square kind does, written on it: +n, -n, ×n, ÷n or ?.</summary>
 		public void DrawMasuInfo(Graphics g, int kind, int x, int y, int stopFrame)
 		{
-			string text = null;
+			string squareLabel = null;
 			switch (kind)
 			{
-				case SUGOROKU_PLUS_1: text = "+" + GetSugorokuPlusAmount1(); break;
-				case SUGOROKU_PLUS_2: text = "+" + GetSugorokuPlusAmount2(); break;
-				case SUGOROKU_PLUS_3: text = "+" + GetSugorokuPlusAmount3(); break;
-				case SUGOROKU_MINUS_1: text = "-" + GetSugorokuMinusAmount1(); break;
-				case SUGOROKU_MINUS_2: text = "-" + GetSugorokuMinusAmount2(); break;
-				case SUGOROKU_MINUS_3: text = "-" + GetSugorokuMinusAmount3(); break;
-				case SUGOROKU_MAG_1: text = "×1.5"; break;
-				case SUGOROKU_MAG_2: text = "×2"; break;
-				case SUGOROKU_MAG_3: text = "×3"; break;
-				case SUGOROKU_DIV_1: text = "÷2"; break;
-				case SUGOROKU_DIV_2: text = "÷3"; break;
-				case SUGOROKU_HATENA: text = "?"; break;
-				case SUGOROKU_START: text = "S"; break;
+				case SUGOROKU_PLUS_1: squareLabel = "+" + GetSugorokuPlusAmount1(); break;
+				case SUGOROKU_PLUS_2: squareLabel = "+" + GetSugorokuPlusAmount2(); break;
+				case SUGOROKU_PLUS_3: squareLabel = "+" + GetSugorokuPlusAmount3(); break;
+				case SUGOROKU_MINUS_1: squareLabel = "-" + GetSugorokuMinusAmount1(); break;
+				case SUGOROKU_MINUS_2: squareLabel = "-" + GetSugorokuMinusAmount2(); break;
+				case SUGOROKU_MINUS_3: squareLabel = "-" + GetSugorokuMinusAmount3(); break;
+				case SUGOROKU_MAG_1: squareLabel = "×1.5"; break;
+				case SUGOROKU_MAG_2: squareLabel = "×2"; break;
+				case SUGOROKU_MAG_3: squareLabel = "×3"; break;
+				case SUGOROKU_DIV_1: squareLabel = "÷2"; break;
+				case SUGOROKU_DIV_2: squareLabel = "÷3"; break;
+				case SUGOROKU_HATENA: squareLabel = "?"; break;
+				case SUGOROKU_START: squareLabel = "S"; break;
 				case SUGOROKU_JP_PLUS_1:
 				case SUGOROKU_JP_PLUS_2:
-				case SUGOROKU_JP_PLUS_3: text = "JP"; break;
+				case SUGOROKU_JP_PLUS_3: squareLabel = "JP"; break;
 			}
-			if (text == null)
+			if (squareLabel == null)
 			{
 				return;
 			}
@@ -500,7 +500,7 @@ namespace form
 				return;
 			}
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
-			g.DrawString(text, x, y);
+			g.DrawString(squareLabel, x, y);
 		}
 
 		/// <summary>A JP square shows what taking the next square pays (50 up to 9999).</summary>
