@@ -24,13 +24,13 @@ namespace form
 		/// </summary>
 		public static int GetHaveTableAmount ()
 		{
-			int num = 0;
+			int availableTables = 0;
 			for (int i = 0; i < 4; i++) {
 				if (eatTableAvailable [i] != 100) {
-					num++;
+					availableTables++;
 				}
 			}
-			return num;
+			return availableTables;
 		}
 
 		public void ShowCustomerLikeTut()
