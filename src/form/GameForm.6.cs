@@ -115,7 +115,7 @@ namespace form
                 while (denChocoNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -161,8 +161,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -252,7 +252,7 @@ namespace form
                 while (denFruitNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -298,8 +298,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -389,7 +389,7 @@ namespace form
                 while (denTexHardNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -435,8 +435,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -525,7 +525,7 @@ namespace form
                 while (denTexSoftNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -571,8 +571,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -661,7 +661,7 @@ namespace form
                 while (denWahuuNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -707,8 +707,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -797,7 +797,7 @@ namespace form
                 while (denSweetNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -843,8 +843,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -914,7 +914,7 @@ namespace form
                 while (denHeightNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -960,8 +960,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1050,7 +1050,7 @@ namespace form
                 while (denBitterNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1096,8 +1096,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1186,7 +1186,7 @@ namespace form
                 while (denCreamNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1232,8 +1232,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1322,7 +1322,7 @@ namespace form
                 while (denHotNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1368,8 +1368,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1458,7 +1458,7 @@ namespace form
                 while (denColdNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1504,8 +1504,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1594,7 +1594,7 @@ namespace form
                 while (denRichNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1640,8 +1640,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1725,7 +1725,7 @@ namespace form
                 while (denGorgeousNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1771,8 +1771,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1860,7 +1860,7 @@ namespace form
                 while (denSimpleNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -1906,8 +1906,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
@@ -1995,7 +1995,7 @@ namespace form
                 while (denColorNeed_ > 0)
                 {
                     int k = main.AppData.Random(FLAG_YOBI_17);
-                    int hoge = 0;
+                    int genre1MaterialsSeen = 0;
                     for (int n = k; n < (k + materialAll_.Size()); n++)
                     {
                         int a = n;
@@ -2041,8 +2041,8 @@ namespace form
                                         break;
                                     }
                                 }
-                                hoge++;
-                                if (hoge >= FLAG_YOBI_17)
+                                genre1MaterialsSeen++;
+                                if (genre1MaterialsSeen >= FLAG_YOBI_17)
                                 {
                                     break;
                                 }
