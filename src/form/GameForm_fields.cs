@@ -1,5 +1,5 @@
-// Shop screen state: the fields the other pieces read and write (AppData.8 resets them for a
-// new game, AppData.2/3 save and load the lasting ones).
+// Shop screen state: the fields the other pieces read and write (AppData_init resets them for a
+// new game, AppData_save and AppData_load save and load the lasting ones).
 namespace form
 {
 	public partial class GameForm : MyFormBase
