@@ -1,6 +1,7 @@
 using kairo.common.cfg;
 using surface;
 using kairo.unity.ui;
+using kairo.unity.ui.input;
 using main;
 using cfg;
 using data;
@@ -873,7 +874,7 @@ namespace form
             UpdateLikeScope();
             if (mainPage_ == 1)
             {
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(Key.SELECT))
                 {
                     base.Push(SubForm.MakeCustomerDataForm());
                 }
@@ -889,7 +890,7 @@ namespace form
                     {
                         if (state_ != 3 && apdat_.save_.ints[30] == 0)
                         {
-                            if (canvas_.CheckKeyRepeat(65536) && frameCount == 0)
+                            if (canvas_.CheckKeyRepeat(Key.LEFT) && frameCount == 0)
                             {
                                 if (bottom_command_show)
                                 {
@@ -900,7 +901,7 @@ namespace form
                                     }
                                 }
                             }
-                            else if (canvas_.CheckKeyRepeat(262144) && frameCount == 0)
+                            else if (canvas_.CheckKeyRepeat(Key.RIGHT) && frameCount == 0)
                             {
                                 if (!bottom_command_show)
                                 {
@@ -915,7 +916,7 @@ namespace form
                                     }
                                 }
                             }
-                            else if ((canvas_.CheckKeyPulse(131072) || canvas_.CheckKeyPulse(524288))
+                            else if ((canvas_.CheckKeyPulse(Key.UP) || canvas_.CheckKeyPulse(Key.DOWN))
                                 && !debugSoundTestMode_ && CheckHaveItem(38))
                             {
                                 // The bar can be opened or closed only up to hour 20, and only
@@ -953,7 +954,7 @@ namespace form
                         }
                     }
                 }
-                if (canvas_.CheckKeyPulse(1048576) && !debugCustomerLv_)
+                if (canvas_.CheckKeyPulse(Key.SELECT) && !debugCustomerLv_)
                 {
                     // This gate tests == 0, while the key handling above accepts <= 0.
                     if (apdat_.save_.ints[DISCOVER_PROG_B_PDING] == 0 || apdat_.save_.ints[30] == 1)

@@ -1,4 +1,5 @@
 using kairo.unity.ui;
+using kairo.unity.ui.input;
 using kairo.unity.util;
 
 namespace form
@@ -294,12 +295,12 @@ namespace form
 		
 		#region メニューの選択に応じて各メニューに飛ばす
 		/// <summary>
-		/// Runs only on the frame key 1048576 pulses; with no main menu open (-1) it returns before
+		/// Runs only on the frame Key.SELECT pulses; with no main menu open (-1) it returns before
 		/// CloseMainAndSubMenu, so nothing is reset.
 		/// </summary>
 		public void UpdateSubMenuTouch()
 		{
-				if(canvas_.CheckKeyPulse(1048576) == true){
+				if(canvas_.CheckKeyPulse(Key.SELECT) == true){
 					if(nowAndroidMenuSelect_ == -1){return;}
 					//どのメニューを押しているのか表示
 					string selString = string.Empty;

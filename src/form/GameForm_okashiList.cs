@@ -643,7 +643,7 @@ namespace form
 		{
 			for (int i = 0; i < GameForm.effect_.Length; i++)
 			{
-				if (GameForm.effect_[i] != 2147483647)
+				if (GameForm.effect_[i] != int.MaxValue)
 				{
 					if (GameForm.effect_[i] == 0)
 					{
@@ -657,7 +657,7 @@ namespace form
 						// elapsed indexes f2, so it must stay below f2's length. For example,
 						// f2[elapsed] = 10 puts the number at y = 82 - 5 - 4 = 73. Only effect id
 						// 0 is drawn here.
-						AppData.DrawNumMoneyCommaImage(g, AppData.resCom_, 58, 2147483647, GameForm.effectValue_[i], 2147483647, 165, 82 - this.f2[elapsed] / 2 - 4, 0, 2);
+						AppData.DrawNumMoneyCommaImage(g, AppData.resCom_, 58, int.MaxValue, GameForm.effectValue_[i], int.MaxValue, 165, 82 - this.f2[elapsed] / 2 - 4, 0, 2);
 					}
 				}
 			}
@@ -672,9 +672,9 @@ namespace form
 			{
 				// int.MaxValue marks a free slot in all three parallel arrays. SetEffect,
 				// UpdateEffect and DrawEffect all test for this value.
-				GameForm.effect_[i] = 2147483647;
-				GameForm.effectValue_[i] = 2147483647;
-				GameForm.effectFrame_[i] = 2147483647;
+				GameForm.effect_[i] = int.MaxValue;
+				GameForm.effectValue_[i] = int.MaxValue;
+				GameForm.effectFrame_[i] = int.MaxValue;
 			}
 		}
 
@@ -682,7 +682,7 @@ namespace form
 		{
 			for (int i = 0; i < GameForm.effect_.Length; i++)
 			{
-				if (GameForm.effect_[i] != 2147483647)
+				if (GameForm.effect_[i] != int.MaxValue)
 				{
 					// The frame counter runs down by one per call. The slot expires once the
 					// counter goes below zero, so a frame value of 3 survives four calls.
@@ -701,18 +701,18 @@ namespace form
 								GameForm.effectValue_[j] = GameForm.effectValue_[j + 1];
 								GameForm.effectFrame_[j] = GameForm.effectFrame_[j + 1];
 							}
-							GameForm.effect_[GameForm.effect_.Length - 1] = 2147483647;
-							GameForm.effectValue_[GameForm.effectValue_.Length - 1] = 2147483647;
-							GameForm.effectFrame_[GameForm.effectFrame_.Length - 1] = 2147483647;
+							GameForm.effect_[GameForm.effect_.Length - 1] = int.MaxValue;
+							GameForm.effectValue_[GameForm.effectValue_.Length - 1] = int.MaxValue;
+							GameForm.effectFrame_[GameForm.effectFrame_.Length - 1] = int.MaxValue;
 						}
 						else
 						{
 							// Outside the main loop an expired slot is cleared in place. This
 							// leaves a gap that SetEffect can refill, because it takes the first
 							// free slot.
-							GameForm.effect_[i] = 2147483647;
-							GameForm.effectValue_[i] = 2147483647;
-							GameForm.effectFrame_[i] = 2147483647;
+							GameForm.effect_[i] = int.MaxValue;
+							GameForm.effectValue_[i] = int.MaxValue;
+							GameForm.effectFrame_[i] = int.MaxValue;
 						}
 					}
 				}
@@ -725,7 +725,7 @@ namespace form
 			{
 				// Takes the lowest free slot: one holding int.MaxValue or a negative effect id. If
 				// every slot is busy the new effect is dropped with no error.
-				if (GameForm.effect_[i] == 2147483647 || GameForm.effect_[i] < 0)
+				if (GameForm.effect_[i] == int.MaxValue || GameForm.effect_[i] < 0)
 				{
 					GameForm.effect_[i] = effect;
 					GameForm.effectValue_[i] = value;

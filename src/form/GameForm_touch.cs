@@ -1,4 +1,5 @@
 using kairo.unity.ui;
+using kairo.unity.ui.input;
 using kairo.unity.surface;
 using main;
 using kairo.unity.util;
@@ -642,7 +643,7 @@ namespace form
 				// recorded. Both markers are reset afterwards, so each gesture yields at most one
 				// click.
 				if (nowTouchSelectIn_ == nowTouchSelectOut_ && nowTouchSelectIn_ >= 0) {
-					base.canvas_.KeyClick(1048576);
+					base.canvas_.KeyClick(Key.SELECT);
 				}
 				nowTouchSelectIn_ = -1;
 				nowTouchSelectOut_ = -1;

@@ -1,6 +1,7 @@
 using java.util;
 using kairo.common.cfg;
 using kairo.unity.util;
+using kairo.unity.ui.input;
 using game;
 using data;
 using main;
@@ -96,7 +97,7 @@ namespace form
 			beforeReformSelect_ = main.AppData.reformSelect_;
 
 
-			if(canvas_.CheckKeyPulse(1048576)) {
+			if(canvas_.CheckKeyPulse(Key.SELECT)) {
 				switch(main.AppData.reformSelect_) {
 					case 3:
 						Push(SubForm.MakeSelectInteriorGenkanForm());
@@ -615,7 +616,7 @@ namespace form
 			if(selectShelf_ < 0) {
 				selectShelf_ = shelfMax_ - 1;
 			}
-			if(canvas_.CheckKeyPulse(1048576)) {
+			if(canvas_.CheckKeyPulse(Key.SELECT)) {
 				// An empty shelf takes the sweet only while one more shelf may stand, as from the
 				// floor (three, and one more per shelf kit held).
 				int standing = 0;
@@ -679,10 +680,10 @@ namespace form
 		MoveCursor2(frameCount);
 
 		if(!debugDraw_ && debugCustomerLv_) {
-			if(canvas_.CheckKeyRepeat(131072)) {
+			if(canvas_.CheckKeyRepeat(Key.UP)) {
 				debugCustomerSelect_--;
 			}
-			else if(canvas_.CheckKeyRepeat(524288)) {
+			else if(canvas_.CheckKeyRepeat(Key.DOWN)) {
 				debugCustomerSelect_++;
 			}
 			// The debug selection wraps between 21 and FLAG_ADD_KOKOROE.
@@ -692,16 +693,16 @@ namespace form
 			else if(debugCustomerSelect_ > FLAG_ADD_KOKOROE) {
 				debugCustomerSelect_ = 21;
 			}
-			if(canvas_.CheckKeyRepeat(1048576)) {
+			if(canvas_.CheckKeyRepeat(Key.SELECT)) {
 				((Human) humans_.ElementAt(debugCustomerSelect_)).money_lv_ = 10;
 				CheckHumanRequest();
 			}
 		}
 		if(!debugDraw_ && debugSeeCustomer_) {
-			if(canvas_.CheckKeyRepeat(131072)) {
+			if(canvas_.CheckKeyRepeat(Key.UP)) {
 				debugSeeCustomerSelect_--;
 			}
-			else if(canvas_.CheckKeyRepeat(524288)) {
+			else if(canvas_.CheckKeyRepeat(Key.DOWN)) {
 				debugSeeCustomerSelect_++;
 			}
 			if(debugSeeCustomerSelect_ < 21) {
@@ -717,13 +718,13 @@ namespace form
 			}
 		}
 		else if(debugRegiConfig_) {
-			if(canvas_.CheckKeyRepeat(131072)) {
+			if(canvas_.CheckKeyRepeat(Key.UP)) {
 				debugCursorNow_--;
 			}
-			if(canvas_.CheckKeyRepeat(524288)) {
+			if(canvas_.CheckKeyRepeat(Key.DOWN)) {
 				debugCursorNow_++;
 			}
-			if(canvas_.CheckKeyRepeat(262144)) {
+			if(canvas_.CheckKeyRepeat(Key.RIGHT)) {
 				switch(debugCursorNow_) {
 					case 0:
 						TEST_money_apper_frame++;
@@ -742,7 +743,7 @@ namespace form
 					break;
 				}
 			}
-			if(canvas_.CheckKeyRepeat(65536)) {
+			if(canvas_.CheckKeyRepeat(Key.LEFT)) {
 				switch(debugCursorNow_) {
 					case 0:
 					TEST_money_apper_frame--;

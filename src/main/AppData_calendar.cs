@@ -201,7 +201,7 @@ namespace main
 			this.ClearThisYearUseDishCost();
 			for (int i = 0; i < 12; i++)
 			{
-				form.GameForm.salesAll2_[i] = 2147483647;
+				form.GameForm.salesAll2_[i] = int.MaxValue;
 			}
 		}
 

@@ -2,6 +2,7 @@ namespace main
 {
     using kairo.unity.io;
     using kairo.unity.ui;
+    using kairo.unity.ui.input;
     using java.lang;
     using System;
     using form;
@@ -142,14 +143,14 @@ namespace main
             // && binds tighter than ||, so a pulse on key returns true by itself, whatever either
             // soft label shows. Only the soft-key pulses depend on the label text matching
             // softLabels_[softlabel].
-            if (label_l.Equals(softLabels_[softlabel]) && canvas_.CheckKeyPulse(2097152)	// ソフトキー1
+            if (label_l.Equals(softLabels_[softlabel]) && canvas_.CheckKeyPulse(Key.SOFT1)	// ソフトキー1
                 || canvas_.CheckKeyPulse(key))
             {
                 return true;
             }
             // Same test for the right label. The key pulse check repeats here and gives the same
             // answer it gave in the first condition.
-            if (label_r.Equals(softLabels_[softlabel]) && canvas_.CheckKeyPulse(4194304)	// ソフトキー2
+            if (label_r.Equals(softLabels_[softlabel]) && canvas_.CheckKeyPulse(Key.SOFT2)	// ソフトキー2
                 || canvas_.CheckKeyPulse(key))
             {
                 return true;

@@ -288,7 +288,7 @@ namespace main
 			while (removed < initialSize && index < this.popupBuffer_.Size())
 			{
 				AppData.Popup popup = (AppData.Popup)this.popupBuffer_.ElementAt(index);
-				if (popup.frame_ != 2147483647)
+				if (popup.frame_ != int.MaxValue)
 				{
 					if (popup.frame_ == 0)
 					{
@@ -304,7 +304,7 @@ namespace main
 					}
 				}
 				int offsetY = 0;
-				if (popup.frame_ != 2147483647)
+				if (popup.frame_ != int.MaxValue)
 				{
 					if (popup.type_ != 4)
 					{
